@@ -1,0 +1,87 @@
+using System;
+
+namespace Climate_toolkit
+{
+    public class CSWSite
+    {
+        public CSWSite(CSWIndexes indexes, string siteLn)
+        {
+            // Trim also strips leading and trailing tabs, so an empty first or last field is lost
+            // and the remaining columns shift or run short. Any index past the end throws
+            // IndexOutOfRangeException.
+            string[] strarray = siteLn.Trim().Split('\t');
+
+
+
+            this.agencyCd = strarray[indexes.Agency];
+            this.siteNumber = strarray[indexes.SiteNumber];
+            this.siteName = strarray[indexes.SiteName];
+            this.lat_dec = strarray[indexes.Lat];
+            this.long_dec = strarray[indexes.Long];
+            this.latlong_dec_datum = strarray[indexes.LatLongDatum];
+            this.startDt = strarray[indexes.StartDt];
+            this.endDt = strarray[indexes.EndDt];
+            this.swCnt = strarray[indexes.Count];
+            this.dataType = "Streamflow";
+
+            // Each optional part ends with '&', so the URL stays well formed whether or not the
+            // dates are present. Example: site 01646500 with no dates gives
+            // "...sites=01646500&siteType=ST".
+            this.queryURL = "http://waterservices.usgs.gov/nwis/dv/?format=waterml,1.1&sites=";
+            this.queryURL += this.siteNumber;
+            this.queryURL += "&";
+            if (!String.IsNullOrEmpty(this.startDt))
+            {
+                this.queryURL += "startDT=" + this.startDt + "&";
+            }
+            if (!String.IsNullOrEmpty(this.endDt))
+            {
+                this.queryURL += "endDT=" + this.endDt + "&";
+            }
+            this.queryURL += "siteType=ST";
+        }
+
+        public string queryURL{ get; private set; }
+        public string siteName { get; private set; }
+        public string siteNumber { get; private set; }
+        public string agencyCd { get; private set; }
+        public string lat_dec { get; private set; }
+        public string long_dec { get; private set; }
+        public string latlong_dec_datum { get; private set; }
+        public string startDt { get; private set; }
+        public string endDt { get; private set; }
+        public string swCnt { get; private set; }
+        public string dataType { get; private set; }
+
+
+
+    }
+
+    class CHypothesisTestingFactory
+    {
+
+        public static double get_Chisquared_sig_level(int dof, double y)
+        {
+            // y arrives as a percentage and is turned into a probability, e.g. 5 becomes 0.95.
+            y = 1-y/100;
+            double value = alglib.invchisquaredistribution(dof, y);
+            return value;
+
+
+        }
+      
+        public static double get_Fstatistic_sig_level(int a, int b, double y)
+        {
+            // Same percentage-to-probability conversion as the chi-squared case; a and b are the
+            // two degrees of freedom.
+            y = 1-y / 100;
+            double value = alglib.invfdistribution(a, b,  y);
+            return value;
+
+
+        }
+
+    }
+
+    
+}
