@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 
 namespace Climate_toolkit
@@ -117,8 +116,6 @@ namespace Climate_toolkit
         bool cdep_exists;
         bool curve_fit_exists;
         // declare datatable
-        private Cdatamaster datamaster;
-        private bool showplot;
       
         /// <summary>
         /// Picking an input proposes "&lt;input&gt;_int" as the output name, for example "Rain"

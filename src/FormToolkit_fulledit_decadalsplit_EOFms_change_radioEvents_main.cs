@@ -328,13 +328,13 @@ namespace Climate_toolkit
                 {
                     if (EOF_plot_percent_variance)
                     {
-                        Form_eigen_spectrum_plot_EOF plotspectrum = new Form_eigen_spectrum_plot_EOF(this.datamaster, selecteddataseriesname_EOF_output_spectrum_normalized, 0, 1,
+                        Form_eigen_spectrum_plot_SSA plotspectrum = new Form_eigen_spectrum_plot_SSA(this.datamaster, selecteddataseriesname_EOF_output_spectrum_normalized, 0, 1,
                                                                                                             selecteddataseriesname_EOF_output_spectrum_error_normalized, this);
                         plotspectrum.Show();
                     }
                     else
                     {
-                        Form_eigen_spectrum_plot_EOF plotspectrum = new Form_eigen_spectrum_plot_EOF(this.datamaster, selecteddataseriesname_EOF_output_spectrum, 0, 1,
+                        Form_eigen_spectrum_plot_SSA plotspectrum = new Form_eigen_spectrum_plot_SSA(this.datamaster, selecteddataseriesname_EOF_output_spectrum, 0, 1,
                                                                                                             selecteddataseriesname_EOF_output_spectrum_error, this);
                         plotspectrum.Show();
                     }
@@ -361,12 +361,12 @@ namespace Climate_toolkit
         {
             if (EOF_plot_percent_variance)
             {
-                Form_eigen_spectrum_plot_EOF plotspectrum = new Form_eigen_spectrum_plot_EOF(this.datamaster, selecteddataseriesname_EOF_output_spectrum_normalized, 0, 1,
+                Form_eigen_spectrum_plot_SSA plotspectrum = new Form_eigen_spectrum_plot_SSA(this.datamaster, selecteddataseriesname_EOF_output_spectrum_normalized, 0, 1,
                                                                                                 selecteddataseriesname_EOF_output_spectrum_error_normalized, this);
                 plotspectrum.Show();
                 return;
             }
-            Form_eigen_spectrum_plot_EOF plotspectrum2 = new Form_eigen_spectrum_plot_EOF(this.datamaster, selecteddataseriesname_EOF_output_spectrum
+            Form_eigen_spectrum_plot_SSA plotspectrum2 = new Form_eigen_spectrum_plot_SSA(this.datamaster, selecteddataseriesname_EOF_output_spectrum
                                                                                                             , 0, 1, selecteddataseriesname_EOF_output_spectrum_error, this);
             plotspectrum2.Show();
         }

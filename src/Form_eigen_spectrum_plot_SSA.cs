@@ -46,9 +46,9 @@ namespace Climate_toolkit
                 String yname = System.Convert.ToString(datamaster.Tables[selecteddataseries].Columns[coly].ColumnName);
                 x = formtoolkit.get_oneColArray_from_datatable(datamaster, selecteddataseries, colx);
                 y = formtoolkit.get_oneColArray_from_datatable(datamaster, selecteddataseries, coly);
-                // The error values come from column 2 of the error table and are indexed by x's
+                // The error values come from column coly of the error table and are indexed by x's
                 // positions, so that table needs at least as many rows as the data series.
-                error = formtoolkit.get_oneColArray_from_datatable(datamaster, selectederror, 2);
+                error = formtoolkit.get_oneColArray_from_datatable(datamaster, selectederror, coly);
                 xmin = 0;
                 // Max throws on an empty array, which reaches the catch. The axis is pinned from 0
                 // to this maximum below.

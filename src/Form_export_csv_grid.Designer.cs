@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Climate_toolkit
 {
-    partial class Form_export_csv_grid
+    partial class Form_export_csv_grid : Form
     {
 
         private System.ComponentModel.IContainer components = null;

@@ -76,7 +76,7 @@ namespace Climate_toolkit
             datatable1.Columns.Add("Date", typeof(DateTime));
             datatable1.Columns.Add("Value", typeof(double));
 
-            string url = "http://nwis.waterdata.usgs.gov/nwis/gwlevels?site_no=" + siteID + "&agency_cd=USGS&format=rdb";
+            string url = System.Configuration.ConfigurationManager.AppSettings["NwisWaterDataBase"] + "/nwis/gwlevels?site_no=" + siteID + "&agency_cd=USGS&format=rdb";
 
             WebClient wc = new WebClient();
             Stream raw = wc.OpenRead(url);
@@ -322,7 +322,7 @@ namespace Climate_toolkit
             string webaddress = "";
             if (radioButton_DataCat_GW.Checked == true)
             {
-                webaddress = "http://nwis.waterdata.usgs.gov/nwis/gwlevels?";
+                webaddress = System.Configuration.ConfigurationManager.AppSettings["NwisWaterDataBase"] + "/nwis/gwlevels?";
                 // A site number takes precedence, and the site name is used only when the number
                 // is empty.
                 if (!string.IsNullOrEmpty(sitenumber))
@@ -365,7 +365,7 @@ namespace Climate_toolkit
             }
             else
             {
-                webaddress = "http://waterservices.usgs.gov/nwis/site/?format=rdb&";
+                webaddress = System.Configuration.ConfigurationManager.AppSettings["NwisWaterServicesBase"] + "/nwis/site/?format=rdb&";
 
                 //latlong box
                 //"bBox=103.7527335,37.10440233,103.7540981,37.10440233&

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace Climate_toolkit
 {
 
-    partial class Form_plot_ACF_PACF
+    partial class Form_plot_ACF_PACF : Form
     {
         /// <summary>
         /// Required designer variable.

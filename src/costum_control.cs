@@ -27,7 +27,7 @@ namespace Climate_toolkit
             // Each optional part ends with '&', so the URL stays well formed whether or not the
             // dates are present. Example: site 01646500 with no dates gives
             // "...sites=01646500&siteType=ST".
-            this.queryURL = "http://waterservices.usgs.gov/nwis/dv/?format=waterml,1.1&sites=";
+            this.queryURL = System.Configuration.ConfigurationManager.AppSettings["NwisWaterServicesBase"] + "/nwis/dv/?format=waterml,1.1&sites=";
             this.queryURL += this.siteNumber;
             this.queryURL += "&";
             if (!String.IsNullOrEmpty(this.startDt))

@@ -1,0 +1,61 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace Climate_toolkit
+{
+    /// <summary>
+    /// The SSA input series and the sum of the chosen reconstructed components on the input's
+    /// time axis; the RC numbers are in the title.
+    /// </summary>
+    public partial class Form_RCs_plot : Form
+    {
+        public Form_RCs_plot(Cdatamaster datamaster, string selecteddataseries, double[] rcsum, int[] rcnumbers, FormToolkit formtoolkit)
+        {
+            InitializeComponent();
+            string rcs = "RC " + string.Join(", ", rcnumbers);
+            this.Text = selecteddataseries + " - " + rcs;
+            try
+            {
+                double[] x;
+                double[] y;
+                CChartPlot.get_xy(datamaster, selecteddataseries, formtoolkit, out x, out y);
+                int n = Math.Min(x.Length, rcsum.Length);
+                CChartPlot.add_series(chart_RCs_plot, selecteddataseries, x, y, SeriesChartType.Line, Color.Black);
+                CChartPlot.add_series(chart_RCs_plot, "Sum of " + rcs, x.Take(n).ToArray(), rcsum.Take(n).ToArray(), SeriesChartType.Line, Color.Red);
+                CChartPlot.set_axis_titles(chart_RCs_plot, datamaster, selecteddataseries);
+            }
+            catch
+            {
+                MessageBox.Show("This dataseries is empty. Please generate the values first");
+            }
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CChartPlot.save_image(chart_RCs_plot);
+        }
+
+        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CChartPlot.copy_image(chart_RCs_plot);
+        }
+
+        private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            chart_RCs_plot.Printing.PrintPreview();
+        }
+
+        private void printToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            chart_RCs_plot.Printing.Print(true);
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
