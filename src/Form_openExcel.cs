@@ -146,7 +146,7 @@ public partial class Form_openExcel :Form
     {
         load_excel(numberOfRows);
     }
-    DataTable data;
+    DataTable data = new DataTable();
     private void load_excel(int numberOfRows)
     {
         try
@@ -205,6 +205,9 @@ public partial class Form_openExcel :Form
                     data.Columns[0].ColumnName = Convert.ToString(col0name);
                     data.Columns[1].ColumnName = Convert.ToString(col1name);
                 }             
+                // Mono's grid makes its columns only when a table is bound, so bind the filled one again.
+                dataGridView_openexcel.DataSource = null;
+                dataGridView_openexcel.DataSource = data;
             }
         }
         catch (Exception er)

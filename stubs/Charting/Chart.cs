@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -28,7 +29,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartAreaCollection ChartAreas { get; } = new ChartAreaCollection();
         public LegendCollection Legends { get; } = new LegendCollection();
         public SeriesCollection Series { get; } = new SeriesCollection();
-        public TitleCollection Titles { get; } = new TitleCollection();
         public PrintingManager Printing { get; private set; }
 
         public void BeginInit()
@@ -95,13 +95,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 g.FillRectangle(back, bounds);
             }
             RectangleF area = RectangleF.Inflate(bounds, -6, -6);
-            foreach (Title title in Titles)
-            {
-                SizeF size = g.MeasureString(title.Text, title.Font);
-                g.DrawString(title.Text, title.Font, Brushes.Black, area.X + (area.Width - size.Width) / 2, area.Y);
-                area.Y += size.Height;
-                area.Height -= size.Height;
-            }
             List<Series> shown = Series.Where(s => s.Enabled).ToList();
             if (Legends.Count > 0 && shown.Count > 0)
             {
@@ -283,7 +276,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             s.Ticks = Multiples(step, lo, hi);
             if (s.Ticks.Count < 2)
             {
-                s.Ticks = new List<double> { lo, hi };
+                s.Ticks = new[] { lo }.Concat(s.Ticks).Concat(new[] { hi }).Distinct().ToList();
             }
             s.Crossing = double.IsNaN(axis.Crossing) ? lo : Math.Max(lo, Math.Min(hi, axis.Crossing));
             return s;
@@ -311,7 +304,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
             AxisScale sy = MakeScale(ay, ys, true, bottom, top, 30);
             float yLabelWidth = sy.Ticks.Max(t => g.MeasureString(sy.Label(t), ay.LabelStyle.Font).Width);
             float left = area.Left + yTitleHeight + yLabelWidth + tick + pad, right = area.Right - 20;
-            AxisScale sx = MakeScale(ax, shown.SelectMany(s => s.Points.Select(p => p.XValue)), false, left, right, 80);
+            // Columns need half their spacing of room beyond the first and last point.
+            IEnumerable<double> xs = shown.SelectMany(s => s.Points.Select(p => p.XValue)).ToList();
+            foreach (Series s in shown.Where(s => s.ChartType == SeriesChartType.Column && s.Points.Count > 1))
+            {
+                double[] v = s.Points.Select(p => p.XValue).OrderBy(x => x).ToArray();
+                double half = v.Zip(v.Skip(1), (a, b) => b - a).Where(d => d > 0).DefaultIfEmpty(0).Min() / 2;
+                xs = xs.Concat(new[] { v[0] - half, v[v.Length - 1] + half });
+            }
+            AxisScale sx = MakeScale(ax, xs, false, left, right, 80);
             RectangleF plot = RectangleF.FromLTRB(left, top, right, bottom);
 
             if (chartArea.BackColor.A > 0)
@@ -396,8 +397,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
             }
             string pointWidth = s["PointWidth"], pixelWidth = s["PixelPointWidth"];
-            float width = pixelWidth != null ? float.Parse(pixelWidth, Globalization.CultureInfo.InvariantCulture)
-                : spacing * (pointWidth != null ? float.Parse(pointWidth, Globalization.CultureInfo.InvariantCulture) : 0.8f);
+            float width = pixelWidth != null ? float.Parse(pixelWidth, CultureInfo.InvariantCulture)
+                : spacing * (pointWidth != null ? float.Parse(pointWidth, CultureInfo.InvariantCulture) : 0.8f);
             width = Math.Max(1, width);
             float baseLine = sy.PixAxis(Math.Max(sy.Lo, Math.Min(sy.Hi, sy.Axis.IsLogarithmic ? sy.Lo : 0)));
 

@@ -62,24 +62,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class Title
-    {
-        public string Text { get; set; }
-        public Font Font { get; set; } = new Font(FontFamily.GenericSansSerif, 10f, FontStyle.Bold);
-    }
-
-    public class TitleCollection : Collection<Title>
-    {
-        public Title Add(string text)
-        {
-            Title t = new Title { Text = text };
-            Add(t);
-            return t;
-        }
-
-        protected override void InsertItem(int index, Title item) { base.InsertItem(index, item); ChartVersion.Touch(); }
-    }
-
     public class Cursor
     {
         public bool IsUserEnabled { get; set; }

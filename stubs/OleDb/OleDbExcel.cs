@@ -126,6 +126,7 @@ namespace System.Data.OleDb
             {
                 data = data.Take(int.Parse(m.Groups[1].Value)).ToList();
             }
+            dataTable.BeginLoadData();
             for (int c = 0; c < width; c++)
             {
                 // A column keeps double or DateTime when all its values have that type, otherwise text.
@@ -143,6 +144,8 @@ namespace System.Data.OleDb
                 }
                 dataTable.Rows.Add(row);
             }
+            dataTable.EndLoadData();
+            dataTable.AcceptChanges();
             return data.Count;
         }
 
