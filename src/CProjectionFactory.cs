@@ -28,13 +28,12 @@ namespace Climate_toolkit
             , out double[,] residuals, out double[][] AR_coeff)
         {
 
-            // One slot per candidate order, but the slots are indexed by p - 1, so the result
-            // arrays only line up when minorder is 1.
+            // One slot per candidate order, slot p - minorder for order p.
             int s = maxorder - minorder + 1;
 
             AIC = new double[s];
 
-            order = 1;
+            order = minorder;
 
             double[] autocovariance = new double[maxorder];
 
@@ -47,8 +46,8 @@ namespace Climate_toolkit
             residuals = new double[s, x.Length];
 
             AR_coeff = new double[s][];
-            // Slot i holds i + 1 coefficients, matching an order of i + 1.
-            for (int i = 0; i < s; i++) AR_coeff[i] = new double[i + 1];
+            // Slot i holds i + minorder coefficients, matching an order of i + minorder.
+            for (int i = 0; i < s; i++) AR_coeff[i] = new double[i + minorder];
 
             if (minorder >= 1)
             {
@@ -62,28 +61,29 @@ namespace Climate_toolkit
 
                     get_ARsim_residuals(x, autocovariance, p, out x1, out yres);
 
-                    for (int i = 0; i < p; i++) AR_coeff[p - 1][i] = autocovariance[i];
+                    for (int i = 0; i < p; i++) AR_coeff[p - minorder][i] = autocovariance[i];
                     for (int i = 0; i < x.Length; i++)
                     {
 
-                        sim[p - 1, i] = x1[i];
-                        residuals[p - 1, i] = yres[i];
+                        sim[p - minorder, i] = x1[i];
+                        residuals[p - minorder, i] = yres[i];
 
                     }
 
-                    AIC[p - 1] = get_AIC(x, yres, p);
+                    AIC[p - minorder] = get_AIC(x, yres, p);
 
-                    // The first order seeds the comparison, and order stays at its default of 1
-                    // unless a later order gives a smaller absolute AIC.
-                    if (p == 1)
+                    // The lowest order seeds the comparison, and order stays at minorder unless a
+                    // later order gives a smaller AIC. The AIC is negative when the residual
+                    // variance is below 1/e, so it is compared with its sign.
+                    if (p == minorder)
                     {
 
-                        curAIC = Math.Abs(AIC[p - 1]);
+                        curAIC = AIC[p - minorder];
 
                     }
-                    else if (Math.Abs(AIC[p - 1]) < Math.Abs(curAIC))
+                    else if (AIC[p - minorder] < curAIC)
                     {
-                        curAIC = AIC[p - 1];
+                        curAIC = AIC[p - minorder];
                         order = p;
                     }
                 }

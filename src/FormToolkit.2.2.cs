@@ -483,8 +483,7 @@ namespace Climate_toolkit
 
         private void textBox_seriesname_projection_bestfit_ARsim_output_Validating(object sender, CancelEventArgs e)
         {
-            // The edited text is stored as the projections output name.
-            selecteddataseriesname_projection_AR_projections_output = textBox_seriesname_projection_bestfit_ARsim_output.Text;
+            selecteddataseriesname_projection_AR_simulated_output = textBox_seriesname_projection_bestfit_ARsim_output.Text;
         }
 
         private void textBox_seriesname_projection_bestfit_residuals_output_Validating(object sender, CancelEventArgs e)

@@ -97,11 +97,9 @@ namespace Climate_toolkit
                 {
                     for (int i = 0; i < AR_res_plot.Length; i++)
                     {
-                        // Rows are indexed by fitorder - 1, which treats row k as order k + 1.
-                        // That matches the row order only when the scan starts at order 1; with
-                        // minorder 3, for example, order 3 sits in row 0, not in row 2.
-                        AR_sim_plot[i] = results[fitorder - 1, i];
-                        AR_res_plot[i] = residuals[fitorder - 1, i];
+                        // Row k holds order k + minorder, so order 3 of a scan from 3 sits in row 0.
+                        AR_sim_plot[i] = results[fitorder - minorder, i];
+                        AR_res_plot[i] = residuals[fitorder - minorder, i];
                     }
                 }
                 else
@@ -130,9 +128,9 @@ namespace Climate_toolkit
                     
                     if (checkBox_identifymodel_fitmultiple.Checked)
                     {
-                        // Uses the same fitorder - 1 row mapping as the fitted series, so
+                        // Uses the same fitorder - minorder row mapping as the fitted series, so
                         // coefficients and fitted values always come from the same model.
-                        coefficient_value[i] = AR_model_coeff[fitorder - 1][i];
+                        coefficient_value[i] = AR_model_coeff[fitorder - minorder][i];
                     }
                     else
                     {
@@ -147,24 +145,22 @@ namespace Climate_toolkit
 
                 if (checkBox_identifymodel_fitmultiple.Checked)
                 {
-                    // Loops up to maxorder, but flader holds only maxorder - minorder + 1 entries.
-                    // The loop stays inside the array only when minorder is 1; otherwise an index
-                    // error ends up in the outer catch.
-                    for (int i = 0; i < maxorder; i++)
+                    // One label per fitted order, minorder to maxorder.
+                    for (int i = 0; i < len; i++)
                     {
-                        if (i == 0) { flader[i] = 1; } else { flader[i] = flader[i - 1] + 1; }
+                        if (i == 0) { flader[i] = minorder; } else { flader[i] = flader[i - 1] + 1; }
                         ordernames[i] = Convert.ToString(flader[i]);
 
                     }
                 }
                 else
                 {
-                    flader[0] = 1;
+                    flader[0] = specifiedorder;
                     ordernames[0] = Convert.ToString(flader[0]);
                 }
 
 
-                // One fit statistic per order row, labelled by order number starting at 1.
+                // One fit statistic per order row, labelled by its order number.
                 get_datatable_from_string_and_double(ordernames, "order", fittingstatistic, "fit statistic", selecteddataseriesname_projection_AR_fitstatistic_output);
 
 
@@ -794,8 +790,7 @@ namespace Climate_toolkit
                             for (int j = 0; j < xtimeforecast.Length; j++)
                             {
                                 // forecast_mean gathers the inputs of every projection handled so
-                                // far, so the residuals below are worked out against a partial sum
-                                // until the last projection is reached.
+                                // far, so it is the full sum only at the last projection.
                                 forecast_mean[j] = xtimeforecast[j] + forecast_mean[j];
                             }
 
@@ -823,7 +818,7 @@ namespace Climate_toolkit
                     // realizations, so every realization gets the same shifted residual pattern.
                     startvalue = CProjectionFactory.AutoSeedRandoms_int(0, proj_len - 1);
 
-                    if (checkBox_projection_include_residuals.Checked)
+                    if (checkBox_projection_include_residuals.Checked && projection2sum == (string)projectionlist[numprojections - 1])
                     {
                         update_progress_textbox("Adding residuals from the original series");
 
@@ -890,9 +885,8 @@ namespace Climate_toolkit
                         {
                             for (int j = 0; j < realization_0; j++)
                             {
-                                // projectionresidulas is only rewritten when residuals are turned
-                                // on, so whatever it holds from an earlier projection in this loop
-                                // is added again for later ones.
+                                // projectionresidulas stays zero until the last projection, so the
+                                // residuals are added once.
                                 sum_members[k, j] = sum_members[k, j] + one_member[k,j] + projectionresidulas[k - proj_len, j];
                             }             
                         }
