@@ -1,0 +1,164 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Climate_toolkit.Tests
+{
+    // Regression and correlation tab, Projections tab: one test per job through FormToolkit's handlers.
+    public class RegressionProjectionTests
+    {
+        static double[] Noise(int n, int seed, double sd)
+        {
+            Random r = new Random(seed);
+            return Toolkit.Range(n, i => sd * Math.Sqrt(-2 * Math.Log(1 - r.NextDouble())) * Math.Cos(2 * Math.PI * r.NextDouble()));
+        }
+
+        // x[t] = a1 x[t-1] + a2 x[t-2] + e[t], after a warm-up of 100 steps
+        static double[] AR(int n, int seed, double a1, double a2, double sd)
+        {
+            double[] e = Noise(n + 100, seed, sd);
+            double[] x = new double[n + 100];
+            for (int i = 2; i < n + 100; i++)
+            {
+                x[i] = a1 * x[i - 1] + a2 * x[i - 2] + e[i];
+            }
+            return x.Skip(100).ToArray();
+        }
+
+        static void Enter(FormToolkit form, string textbox, string text, string validating)
+        {
+            Toolkit.Type(form, textbox, text);
+            Toolkit.Call(form, validating, null, new CancelEventArgs());
+        }
+
+        static FormToolkit Pair(double[] x, double[] y)
+        {
+            FormToolkit form = Toolkit.Create();
+            double[] t = Toolkit.Range(x.Length, i => 1901 + i);
+            Toolkit.Import(form, "pred", t, x);
+            Toolkit.Import(form, "resp", t, y);
+            Toolkit.Pick(form, "Combobox_selecteddataseries", "pred");
+            Toolkit.Pick(form, "comboBox_regression_predictand_selecteddataseries", "resp");
+            Toolkit.Pick(form, "comboBox_regression_predictand_dataseriesname", "resp");
+            return form;
+        }
+
+        [Fact]
+        public void CCF_peaks_at_the_shift_and_has_one_row_per_lag()
+        {
+            double[] x = Noise(100, 1, 1), e = Noise(100, 2, 0.1);
+            FormToolkit form = Pair(x, Toolkit.Range(100, i => i >= 3 ? 2 * x[i - 3] + 1 + e[i] : 1));
+            Toolkit.Type(form, "textBox_CCF_max_forward_lag", "10");
+            Toolkit.Type(form, "textBox_CCF_max_backward_lag", "5");
+
+            Toolkit.Click(form, "button_calculatelag_Click");
+
+            Assert.Equal(Toolkit.Range(16, i => i - 5), Toolkit.Column(form, "resp_ccf", 0));
+            double[] r = Toolkit.Column(form, "resp_ccf", 1);
+            Assert.Equal(8, Array.IndexOf(r, r.Max()));
+            Assert.Equal("3", Toolkit.Get<TextBox>(form, "textBox_max_positive_correlation_lag").Text);
+        }
+
+        [Fact]
+        public void Regression_of_an_exact_line_gives_its_slope_and_intercept()
+        {
+            double[] x = Noise(60, 3, 1);
+            FormToolkit form = Pair(x, x.Select(v => 2 * v + 1).ToArray());
+            Toolkit.Click(form, "button_regression_calculate_Click");
+
+            double[] stats = Toolkit.Column(form, "resp_reg_table", 1);
+            Assert.Equal(2.0, stats[0], 9);
+            Assert.Equal(1.0, stats[1], 9);
+        }
+
+        static FormToolkit Fit(string lowest)
+        {
+            // an AR(2) series in small units: its AIC values are negative
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Import(form, "ar2", Toolkit.Range(200, i => 1801 + i), AR(200, 14, 0.5, 0.3, 0.1));
+            Toolkit.Get<CheckBox>(form, "checkBox_identifymodel_fitmultiple").Checked = true;
+            Enter(form, "textBox_identifymodel_lowestorder", lowest, "textBox_identifymodel_lowestorder_Validating");
+            Enter(form, "textBox_identifymodel_highestorder", "6", "textBox_identifymodel_highestorder_Validating");
+            Enter(form, "textBox_seriesname_projection_bestfit_ARsim_output", "ar2_fit", "textBox_seriesname_projection_bestfit_ARsim_output_Validating");
+            Toolkit.Click(form, "button_calulateARmodel_Click");
+            return form;
+        }
+
+        [Fact]
+        public void AR_fit_picks_order_2_from_any_lowest_order()
+        {
+            foreach (string lowest in new[] { "1", "2" })
+            {
+                FormToolkit form = Fit(lowest);
+                Assert.Equal(2, Toolkit.Get<int>(form, "fitorder"));
+                Assert.Equal(Toolkit.Range(7 - int.Parse(lowest), i => i + int.Parse(lowest)), Toolkit.Column(form, "ar2_ARAIC", 0));
+                double[] coef = Toolkit.Column(form, "ar2_ARcoef", 1);
+                Assert.Equal(0.5, coef[0], 1);
+                Assert.Equal(0.3, coef[1], 1);
+                Assert.Equal(200, Toolkit.Table(form, "ar2_fit").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Projection_has_the_requested_rows_and_realizations()
+        {
+            FormToolkit form = Fit("1");
+            Enter(form, "textBox_projection_AR_forecast_numrealizations", "30", "textBox_projection_AR_forecast_numrealizations_Validating");
+            Enter(form, "textBox_projection_AR_projection_length", "25", "textBox_projection_AR_projection_length_Validating");
+
+            Toolkit.Click(form, "button_calculate_AR_projection_Click");
+
+            Assert.Equal(225, Toolkit.Table(form, "ar2_ARproj").Rows.Count);
+            Assert.Equal(30, Toolkit.Table(form, "ar2_ARproj").Columns.Count);
+        }
+
+        [Fact]
+        public void Sum_of_two_projections_adds_their_means_and_the_residuals_once()
+        {
+            int n = 80;
+            double[] t = Toolkit.Range(n, i => 1901 + i), a = AR(n, 7, 0.5, 0.3, 1), b = AR(n, 8, 0.6, 0, 1), c = Noise(n, 9, 0.5);
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Import(form, "flow", t, Toolkit.Range(n, i => a[i] + b[i] + c[i]));
+            foreach (var part in new[] { Tuple.Create("flow_a", a), Tuple.Create("flow_b", b) })
+            {
+                // two parts of the flow, saved as its SSA reconstructed components are
+                Toolkit.Import(form, part.Item1, t, part.Item2);
+                form.save_row_SSA_vectors_table("flow", "flow", part.Item1, part.Item1 + "_res", n, n);
+            }
+            Toolkit.Pick(form, "Combobox_selecteddataseries", "flow");
+            Enter(form, "textBox_projection_AR_forecast_numrealizations", "20", "textBox_projection_AR_forecast_numrealizations_Validating");
+            Enter(form, "textBox_projection_AR_projection_length", n.ToString(), "textBox_projection_AR_projection_length_Validating");
+            foreach (string part in new[] { "flow_a", "flow_b" })
+            {
+                Toolkit.Pick(form, "comboBox_identifymodel_dataseriesname", part);
+                Toolkit.Click(form, "button_calulateARmodel_Click");
+                Toolkit.Click(form, "button_calculate_AR_projection_Click");
+            }
+            foreach (DataGridViewRow row in Toolkit.Get<DataGridView>(form, "dataGridView_projections").Rows)
+            {
+                row.Cells[0].Value = row.Cells[1].Value != null;
+            }
+            Func<string, double[]> mean = table =>
+            {
+                double[][] runs = Enumerable.Range(0, 20).Select(j => Toolkit.Column(form, table, j)).ToArray();
+                return Toolkit.Range(2 * n, i => runs.Average(run => run[i]));
+            };
+
+            CheckBox residuals = Toolkit.Get<CheckBox>(form, "checkBox_projection_include_residuals");
+            residuals.Checked = false;
+            Toolkit.Click(form, "button_projections_sum_projections_Click");
+            double[] without = Toolkit.Column(form, "flow_proj", 0);
+            double[] expected = mean("flow_a_ARproj").Zip(mean("flow_b_ARproj"), (p, q) => p + q).ToArray();
+            double[] summed = Toolkit.Column(form, "flow_proj_mean", 1);
+            Assert.All(Enumerable.Range(n, n), i => Assert.Equal(expected[i], summed[i], 9));
+
+            residuals.Checked = true;
+            Toolkit.Click(form, "button_projections_sum_projections_Click");
+            double[] with = Toolkit.Column(form, "flow_proj", 0);
+            // the residual flow - a - b = c, circularly shifted, once over the n projected steps
+            Assert.Equal(c.Sum(), Enumerable.Range(n, n).Sum(i => with[i] - without[i]), 9);
+        }
+    }
+}
