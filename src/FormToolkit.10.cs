@@ -649,12 +649,12 @@ namespace Climate_toolkit
         }
 
         /// <summary>
-        /// Stores the edited text in selecteddataseriesname_preprocess_standardize. The click
-        /// handler and the standardize view buttons read the _output field instead.
+        /// Text typed into the output box replaces the proposed "_std" name when the box loses
+        /// focus.
         /// </summary>
         private void textBox_seriesname_standardize_output_Validating(object sender, CancelEventArgs e)
         {
-            this.selecteddataseriesname_preprocess_standardize = this.textBox_seriesname_standardize_output.Text;
+            this.selecteddataseriesname_preprocess_standardize_output = this.textBox_seriesname_standardize_output.Text;
         }
 
         /// <summary>
