@@ -782,12 +782,11 @@ namespace Climate_toolkit
         }
 
         /// <summary>
-        /// Opens the table named by selecteddataseriesname_preprocess_cumdep, which tracks the
-        /// output text box on every keystroke.
+        /// Opens the table that Calculate wrote and Plot shows.
         /// </summary>
         private void button_datatable_cumdep_Click(object sender, EventArgs e)
         {
-            Form_datagrid fDataGridView = new Form_datagrid(this.datamaster, this.selecteddataseriesname_preprocess_cumdep);
+            Form_datagrid fDataGridView = new Form_datagrid(this.datamaster, this.selecteddataseriesname_preprocess_cumdep_output);
             fDataGridView.Show();
         }
 
