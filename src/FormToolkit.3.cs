@@ -513,7 +513,7 @@ namespace Climate_toolkit
 
 
 
-            differencing_exists = change_viewdatatable(selecteddataseriesname_detrend_differencing_trend_output);
+            differencing_exists = change_viewdatatable(selecteddataseriesname_detrend_differencing_residuals_output);
 
             if (differencing_exists == true)
             {
