@@ -97,7 +97,10 @@ namespace Climate_toolkit
             selecteddataseriesname_projection_ACF_output += "_ACF";
 
             textBox_seriesname_ACF_output.Text = selecteddataseriesname_projection_ACF_output;
-
+            if (selecteddataseriesname_projection_ACF_input != null)
+            {
+                get_num_autocorrelation_lags();
+            }
         }
 
         private void button_plot_ACF_Click(object sender, EventArgs e)
@@ -253,12 +256,12 @@ namespace Climate_toolkit
         }
 
         /// <summary>
-        /// The default lag count is the full series length, taken from column 0 of the site's raw
-        /// series.
+        /// The default lag count is the full series length, taken from column 0 of the series
+        /// chosen for the ACF.
         /// </summary>
         private void get_num_autocorrelation_lags()
         {
-            double[] X = get_oneColArray_from_datatable(datamaster, selecteddataseriesname, 0);
+            double[] X = get_oneColArray_from_datatable(datamaster, selecteddataseriesname_projection_ACF_input ?? selecteddataseriesname, 0);
 
             num_autocorrelation_lags = X.Length;
 
