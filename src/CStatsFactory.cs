@@ -370,18 +370,17 @@ namespace Climate_toolkit
 
                 //- mean and variance of original series
                 x_mean = get_mean(x);
-                // The fit uses the mean of the whole series, zeros included, while ThomD averages
-                // logs over only the positive values.
                 x_variance = get_variance(x, x_mean);
 
                 //- Do Method of Moments to estimate alpha and beta, fitting the
                 //- positive values of x to a gamma dist.
-                double ThomD = get_ThomD(x, x_mean);
+                double[] x_wet = x.Where(v => v > 0).ToArray();
+                double ThomD = get_ThomD(x_wet, get_mean(x_wet));
                 // Method of moments does not apply here: alpha uses Thom's maximum-likelihood
                 // approximation from ThomD, and beta is chosen so the fitted mean alpha*beta
-                // equals x_mean.
+                // equals the mean of the positive values.
                 alpha = get_gamma_alpha(ThomD);
-                beta = get_gamma_beta(alpha, x_mean);
+                beta = get_gamma_beta(alpha, get_mean(x_wet));
 
                 //- Generate the standardized z values of pr
                 for (int ipts = 0; ipts < x.GetLength(0); ipts++)
