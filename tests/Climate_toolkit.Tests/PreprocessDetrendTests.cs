@@ -1,0 +1,193 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Climate_toolkit.Tests
+{
+    /// <summary>
+    /// The Preprocess Data and Detrend tabs: each job run through its buttons on a series
+    /// imported as a user would, asserting on the tables it wrote.
+    /// </summary>
+    public class PreprocessDetrendTests
+    {
+        static double[] Years = Toolkit.Range(40, i => 1970 + i);
+        static double[] Noisy = Toolkit.Range(40, i => 10 + 0.05 * i + 0.5 * Math.Sin(1.7 * i) + 0.3 * Math.Cos(5.3 * i));
+
+        static T Opened<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        static void AssertMeanAndVariance(double[] z, double mean, double variance)
+        {
+            Assert.Equal(mean, z.Average(), 9);
+            Assert.Equal(variance, z.Select(v => (v - z.Average()) * (v - z.Average())).Average(), 9);
+        }
+
+        [Fact]
+        public void InterpolationIsEvenlySpacedAndPassesThroughTheInput()
+        {
+            FormToolkit form = Toolkit.Create();
+            double[] t = { 0, 0.7, 1.5, 3, 3.4, 5, 7.2, 8, 9.9, 12 };
+            Toolkit.Import(form, "irregular", t, t.Select(x => 2 * x + 1).ToArray());
+
+            foreach (string method in new[] { "Linear Interpolation", "Cubic Spline", "Akima Spline" })
+            {
+                Toolkit.Pick(form, "comboBox_preprocessdata_interpolate_dataseriesname", "irregular");
+                Toolkit.Pick(form, "comboBox_preprocess_interpolation_method", method);
+                Toolkit.Click(form, "button_interpolate_details_Click");
+                Form_interpolation_details details = Opened<Form_interpolation_details>();
+                Toolkit.Type(details, "textBox_define_points_number_points", "25");
+                Toolkit.Click(details, "button_interp_details_ok_Click");
+                Toolkit.Click(form, "button_OK_interpolate_Click");
+
+                double[] x = Toolkit.Column(form, "irregular_int", 0), y = Toolkit.Column(form, "irregular_int", 1);
+                Assert.Equal(Toolkit.Range(25, i => 0.5 * i), x, new Tolerance(1e-9));
+                Assert.Equal(x.Select(v => 2 * v + 1), y, new Tolerance(1e-9));
+            }
+        }
+
+        [Fact]
+        public void NormalStandardizationWritesZScoresUnderTheTypedName()
+        {
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Import(form, "annual", Years, Noisy);
+            Toolkit.Pick(form, "comboBox_preprocessdata_standardize_dataseriesname", "annual");
+            Toolkit.Pick(form, "comboBox_preprocess_standardization_method", "Normal");
+
+            // A name typed into the output box is the one the job writes and Plot and View show.
+            Toolkit.Type(form, "textBox_seriesname_standardize_output", "annual_z");
+            Toolkit.Call(form, "textBox_seriesname_standardize_output_Validating", null, new CancelEventArgs());
+            Toolkit.Click(form, "button_standard_z_Click");
+
+            AssertMeanAndVariance(Toolkit.Column(form, "annual_z", 1), 0, 1);
+            Assert.Equal(Years, Toolkit.Column(form, "annual_z", 0));
+            Toolkit.Click(form, "button_datatable_znorm_Click");
+            Assert.Equal("Data table: annual_z", Opened<Form_datagrid>().Text);
+        }
+
+        [Fact]
+        public void GammaStandardizationFitsTheWetMonthsOfASeriesWithZeros()
+        {
+            FormToolkit form = Toolkit.Create();
+            double[] rain = Toolkit.Range(120, i => i % 5 == 3 ? 0 : Math.Round(40 + 35 * Math.Sin(2 * Math.PI * i / 12) + 20 * Math.Abs(Math.Sin(3.1 * i)), 1));
+            Toolkit.Import(form, "rain", Toolkit.Range(120, i => 2000 + i / 12.0), rain);
+            Toolkit.Pick(form, "comboBox_preprocessdata_standardize_dataseriesname", "rain");
+            Toolkit.Pick(form, "comboBox_preprocess_standardization_method", "Gamma to Normal (SPI)");
+            Toolkit.Click(form, "button_standard_z_Click");
+
+            // Thom's shape estimate from the 96 wet months alone; the 24 dry months give the
+            // probability of no rain, 0.2, whose normal deviate is -0.84.
+            double[] wet = rain.Where(v => v > 0).ToArray();
+            double d = Math.Log(wet.Average()) - wet.Average(Math.Log);
+            double alpha = Convert.ToDouble(Toolkit.Table(form, "Standardize").Rows[0]["Alpha"]);
+            Assert.Equal((1 + Math.Sqrt(1 + 4 * d / 3)) / (4 * d), alpha, 9);
+            double[] z = Toolkit.Column(form, "rain_std", 1);
+            Assert.All(z.Where((v, i) => rain[i] == 0), v => Assert.InRange(v, -0.8426, -0.8406));
+        }
+
+        [Fact]
+        public void GriddedStandardizationTreatsEachCellOnItsOwn()
+        {
+            FormToolkit form = Toolkit.Create();
+            // 3 x 2 cells, 24 time steps; cell c has its own level and spread.
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "grid_i8.csv");
+            System.IO.File.WriteAllLines(file, Toolkit.Range(144, n => 10 * (n % 6 + 1) + (n % 6 + 1) * Math.Sin(n / 6 * 0.8)).Select(v => v.ToString()));
+            Form_import_2D_csv import = new Form_import_2D_csv(Toolkit.Get<Cdatamaster>(form, "datamaster"), form);
+            import.csvfilename = file;
+            import.dataseriesname = "grid";
+            import.dim1text = "3";
+            import.dim2text = "2";
+            Assert.True(import.register_series(), import.message);
+
+            Toolkit.Pick(form, "comboBox_preprocessdata_standardize_dataseriesname", "grid");
+            Toolkit.Pick(form, "comboBox_preprocess_standardization_method", "Normal");
+            Toolkit.Click(form, "button_standard_z_Click");
+
+            double[] z = Toolkit.Column(form, "grid_std", 0);
+            Assert.Equal(144, z.Length);
+            for (int c = 0; c < 6; c++)
+            {
+                AssertMeanAndVariance(z.Where((v, n) => n % 6 == c).ToArray(), 0, 1);
+            }
+        }
+
+        [Fact]
+        public void CumulativeDepartureEndsAtZeroAndViewShowsItAfterTheNameIsEdited()
+        {
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Import(form, "flow", Toolkit.Range(4, i => 2000 + i), new double[] { 1, 2, 3, 6 });
+            Toolkit.Pick(form, "comboBox_preprocessdata_cumulative_depature_dataseriesname", "flow");
+            Toolkit.Click(form, "button_cumulativedeparture_Click");
+
+            Assert.Equal(new double[] { -2, -3, -3, 0 }, Toolkit.Column(form, "flow_cdep", 1));
+            Toolkit.Type(form, "textBox_dataseries_cumdep_output", "flow_cd");
+            Toolkit.Click(form, "button_datatable_cumdep_Click");
+            Assert.Equal("Data table: flow_cdep", Opened<Form_datagrid>().Text);
+        }
+
+        [Fact]
+        public void CurveFittingLeavesNoResidualsOfAStraightLine()
+        {
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Import(form, "line", Years, Years.Select(t => 3 + 0.5 * (t - 1970)).ToArray());
+
+            foreach (string method in new[] { "Linear Fit", "2nd Order Polynomial Fit", "3rd Order Polynomial Fit", "4th Order Polynomial Fit" })
+            {
+                Toolkit.Pick(form, "comboBox_stationarity_detrend_dataseriesname", "line");
+                Toolkit.Pick(form, "comboBox_detrend_curvefitting_method", method);
+                Toolkit.Click(form, "button_calculate_trend_residuals_Click");
+
+                Assert.Equal(Toolkit.Column(form, "line", 1), Toolkit.Column(form, "line_curv_trd", 1), new Tolerance(1e-6));
+                Assert.All(Toolkit.Column(form, "line_curv_res", 1), r => Assert.Equal(0, r, 6));
+            }
+        }
+
+        [Fact]
+        public void DifferencingOfSquaresAndItsButtonsAfterOpen()
+        {
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Import(form, "squares", new double[] { 1, 2, 3, 4 }, new double[] { 1, 4, 9, 16 });
+            Toolkit.Pick(form, "comboBox_detrend_differencing_dataseriesname", "squares");
+            Toolkit.Pick(form, "comboBox_detrend_differencing_order", "1");
+            Toolkit.Click(form, "button_calculate_detrend_differencing_Click");
+
+            Assert.Equal(new double[] { 2, 3, 4 }, Toolkit.Column(form, "squares_diff_res", 0));
+            Assert.Equal(new double[] { 3, 5, 7 }, Toolkit.Column(form, "squares_diff_res", 1));
+
+            // File > Open ends with these two refreshes.
+            Toolkit.Call(form, "update_comboboxes");
+            Toolkit.Call(form, "update_plot_buttons");
+            Assert.True(Toolkit.Get<Button>(form, "button_detrend_differencing_plot_residuals").Enabled);
+            Assert.True(Toolkit.Get<Button>(form, "button_detrend_differencing_show_datatable").Enabled);
+        }
+
+        [Fact]
+        public void AutocorrelationOfADifferencedSeriesHasNoNaNRows()
+        {
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Import(form, "annual", Years, Noisy);
+            Toolkit.Pick(form, "comboBox_detrend_differencing_dataseriesname", "annual");
+            Toolkit.Pick(form, "comboBox_detrend_differencing_order", "1");
+            Toolkit.Click(form, "button_calculate_detrend_differencing_Click");
+
+            Toolkit.Pick(form, "comboBox_projection_ACF_dataseriesname", "annual_diff_res");
+            Toolkit.Click(form, "button_calculate_ACF_Click");
+
+            double[] acf = Toolkit.Column(form, "annual_diff_res_ACF", 1);
+            Assert.Equal(39, acf.Length);
+            Assert.Equal(1.0, acf[0], 12);
+            Assert.DoesNotContain(acf, double.IsNaN);
+        }
+
+        class Tolerance : System.Collections.Generic.IEqualityComparer<double>
+        {
+            readonly double tol;
+            public Tolerance(double tol) { this.tol = tol; }
+            public bool Equals(double a, double b) { return Math.Abs(a - b) <= tol; }
+            public int GetHashCode(double a) { return 0; }
+        }
+    }
+}
