@@ -649,12 +649,12 @@ namespace Climate_toolkit
         }
 
         /// <summary>
-        /// Stores the edited text in selecteddataseriesname_preprocess_standardize. The click
-        /// handler and the standardize view buttons read the _output field instead.
+        /// Text typed into the output box replaces the proposed "_std" name when the box loses
+        /// focus.
         /// </summary>
         private void textBox_seriesname_standardize_output_Validating(object sender, CancelEventArgs e)
         {
-            this.selecteddataseriesname_preprocess_standardize = this.textBox_seriesname_standardize_output.Text;
+            this.selecteddataseriesname_preprocess_standardize_output = this.textBox_seriesname_standardize_output.Text;
         }
 
         /// <summary>
@@ -782,12 +782,11 @@ namespace Climate_toolkit
         }
 
         /// <summary>
-        /// Opens the table named by selecteddataseriesname_preprocess_cumdep, which tracks the
-        /// output text box on every keystroke.
+        /// Opens the table that Calculate wrote and Plot shows.
         /// </summary>
         private void button_datatable_cumdep_Click(object sender, EventArgs e)
         {
-            Form_datagrid fDataGridView = new Form_datagrid(this.datamaster, this.selecteddataseriesname_preprocess_cumdep);
+            Form_datagrid fDataGridView = new Form_datagrid(this.datamaster, this.selecteddataseriesname_preprocess_cumdep_output);
             fDataGridView.Show();
         }
 
