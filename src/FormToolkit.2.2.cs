@@ -112,8 +112,7 @@ namespace Climate_toolkit
 
 
         /// <summary>
-        /// Unlike the ACF list, this list has no EOF_SPC vectors. It ends by preselecting the
-        /// site's own series.
+        /// It ends by preselecting the site's own series.
         /// </summary>
         public void fill_combobox_with_datatablenames_AR()
         {
@@ -176,6 +175,14 @@ namespace Climate_toolkit
                 if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     comboBox_identifymodel_dataseriesname.Items.Add(row["RCnameoutVector"].ToString());
+                }
+            }
+
+            foreach (DataRow row in datamaster.Tables["EOF_SPC_vectors"].Rows)
+            {
+                if (row["ID"].ToString() == selecteddataseriesname)
+                {
+                    comboBox_identifymodel_dataseriesname.Items.Add(row["SPCnameoutVector"].ToString());
                 }
             }
 

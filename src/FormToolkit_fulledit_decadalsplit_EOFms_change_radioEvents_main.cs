@@ -97,11 +97,11 @@ namespace Climate_toolkit
         private void button_calculate_EOF_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            // The analysis needs a matrix series, so a selected series marked as Vector stops here
-            // before any data is read.
+            // The analysis needs a matrix series, so a selected series whose DataForm is "vector"
+            // stops here before any data is read.
             foreach (System.Data.DataRow thisrow in this.datamaster.Tables["sites"].Rows)// these are the rows we need to copy into another table
             {
-                    if (thisrow["ID"].ToString() == selecteddataseriesname && thisrow["DataType"].ToString() == "Vector")
+                    if (thisrow["ID"].ToString() == selecteddataseriesname && thisrow["DataForm"].ToString() == "vector")
                     {
 
                         System.Windows.Forms.MessageBox.Show("EOF analysis requires a matrix time series. The program thinks it's a vector time series");
@@ -169,7 +169,6 @@ namespace Climate_toolkit
                 double[] lamda = new double[m];
                 double[] Frac_Var = new double[m];
                 double[,] Eofs = new double[m, m];
-                double[,] Pcs = new double[n, n];
                 double[,] pcs = new double[m, m];
 
                 double[,,] scaledEofs = new double[nrow, mcol, ndep];
@@ -193,7 +192,7 @@ namespace Climate_toolkit
                     }
                 }
                 update_progress_textbox("Getting SEOF and SPC matrices");
-                CEOFFactory.get_EOFS_by_projection(xTransp, p);
+                double[,] Pcs = CEOFFactory.get_EOFS_by_projection(xTransp, p);
                 Frac_Var = CFourierAnalysisFactory.get_spectrum_scale_to_one(lamda);
 
                 double[] eofmatrix = new double[m];
@@ -402,11 +401,10 @@ namespace Climate_toolkit
                 }
             }
 
-            // The out-of-range message is only shown; the method carries on to the save step
-            // afterwards.
             if (selectedEOF > ndep || selectedEOF < 1)
             {
                 System.Windows.Forms.MessageBox.Show("The total number of EOFs is " + ndep.ToString() + ". Please select a number between 1 and " + ndep.ToString());
+                return;
             }
 
             try
@@ -461,6 +459,7 @@ namespace Climate_toolkit
             if (selectedPC > ndep || selectedPC < 1)
             {
                 System.Windows.Forms.MessageBox.Show("The total number of PCs is " + ndep.ToString() + ". Please select a number between 1 and " + ndep.ToString());
+                return;
             }
 
             try
