@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -76,6 +77,24 @@ namespace Climate_toolkit.Tests
         public static double[] Range(int n, Func<int, double> f)
         {
             return Enumerable.Range(0, n).Select(f).ToArray();
+        }
+
+        /// <summary>Runs a job whose handler ends in MessageBox.Show: each box is read and closed (OK) by a timer; returns their texts.</summary>
+        public static List<string> Messages(Action job)
+        {
+            List<string> texts = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add(Get<string>(box, "msgbox_text"));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { job(); } finally { timer.Dispose(); }
+            return texts;
         }
     }
 }
