@@ -5,6 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 
+// Forms on parallel test threads crash libgdiplus (fontconfig is not thread-safe).
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Climate_toolkit.Tests
 {
     /// <summary>
