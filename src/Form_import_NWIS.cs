@@ -210,6 +210,7 @@ namespace Climate_toolkit
                     "",//left blank since it probably uses a different format than the database
                    SWSites[siteID].lat_dec, SWSites[siteID].long_dec,
                     SWSites[siteID].latlong_dec_datum, SWSites[siteID].dataType, "");
+                formtoolkit.get_selecteddataseriesname = siteID;
                 formtoolkit.setcombobox_dataseriesname(siteID);
                 formtoolkit.fill_combobox_with_datatablenames_selecteddataseries();
                 formtoolkit.fill_combobox_with_datatablenames_predictand_selecteddataseries();
@@ -464,6 +465,7 @@ namespace Climate_toolkit
                         Stream raw = wc.OpenRead(webaddress);
                         XmlDocument doc = new XmlDocument();
                         doc.Load(raw);
+                        raw.Close();
                         XmlElement root = doc.DocumentElement;
                         foreach (XmlNode s1 in root.ChildNodes)
                         {
