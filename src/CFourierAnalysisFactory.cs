@@ -215,7 +215,7 @@ namespace Climate_toolkit
             double alpha = 0.5;
             for (int i = 0; i < x.Length; i++){
                 t = (double)i;
-                y[i] = (alpha * ((1 - alpha) * Math.Cos(Math.PI * t / N)));
+                y[i] = alpha - (1 - alpha) * Math.Cos(2 * Math.PI * t / (N - 1));
             }
             //Attaching the window to the ts
             for(int i=0; i<x.Length; i++){
@@ -233,7 +233,7 @@ namespace Climate_toolkit
             for (int i = 0; i < x.Length; i++)
             {
                 t = (double)i;
-                y[i] = (alpha * ((1 - alpha) * Math.Cos(Math.PI * t / N)));
+                y[i] = alpha - (1 - alpha) * Math.Cos(2 * Math.PI * t / (N - 1));
             }
             //Attaching the window to the ts
             for (int i = 0; i < x.Length; i++)
@@ -249,15 +249,11 @@ namespace Climate_toolkit
             double[] w = new double[x.Length];
             double N = x.Length;
             double t;
-            // The Parzen taper uses one polynomial for the first half of the samples and a cubic
-            // fall-off for the rest, split at Length/2.
-            for(int i=0; i<x.Length/2; i++){
-                t = (double)i;
-                y[i] = 1 - 6 * Math.Pow((t / N), 2) + 6 * Math.Pow((Math.Abs(t) / N), 3);
-            }
-            for(int i=x.Length/2; i<x.Length; i++){
-                t = (double)i;
-                y[i] = 2 * Math.Pow(1 - Math.Abs(t) / N, 3);
+            // The Parzen taper, symmetric about the middle of the record: t is the distance from
+            // the middle over half the length; one polynomial within t <= 1/2, a cubic fall-off beyond.
+            for(int i=0; i<x.Length; i++){
+                t = Math.Abs(i - (N - 1) / 2) / (N / 2);
+                y[i] = t <= 0.5 ? 1 - 6 * Math.Pow(t, 2) + 6 * Math.Pow(t, 3) : 2 * Math.Pow(1 - t, 3);
             }
             for (int i = 0; i < x.Length; i++)
             {
