@@ -665,7 +665,8 @@ namespace Climate_toolkit
                 double[] chisqsig99 = new double[numspectral_est];
 
                 // This is the time span the record covers, not the sample count. With 101 samples
-                // at interval 1 it is 100, and get_spectrum_xaxis uses it for the periods.
+                // at interval 1 it is 100; below it becomes the span of one realization, which
+                // get_spectrum_xaxis uses for the periods.
                 int totallength = Fourier_samping_interval * (x.Length - 1);
 
                 //first, remove the mean so there isn't a zero frequency component
@@ -734,6 +735,7 @@ namespace Climate_toolkit
                     tenc = odatasublessmean.Length / num_spectral_realizations;
                 }
 
+                totallength = Fourier_samping_interval * (tenc - 1); // the periods are those of one realization
                 double[] spectrum_signeeded = new double[tenc];
                 for (int i = 0; i < spectrum_signeeded.Length; i++)
                 {
@@ -753,8 +755,11 @@ namespace Climate_toolkit
                     double[] movingavespec = CStatsFactory.get_moving_average(spectrum, spectral_smoothing_width);
                     double[] movingaverage_redspectrum = CStatsFactory.get_moving_average(redspectrum, spectral_smoothing_width);
 
-                    //this should be fine to use with or without the spectral smoothing
-                    get_spectrum_xaxis(movingavespec, totallength, out k, out f, out T);
+                    // Smoothed estimate i is centred on estimate i + (width - 1)/2, so its axis
+                    // values are taken from there.
+                    get_spectrum_xaxis(spectrum, totallength, out k, out f, out T);
+                    int h = (spectral_smoothing_width - 1) / 2;
+                    k = k.Skip(h).Take(movingavespec.Length).ToArray(); f = f.Skip(h).Take(movingavespec.Length).ToArray(); T = T.Skip(h).Take(movingavespec.Length).ToArray();
 
 
                     //and convert the spectral power
