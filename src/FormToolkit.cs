@@ -1321,17 +1321,15 @@ namespace Climate_toolkit
 		private void textBox_MEM_samplinginterval_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			try {
-	            // The value is parsed as an integer even though the field is a double, so "0.5" is
-	            // rejected and reset to 1. An empty box is left as it is and keeps the previous
-	            // value.
-	            MEM_sampling_interval = System.Convert.ToInt32(textBox_MEM_samplinginterval.Text);
+	            // An empty box is left as it is and keeps the previous value.
+	            MEM_sampling_interval = System.Convert.ToDouble(textBox_MEM_samplinginterval.Text);
 	        }
 	        catch {
 	        	if(textBox_MEM_samplinginterval.Text != ""){
 		            MessageBox.Show("Please enter a real number");
 		            textBox_MEM_samplinginterval.Clear();
 		            textBox_MEM_samplinginterval.Text = "1";
-		            MEM_sampling_interval = System.Convert.ToInt32(textBox_MEM_samplinginterval.Text);
+		            MEM_sampling_interval = System.Convert.ToDouble(textBox_MEM_samplinginterval.Text);
 	        	}
 	        }//end try validate sampling interval
 		}
