@@ -120,7 +120,7 @@ namespace Climate_toolkit
                         }
                         // Any index error is swallowed by the catch below, and RC is returned as
                         // filled so far.
-                        RC[t, j] = RC[t, j] / ((double)(N - t + 2));
+                        RC[t, j] = RC[t, j] / ((double)(N - t));
                     }
 
                 }

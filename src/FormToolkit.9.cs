@@ -328,9 +328,7 @@ namespace Climate_toolkit
             double[] eigenvalues = new double[maxLag];
             double[] eigenvalues_scaled = new double[maxLag];
             double[,] eigenvectors = new double[maxLag, maxLag];
-            // TPCs is allocated square, but the multiplication below fills only its first maxLag
-            // columns; the rest stay zero and are still written to the TPC table.
-            double[,] TPCs = new double[(n - maxLag + 1), (n - maxLag + 1)];
+            double[,] TPCs = new double[(n - maxLag + 1), maxLag];
             double[,] eigenvectors_trans = new double[maxLag, maxLag];
             double[] eigenvalues_error = new double[maxLag];
             double[] eigenvalues_scaled_error = new double[maxLag];
