@@ -131,7 +131,8 @@ namespace Climate_toolkit
         //
         private void comboBox_dataseriesname_SelectedIndexChanged(object sender, EventArgs e)
         {
-            fill_combobox_with_datatablenames_dataseriesname();
+            dataseriesname = comboBox_dataseriesname.Text;
+            fill_combobox_with_datatablenames_seriesnames();
         }
 
 
