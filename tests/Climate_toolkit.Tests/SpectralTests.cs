@@ -1,0 +1,124 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Climate_toolkit.Tests
+{
+    // Fourier analysis, MEM and SSA tabs, driven through FormToolkit's own handlers on a sine of
+    // period 10 (200 steps, a little noise).
+    public class SpectralTests
+    {
+        static double[] Sine()
+        {
+            Random r = new Random(1);
+            return Toolkit.Range(200, t => Math.Sin(2 * Math.PI * t / 10.0) + 0.1 * (r.NextDouble() - 0.5));
+        }
+
+        static FormToolkit WithSine()
+        {
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Import(form, "sine", Toolkit.Range(200, i => 1 + i), Sine());
+            return form;
+        }
+
+        // period (column 1) at the largest value (column 3) of a spectrum table
+        static double PeakPeriod(FormToolkit form, string table)
+        {
+            double[] p = Toolkit.Column(form, table, 3);
+            return Toolkit.Column(form, table, 1)[Array.IndexOf(p, p.Max())];
+        }
+
+        [Fact]
+        public void Fourier_spectrum_of_the_sine_peaks_at_period_10_above_the_95_line()
+        {
+            FormToolkit form = WithSine();
+            Toolkit.Click(form, "button_fourier_analysis_default_settings_Click");
+            Toolkit.Pick(form, "comboBox_spectral_analysis_window", "Hann");
+            Toolkit.Click(form, "button_calculate_fourier_spectrum_Click");
+
+            Assert.InRange(PeakPeriod(form, "sine_stm"), 9.9, 10.1);
+            double[] red = Toolkit.Column(form, "sine_stm_red", 3), sig95 = Toolkit.Column(form, "sine_stm_s95", 3);
+            Assert.All(Enumerable.Range(0, red.Length), i => Assert.True(sig95[i] > red[i]));
+            double[] p = Toolkit.Column(form, "sine_stm", 3);
+            Assert.True(p.Max() > sig95[Array.IndexOf(p, p.Max())]);
+        }
+
+        [Fact]
+        public void Windows_are_the_tapers_their_names_say()
+        {
+            double[] ones = Enumerable.Repeat(1.0, 5).ToArray();
+            Assert.Equal(new[] { 0, 0.5, 1, 0.5, 0 }, CFourierAnalysisFactory.get_hann_windowed_ts(ones).Select(v => Math.Round(v, 12)));
+            Assert.Equal(new[] { 0.08, 0.54, 1, 0.54, 0.08 }, CFourierAnalysisFactory.get_hamming_windowed_ts(ones).Select(v => Math.Round(v, 12)));
+            double[] parzen = CFourierAnalysisFactory.get_parzen_windowed_ts(Enumerable.Repeat(1.0, 9).ToArray());
+            Assert.Equal(parzen, parzen.Reverse());
+            Assert.Equal(1.0, parzen[4], 12);
+            Assert.True(parzen[0] < 0.01);
+        }
+
+        [Fact]
+        public void Spectral_averaging_keeps_the_peak_at_period_10()
+        {
+            FormToolkit form = WithSine();
+            Toolkit.Get<CheckBox>(form, "checkBox_use_spectral_averaging").Checked = true;
+            Toolkit.Type(form, "textBox_spectral_smoothing_width", "5");
+            Toolkit.Click(form, "button_calculate_fourier_spectrum_Click");
+            Assert.InRange(PeakPeriod(form, "sine_stm"), 9.9, 10.1);
+
+            Toolkit.Get<RadioButton>(form, "radioButton_average_spectra_realizations").Checked = true;
+            Toolkit.Type(form, "textBox_number_spectral_realizations", "2");
+            Toolkit.Click(form, "button_calculate_fourier_spectrum_Click");
+            Assert.Equal(50, Toolkit.Table(form, "sine_stm").Rows.Count);
+            Assert.InRange(PeakPeriod(form, "sine_stm"), 9.8, 10.1);
+        }
+
+        [Fact]
+        public void MEM_spectrum_of_the_sine_peaks_at_period_10_and_takes_a_half_step()
+        {
+            FormToolkit form = WithSine();
+            Toolkit.Click(form, "button_MEM_getdefault_Click");
+            Toolkit.Click(form, "button_MEM_calculatespectrum_Click");
+            Assert.InRange(PeakPeriod(form, "sine_MEMstm"), 9.8, 10.2);
+
+            // a sampling interval of 0.5: ten steps are 5 time units, the Nyquist frequency is 1
+            Toolkit.Type(form, "textBox_MEM_samplinginterval", "0.5");
+            Toolkit.Call(form, "textBox_MEM_samplinginterval_Validating", null, new CancelEventArgs());
+            Toolkit.Click(form, "button_MEM_calculatespectrum_Click");
+            Assert.InRange(PeakPeriod(form, "sine_MEMstm"), 4.9, 5.1);
+            Assert.Equal(1.0, Toolkit.Column(form, "sine_MEMstm", 2).Max(), 12);
+        }
+
+        [Fact]
+        public void SSA_first_pair_carries_the_sine_and_RCs_give_back_the_series()
+        {
+            FormToolkit form = WithSine();
+            double[] y = Sine();
+            Toolkit.Click(form, "button_SSA_default_settings_Click");
+            Toolkit.Click(form, "button_calculate_SSA_Click");
+
+            double[] share = Toolkit.Column(form, "sine_SSAstm_var", 3);
+            Assert.True(share[0] + share[1] > 0.95);
+            Assert.Equal(20, Toolkit.Table(form, "sine_TPCs").Columns.Count);
+            // every RC summed gives back the series; RC 1-2 follows the sine up to both ends
+            double[] all = (double[])Toolkit.Call(form, "get_RCsum", Enumerable.Range(1, 20).ToArray(), "sine_RCs");
+            double[] pair = (double[])Toolkit.Call(form, "get_RCsum", new[] { 1, 2 }, "sine_RCs");
+            for (int t = 0; t < y.Length; t++)
+            {
+                Assert.Equal(y[t], all[t], 9);
+                Assert.InRange(pair[t] - Math.Sin(2 * Math.PI * t / 10.0), -0.1, 0.1);
+            }
+        }
+
+        [Fact]
+        public void Add_series_lists_the_series_of_the_chosen_site()
+        {
+            FormToolkit form = WithSine();
+            Toolkit.Click(form, "button_calculate_SSA_Click");
+            Form_series_plot plot = new Form_series_plot(Toolkit.Get<Cdatamaster>(form, "datamaster"), "sine_SSAstm", form);
+            Form_select_series select = new Form_select_series(Toolkit.Get<Cdatamaster>(form, "datamaster"), "sine_SSAstm", plot, form);
+            Toolkit.Pick(select, "comboBox_dataseriesname", "sine");
+            Assert.Contains("sine", Toolkit.Get<ComboBox>(select, "comboBox_selectseries").Items.Cast<string>());
+        }
+    }
+}
