@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 
+// Mono's Windows Forms is not thread-safe: two test classes building forms at once crash the host
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Climate_toolkit.Tests
 {
     /// <summary>
