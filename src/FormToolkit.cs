@@ -277,7 +277,19 @@ namespace Climate_toolkit
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-
+            datamaster = new Cdatamaster();
+            selecteddataseriesname = "";
+            savefilename = "";
+            projectname = "";
+            savefileexists = false;
+            clear_combobox_selecteddataseries();
+            setcombobox_dataseriesname("");
+            update_comboboxes();
+            fill_projection_datagridview_with_datatablenames();
+            update_datagridview_progress();
+            update_describedata_tab();
+            update_text();
+            update_plot_buttons();
         }
 
         private void toolStripMenuItem7_Click(object sender, EventArgs e)
