@@ -992,8 +992,8 @@ namespace Climate_toolkit
 
 
         /// <summary>
-        /// When a file is already known, saving goes through WriteXmlToFile as UTF-16 XML with
-        /// schema. Otherwise it asks for a name and writes plain XML with schema.
+        /// When a file is already known, saving goes through WriteXmlToFile. Otherwise it asks for
+        /// a name first. Either way the file is written as Save As writes it, so Open reads it.
         /// </summary>
         private void mnuSave_Click(object sender, EventArgs e)
         {
@@ -1021,7 +1021,8 @@ namespace Climate_toolkit
                     // becomes "run1".
                     projectname = projectname.Substring(0, projectname.Length - fileinfo.Extension.Length);
 
-                    this.datamaster.WriteXml(saveFileDialog.FileName, XmlWriteMode.WriteSchema);
+                    WriteXmlToFile(datamaster);
+                    savefileexists = true;
                     update_text();
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
                 }
@@ -1124,8 +1125,8 @@ namespace Climate_toolkit
 
 
         /// <summary>
-        /// Writes UTF-16 XML with schema to savefilename, uncompressed. A null DataSet writes
-        /// nothing.
+        /// Writes XML with schema to savefilename through GZip compression, as Save As does and
+        /// Open reads. A null DataSet writes nothing.
         /// </summary>
         private void WriteXmlToFile(DataSet thisDataSet)
         {
@@ -1137,11 +1138,10 @@ namespace Climate_toolkit
 
             FileStream myFileStream = new FileStream(savefilename,
             FileMode.Create);
-            XmlTextWriter myXmlTextWriter = new
-            XmlTextWriter(myFileStream, System.Text.Encoding.Unicode);
-            thisDataSet.WriteXml(myXmlTextWriter,
+            Stream compressedStream = new GZipStream(myFileStream, CompressionMode.Compress);
+            thisDataSet.WriteXml(compressedStream,
             XmlWriteMode.WriteSchema);
-            myXmlTextWriter.Close();
+            compressedStream.Close();
         }
 
         /// <summary>
