@@ -561,7 +561,8 @@ namespace Climate_toolkit
         {
 
             dataGridView_progress.Rows.Clear();
-
+            // a real row 0: ticks set on the grid's new-row placeholder are not kept
+            dataGridView_progress.Rows.Add();
 
             // ------------- INTERPOLATE -----------------------------------
 
@@ -580,7 +581,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["Standardize"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["Standardize"].Value = true;
                 }
@@ -592,7 +593,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["CumulativeDeparture"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["CumulativeDeparture"].Value = true;
                 }
@@ -604,7 +605,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["ACF"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["ACF"].Value = true;
                 }
@@ -616,7 +617,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["Differencing"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["Differencing"].Value = true;
                 }
@@ -628,7 +629,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["CurveFitting"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["CurveFitting"].Value = true;
                 }
@@ -640,7 +641,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["Fourier"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["FourierAnalysis"].Value = true;
                 }
@@ -652,7 +653,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["MEM"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["MEM"].Value = true;
                 }
@@ -664,7 +665,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["SSA"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["SSA"].Value = true;
                 }
@@ -676,7 +677,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["EOF"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["EOFAnalysis"].Value = true;
                 }
@@ -688,7 +689,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["AR"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["ARmodeling"].Value = true;
                 }
@@ -700,7 +701,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["Regression"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["RegressionandCorrelation"].Value = true;
                 }
@@ -712,7 +713,7 @@ namespace Climate_toolkit
 
             foreach (DataRow row in datamaster.Tables["Projection"].Rows)
             {
-                if (row["ID"] == selecteddataseriesname)
+                if (row["ID"].ToString() == selecteddataseriesname)
                 {
                     dataGridView_progress.Rows[0].Cells["Project"].Value = true;
                 }

@@ -1046,6 +1046,7 @@ namespace Climate_toolkit
             //
             // dataGridView_progress
             //
+            this.dataGridView_progress.AllowUserToAddRows = false;
             this.dataGridView_progress.AllowUserToDeleteRows = false;
             this.dataGridView_progress.AllowUserToResizeColumns = false;
             this.dataGridView_progress.AllowUserToResizeRows = false;
