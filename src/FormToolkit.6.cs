@@ -258,8 +258,6 @@ namespace Climate_toolkit
                 get_datatable_from_string_and_double(stats, "statistic", value, "value", selecteddataseriesname_describe_data_descriptivestatistics_table_output);
 
 
-                // The grid is filled from the table named in the Sites row, not from the name
-                // built above, so it shows whichever table that row points to.
                 fill_descriptivestatistics_datagridview_with_values();
             }
 
@@ -279,22 +277,11 @@ namespace Climate_toolkit
             dataGridView_descriptivestatistics.Rows.Clear();
 
 
-            //retrieve the stored name of the statistics table
-            string Descriptivestatisticstablename = null;
             int i = 0;
-            foreach (DataRow row in datamaster.Tables["Sites"].Rows)
-            {
-                if (row["ID"].ToString() == selecteddataseriesname)
-                {
-                    // If several rows match, the last matching row's table name is used.
-                    Descriptivestatisticstablename = row["DescriptiveStatisticsTablename"].ToString();
-                }
-            }
 
+            //fill the datagridview with the descriptive statistics of the series chosen on the tab
 
-            //fill the datagridview with the descriptive statistics
-
-            foreach (DataRow row in datamaster.Tables[Descriptivestatisticstablename].Rows)
+            foreach (DataRow row in datamaster.Tables[selecteddataseriesname_describe_data_descriptivestatistics_table_output].Rows)
             {
 
                 // Rows.Add appends one empty row at index i because the grid started empty.

@@ -744,10 +744,7 @@ namespace Climate_toolkit
         {
             if (selecteddataseriesname != null && selecteddataseriesname != "")
             {
-                // SelectedItem must be set. With nothing chosen, ToString throws even though a
-                // series is selected.
-                string site = comboBox_Describe_data_series_name.SelectedItem.ToString();
-                save_row_sites_table(site);
+                save_row_sites_table(selecteddataseriesname);
                 MessageBox.Show("Data description is saved");
 
 
@@ -976,21 +973,20 @@ namespace Climate_toolkit
 
 
         /// <summary>
-        /// This always appends a new row using the current field values. It neither looks for nor
-        /// replaces an existing row for the site, and the row takes whatever primarykey the last
-        /// operation left.
+        /// Writes the current field values into the site's existing "sites" row, the row
+        /// update_describedata_tab reads them back from, so saving again replaces them.
         /// </summary>
         public void save_row_sites_table(string site)
         {
 
-            // Inserts a blank row into variable "dr", NOTE that the tablename is "sites"
-            DataRow dr = datamaster.Tables["sites"].NewRow();	// Create a new DataRow with the same schema (columns) as the Sites DataTable
-
-            //put the data to be added to the Sites table into the new row
-            dr["PrimaryKey"] = primarykey;
-            dr["ID"] = ID;// mthis is the ID from the sites table
-            dr["DataTablename"] = RawTablename;// name of DatTable saved in Datamaster
-            dr["siteID"] = site;// text user can enter in text box
+            DataRow dr = null;
+            foreach (DataRow row in datamaster.Tables["sites"].Rows)
+            {
+                if (row["ID"].ToString() == site)
+                {
+                    dr = row;
+                }
+            }
 
             dr["StationName"] = this.textBox_describedata_StationName.Text;
             dr["Comments"] = this.textBox_describedata_comments.Text;
@@ -1013,15 +1009,6 @@ namespace Climate_toolkit
             dr["DataType"] = this.comboBox_describedata_dataType.SelectedItem;
             dr["TimeUnits"] = this.comboBox_describedata_timeunits.SelectedItem;
             dr["VarUnits"] = this.comboBox_describedata_varUnits.SelectedItem;
-			dr["DescriptiveStatisticsTablename"] = site + "_StatsTable";
-            
-
-			// 
-			// Add a new row to the Sites table with the new values
-			//
-
-			datamaster.Tables ["sites"].Rows.Add(dr);
-			
           
         }// end save_row_sites_table
 
