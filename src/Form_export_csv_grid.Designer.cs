@@ -186,6 +186,7 @@ namespace Climate_toolkit
 
             fill_combobox_with_datatablenames_export_csv_grid_seriesnames();
             comboBox_export_csv_grid_select_series.SelectedText = dataseriesname.ToString();
+            selectedseries = dataseriesname;
 
 
         }
@@ -219,7 +220,9 @@ namespace Climate_toolkit
 
         private void comboBox_export_csv_grid_dataseriesname_SelectedIndexChanged(object sender, EventArgs e)
         {
+            dataseriesname = comboBox_export_csv_grid_dataseriesname.SelectedItem.ToString();
             fill_combobox_with_datatablenames_export_csv_grid_seriesnames();
+            comboBox_export_csv_grid_select_series.SelectedItem = dataseriesname;
         }
 
         private void button_export_csv_grid_select_save_file_Click(object sender, EventArgs e)

@@ -25,6 +25,7 @@ namespace Climate_toolkit
 
             fill_combobox_with_datatablenames_export_csv_vector_seriesnames();
             comboBox_export_csv_vector_selectseries.SelectedText = dataseriesname.ToString();
+            selectedseries = dataseriesname;
             // The output box is enabled only when a site name is shown; the designer starts it
             // disabled.
             if (comboBox_export_csv_vector_dataseriesname.Text == "")
@@ -76,7 +77,9 @@ namespace Climate_toolkit
 
         private void comboBox_export_csv_vector_dataseriesname_SelectedIndexChanged(object sender, EventArgs e)
         {
+            dataseriesname = comboBox_export_csv_vector_dataseriesname.SelectedItem.ToString();
             fill_combobox_with_datatablenames_export_csv_vector_seriesnames();
+            comboBox_export_csv_vector_selectseries.SelectedItem = dataseriesname;
         }
 
         private void button_export_csv_vector_selectfile_Click(object sender, EventArgs e)
@@ -109,7 +112,7 @@ namespace Climate_toolkit
 
         private void comboBox_export_csv_vector_selectseries_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Set only when a list item is picked; until then it is null.
+            // Set when a list item is picked; until then it is the series the window opened with.
             selectedseries = comboBox_export_csv_vector_selectseries.Text.ToString();
         }
 

@@ -41,6 +41,7 @@ namespace Climate_toolkit
             //
             fill_combobox_with_datatablenames_export_raster_seriesnames();
             comboBox_export_raster_select_series.SelectedText = dataseriesname.ToString();
+            selectedseries = dataseriesname;
             // The series list stays disabled, as set in the designer, until a data series name is
             // shown.
             if (comboBox_export_raster_dataseriesname.Text == "")
@@ -108,13 +109,15 @@ namespace Climate_toolkit
 
         private void comboBox_export_raster_dataseriesname_SelectedIndexChanged(object sender, EventArgs e)
         {
+            dataseriesname = comboBox_export_raster_dataseriesname.SelectedItem.ToString();
             fill_combobox_with_datatablenames_export_raster_seriesnames();
+            comboBox_export_raster_select_series.SelectedItem = dataseriesname;
         }
 
         //************************************************************************
         private void button_export_raster_select_save_file_Click(object sender, EventArgs e)
         {       
-            // Dimensions come from the sites row for the name given to the constructor. Without a
+            // Dimensions come from the sites row for the data series chosen in the window. Without a
             // matching matrix row both stay 0 and the array is empty.
             get_selected_output_dimensions(out firstloop, out secondloop);
             double[,] rasterArray = new double[firstloop,secondloop]; 
@@ -173,7 +176,7 @@ namespace Climate_toolkit
 
         private void comboBox_export_raster_select_series_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only this handler sets selectedseries, so the export reads the series chosen here.
+            // The export reads the series chosen here, or the one the window opened with.
             selectedseries = comboBox_export_raster_select_series.Text.ToString();
         }
 
