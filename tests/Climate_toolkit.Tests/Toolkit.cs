@@ -96,6 +96,8 @@ namespace Climate_toolkit.Tests
                 }
             };
             timer.Start();
+            // Messages left by windows that earlier tests closed would end the box's modal loop at once.
+            System.Windows.Forms.Application.DoEvents();
             try { job(); } finally { timer.Dispose(); }
             return texts;
         }
