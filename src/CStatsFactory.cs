@@ -76,8 +76,7 @@ namespace Climate_toolkit
 
 
         /// <summary>
-        /// Third central moment, divided by n. It is not divided by stdev cubed, so the result
-        /// keeps the data's units cubed and is not the dimensionless skewness coefficient.
+        /// Skewness coefficient: the third central moment, divided by n and by stdev cubed.
         /// </summary>
         public static double get_skew(double[] x, double mean)
         {
@@ -91,13 +90,13 @@ namespace Climate_toolkit
                sum_total = sum_total + Math.Pow((x[ipt] - mean), 3);
             }
 
-            skew = sum_total / n;
+            skew = (sum_total / n) / Math.Pow(get_stdev(x, mean), 3);
             return skew;
 
         } //- Method get_skew
 
         /// <summary>
-        /// Fourth central moment, divided by n. It is not divided by variance squared and 3 is not
+        /// Kurtosis: the fourth central moment, divided by n and by the variance squared. 3 is not
         /// subtracted, so it is not excess kurtosis.
         /// </summary>
         public static double get_kurtosis(double[] x, double mean)
@@ -112,7 +111,7 @@ namespace Climate_toolkit
                 sum_total = sum_total + Math.Pow((x[ipt] - mean), 4);
             }
 
-            kurtosis = sum_total / n;
+            kurtosis = (sum_total / n) / Math.Pow(get_variance(x, mean), 2);
             return kurtosis;
 
         } //- Method get_kurtosis

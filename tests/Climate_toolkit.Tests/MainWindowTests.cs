@@ -19,6 +19,8 @@ namespace Climate_toolkit.Tests
             Func<string, double> stat = s => Convert.ToDouble(stats.Rows.Cast<DataRow>().Single(r => (string)r["statistic"] == s)["value"]);
             Assert.Equal(4.0, stat("mean"), 10);
             Assert.Equal(Math.Sqrt(10), stat("standard deviation"), 10);
+            Assert.Equal(36 / Math.Pow(10, 1.5), stat("skew"), 10);
+            Assert.Equal(278.8 / 100, stat("kurtosis"), 10);
         }
     }
 }
