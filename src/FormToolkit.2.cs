@@ -1113,6 +1113,7 @@ namespace Climate_toolkit
                 update_comboboxes();
                 fill_projection_datagridview_with_datatablenames();
                 update_defaults();
+                update_describedata_tab();
                 savefileexists = true;
                 update_text();
                 update_plot_buttons();

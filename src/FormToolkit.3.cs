@@ -77,6 +77,7 @@ namespace Climate_toolkit
             comboBox_SSA_dataseriesname.SelectedItem = selecteddataseriesname;
             comboBox_spectralanalysis_dataseriesname.SelectedItem = selecteddataseriesname;
             comboBox_projection_ACF_dataseriesname.SelectedItem = selecteddataseriesname;
+            update_describedata_tab();
             
 
         }

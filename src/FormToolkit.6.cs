@@ -72,18 +72,18 @@ namespace Climate_toolkit
 
         private void comboBox_timeunits_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Time_units = comboBox_describedata_timeunits.SelectedItem.ToString();
+            Time_units = Convert.ToString(comboBox_describedata_timeunits.SelectedItem);
 
         }
 
         private void comboBox_varUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Var_units = comboBox_describedata_varUnits.SelectedItem.ToString();
+            Var_units = Convert.ToString(comboBox_describedata_varUnits.SelectedItem);
         }
 
         private void comboBox_latlong_datum_SelectedIndexChanged(object sender, EventArgs e)
         {
-            LatLongDMS_datum = comboBox_describedata_latlongDMS_datum.SelectedItem.ToString();
+            LatLongDMS_datum = Convert.ToString(comboBox_describedata_latlongDMS_datum.SelectedItem);
         }
 
         private void comboBox_utmzone_SelectedIndexChanged(object sender, EventArgs e)
@@ -101,7 +101,7 @@ namespace Climate_toolkit
 
         private void comboBox_utmdatum_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UTM_datum = comboBox_describedata_utmdatum.SelectedItem.ToString();
+            UTM_datum = Convert.ToString(comboBox_describedata_utmdatum.SelectedItem);
         }
 
         /// <summary>
@@ -302,11 +302,18 @@ namespace Climate_toolkit
 
 
         /// <summary>
-        /// Clears the text boxes and then refills them from the current site's row. If no row
-        /// matches, the boxes stay empty. The combo boxes are not reset here.
+        /// Clears the text boxes and combo boxes and then refills them from the current site's row.
+        /// If no row matches, they stay empty.
         /// </summary>
         public void update_describedata_tab()
         {
+            comboBox_describedata_latlongDMS_datum.SelectedIndex = -1;
+            comboBox_describedata_latlongDEC_datum.SelectedIndex = -1;
+            comboBox_describedata_utmdatum.SelectedIndex = -1;
+            comboBox_describedata_utmzone.SelectedIndex = -1;
+            comboBox_describedata_dataType.SelectedIndex = -1;
+            comboBox_describedata_timeunits.SelectedIndex = -1;
+            comboBox_describedata_varUnits.SelectedIndex = -1;
             textBox_describedata_StationName.Clear();
             textBox_describedata_comments.Clear();
             textBox_describedata_latitudeDMS.Clear();

@@ -288,6 +288,7 @@ namespace Climate_toolkit
             fill_projection_datagridview_with_datatablenames();
             update_datagridview_progress();
             update_describedata_tab();
+            dataGridView_descriptivestatistics.Rows.Clear();
             update_text();
             update_plot_buttons();
         }

@@ -66,6 +66,7 @@ namespace Climate_toolkit.Tests
             Toolkit.Set(form, "savefilename", "old.xml");
             Toolkit.Set(form, "projectname", "old");
             Toolkit.Set(form, "savefileexists", true);
+            Toolkit.Pick(form, "comboBox_describedata_timeunits", "Annual");
 
             Toolkit.Click(form, "toolStripMenuItem2_Click");
 
@@ -75,6 +76,8 @@ namespace Climate_toolkit.Tests
             Assert.Empty(Items(form, "comboBox_Describe_data_series_name"));
             Assert.Equal("", Toolkit.Get<string>(form, "selecteddataseriesname"));
             Assert.False(Toolkit.Get<bool>(form, "savefileexists"));
+            Assert.Empty(Toolkit.Get<DataGridView>(form, "dataGridView_descriptivestatistics").Rows);
+            Assert.Null(Toolkit.Get<ComboBox>(form, "comboBox_describedata_timeunits").SelectedItem);
             Assert.EndsWith("[]", form.Text);
             Assert.False(Ticked(form, "CumulativeDeparture"));
         }
@@ -150,21 +153,31 @@ namespace Climate_toolkit.Tests
         }
 
         [Fact]
-        public void SaveDataDescriptionKeepsOneSitesRowPerSeries()
+        public void SaveDataDescriptionKeepsOneSitesRowPerSeriesAndEachSeriesShowsItsOwn()
         {
             FormToolkit form = RainAndDeparture();
             Toolkit.Import(form, "flow", Years, Toolkit.Range(35, i => i % 5));
             Toolkit.Pick(form, "Combobox_selecteddataseries", "rain");
             Toolkit.Type(form, "textBox_describedata_StationName", "Gauge 7");
-            Toolkit.Call(form, "save_row_sites_table", "rain");   // what Save data description stores, before its message
-            Toolkit.Call(form, "save_row_sites_table", "rain");
-            Toolkit.Call(form, "fill_combobox_with_datatablenames_selecteddataseries");
+            Toolkit.Pick(form, "comboBox_describedata_timeunits", "Annual");
+            Assert.Equal(new[] { "Data description is saved" }, Toolkit.Messages(() => Toolkit.Click(form, "button_savedatadescription_Click")));
+            Toolkit.Messages(() => Toolkit.Click(form, "button_savedatadescription_Click"));
+
+            Toolkit.Pick(form, "Combobox_selecteddataseries", "flow");   // never described
+            Assert.Equal("", Toolkit.Get<TextBox>(form, "textBox_describedata_StationName").Text);
+            Assert.Null(Toolkit.Get<ComboBox>(form, "comboBox_describedata_timeunits").SelectedItem);
+            Toolkit.Pick(form, "Combobox_selecteddataseries", "rain");
+            Assert.Equal("Gauge 7", Toolkit.Get<TextBox>(form, "textBox_describedata_StationName").Text);
+            Assert.Equal("Annual", Toolkit.Get<ComboBox>(form, "comboBox_describedata_timeunits").SelectedItem);
+            Toolkit.Import(form, "snow", Years, Years);
+            Assert.Equal("", Toolkit.Get<TextBox>(form, "textBox_describedata_StationName").Text);
+            Assert.Null(Toolkit.Get<ComboBox>(form, "comboBox_describedata_timeunits").SelectedItem);
 
             DataRow[] rows = Toolkit.Table(form, "sites").Rows.Cast<DataRow>().ToArray();
-            Assert.Equal(new[] { "rain", "flow" }, rows.Select(r => r["SiteID"].ToString()));
+            Assert.Equal(new[] { "rain", "flow", "snow" }, rows.Select(r => r["SiteID"].ToString()));
             Assert.Equal("Gauge 7", rows[0]["StationName"]);
+            Assert.Equal("Annual", rows[0]["TimeUnits"]);
             Assert.Equal("vector", rows[0]["DataForm"]);
-            Assert.Equal(new[] { "rain", "flow" }, Items(form, "Combobox_selecteddataseries"));
         }
     }
 }
