@@ -104,10 +104,10 @@ namespace Climate_toolkit
             best_lag_positive = 0;
             best_lag_negative = 0;
 
-            // One entry per lag from -max_negative_lag to max_positive_lag. Entries for skipped
-            // lags keep r = 0.
-            lags = new int[max_negative_lag + max_positive_lag + 1];
-            rvalues = new double[max_negative_lag + max_positive_lag + 1];
+            // Sized for x.Length + 1 entries. The lag range max_negative_lag + max_positive_lag +
+            // 1 must not exceed that. Entries for skipped lags keep r = 0.
+            lags = new int[x.Length+1];
+            rvalues = new double[x.Length+1];
 
             double sumx, sumy, varx, vary, covxy, rvalue;
             int j, k, nX;

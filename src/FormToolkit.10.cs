@@ -726,9 +726,11 @@ namespace Climate_toolkit
                 this.fill_combobox_with_datatablenames_regression_predictor();
                 this.fill_combobox_with_datatablenames_regression_predicand();
                 // Refilling the combo box clears its selection. Reselecting the input fires the
-                // selection handler again, which restores the "_cdep" output name and the button
-                // state.
+                // selection handler again, which proposes the "_cdep" output name; the name the
+                // table was written under is then put back into the box.
+                string cumdep_output = this.selecteddataseriesname_preprocess_cumdep_output;
                 this.comboBox_preprocessdata_cumulative_depature_dataseriesname.SelectedItem = this.selecteddataseriesname_preprocess_cumdep_input;
+                this.textBox_dataseries_cumdep_output.Text = cumdep_output;
                 if (this.automaticallyGeneratePlotsToolStripMenuItem.Checked)
                 {
                     // plot the cumulative departure here
@@ -795,7 +797,7 @@ namespace Climate_toolkit
         /// </summary>
         private void textBox_dataseries_cumdep_output_TextChanged_1(object sender, EventArgs e)
         {
-            this.selecteddataseriesname_preprocess_cumdep = this.textBox_dataseries_cumdep_output.Text;
+            this.selecteddataseriesname_preprocess_cumdep_output = this.textBox_dataseries_cumdep_output.Text;
         }
 
         /// <summary>

@@ -321,6 +321,8 @@ namespace Climate_toolkit
             // and maxLag = 10 that is 10 x 91. A window longer than the series makes the column
             // count zero or negative and the allocation throws, which the outer catch reports as
             // an incomplete SSA.
+            try
+            {
             double[,] trajMat = new double[maxLag, (n - maxLag + 1)];
             double[,] trajMatTrans = new double[(n - maxLag + 1), maxLag];
             double[,] covarianceMatrix = new double[maxLag, maxLag];
@@ -340,8 +342,6 @@ namespace Climate_toolkit
                     covarianceMatrix[i, j] = 0.0;
                 }
             }
-            try
-            {                
                     trajMat = CSSAFactory.prepare_trajectory_matrix(orgdata, maxLag);
                     update_progress_textbox("Getting trajectory matrix");
                     alglib.ablas.rmatrixtranspose(maxLag, n - maxLag + 1, trajMat, 0, 0, ref trajMatTrans, 0, 0);
@@ -644,9 +644,8 @@ namespace Climate_toolkit
         /// </summary>
         private static void get_error_bars_Unal_Ghil(int m, double[] eig, double[,] cov, double stdev, int ndat, out double[] err)
         {
-            // numpar is 1 / (cov[1, 0] * stdev^2), evaluated left to right as successive
-            // divisions.
-            double numpar = 1.0 / cov[1, 0] / stdev / stdev;
+            // numpar is 1 / (cov[1, 0] / stdev^2), so it does not depend on the data's units.
+            double numpar = 1.0 / (cov[1, 0] / stdev / stdev);
             double ndouble = Convert.ToDouble(ndat);
             err = new double[eig.Length];
             for (int j = 0; j < m; j++)

@@ -162,8 +162,11 @@ namespace Climate_toolkit
 
                 update_progress_textbox("Getting covariance matrix...");
                 // Covariance is built on the time-by-time side, so Cov is m by m and its
-                // eigenvectors have one entry per time step, not per grid cell.
-                double[,] Cov = CEOFFactory.get_covariance_matrix_AAT_alglib(xTransp);
+                // eigenvectors have one entry per time step, not per grid cell. X X^T is divided by
+                // the m time steps, as the anomaly covariance X^T X / m is, so the eigenvalues are
+                // that covariance's.
+                double[,] Cov = new double[m, m];
+                alglib.ablas.rmatrixgemm(m, m, n, 1.0 / m, xTransp, 0, 0, 0, xTransp, 0, 0, 1, 0.0, ref Cov, 0, 0);
 
                 //Eigenvalues and Eigenvectors:
                 double[] lamda = new double[m];

@@ -82,6 +82,14 @@ namespace Climate_toolkit.Tests
             FormToolkit form = GridWithEofs();
 
             Assert.True(Toolkit.Column(form, "grid_EOFstm_var", 1)[0] > 0.95);
+            // The eigenvalues are those of the anomaly covariance: they add up to the field's total variance.
+            double[] grid = Grid();
+            double total = Enumerable.Range(0, D1 * D2).Sum(k =>
+            {
+                double[] cell = Toolkit.Range(T, t => grid[t * D1 * D2 + k]);
+                return cell.Sum(v => (v - cell.Average()) * (v - cell.Average())) / T;
+            });
+            Assert.Equal(total, Toolkit.Column(form, "grid_EOFstm", 1).Sum(), 9);
             double[] sine = Toolkit.Range(T, t => Math.Sin(2 * Math.PI * t / 12));
             Assert.True(Math.Abs(Corr(Toolkit.Column(form, "grid_PCs", 0), sine)) > 0.99);
             // The EOF table holds the spatial EOFs, one row per cell (j fastest), one column per component.

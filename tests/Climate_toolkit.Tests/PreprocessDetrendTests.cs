@@ -115,17 +115,18 @@ namespace Climate_toolkit.Tests
         }
 
         [Fact]
-        public void CumulativeDepartureEndsAtZeroAndViewShowsItAfterTheNameIsEdited()
+        public void CumulativeDepartureEndsAtZeroUnderTheTypedName()
         {
             FormToolkit form = Toolkit.Create();
             Toolkit.Import(form, "flow", Toolkit.Range(4, i => 2000 + i), new double[] { 1, 2, 3, 6 });
             Toolkit.Pick(form, "comboBox_preprocessdata_cumulative_depature_dataseriesname", "flow");
+            Toolkit.Type(form, "textBox_dataseries_cumdep_output", "flow_cd");
             Toolkit.Click(form, "button_cumulativedeparture_Click");
 
-            Assert.Equal(new double[] { -2, -3, -3, 0 }, Toolkit.Column(form, "flow_cdep", 1));
-            Toolkit.Type(form, "textBox_dataseries_cumdep_output", "flow_cd");
+            Assert.Equal(new double[] { -2, -3, -3, 0 }, Toolkit.Column(form, "flow_cd", 1));
+            Assert.Equal("flow_cd", Toolkit.Get<TextBox>(form, "textBox_dataseries_cumdep_output").Text);
             Toolkit.Click(form, "button_datatable_cumdep_Click");
-            Assert.Equal("Data table: flow_cdep", Opened<Form_datagrid>().Text);
+            Assert.Equal("Data table: flow_cd", Opened<Form_datagrid>().Text);
         }
 
         [Fact]

@@ -46,7 +46,7 @@ namespace Climate_toolkit.Tests
         }
 
         [Fact]
-        public void CCF_peaks_at_the_shift_and_has_one_row_per_lag()
+        public void CCF_peaks_at_the_shift_and_its_table_has_the_series_length_plus_one_rows()
         {
             double[] x = Noise(100, 1, 1), e = Noise(100, 2, 0.1);
             FormToolkit form = Pair(x, Toolkit.Range(100, i => i >= 3 ? 2 * x[i - 3] + 1 + e[i] : 1));
@@ -55,7 +55,10 @@ namespace Climate_toolkit.Tests
 
             Toolkit.Click(form, "button_calculatelag_Click");
 
-            Assert.Equal(Toolkit.Range(16, i => i - 5), Toolkit.Column(form, "resp_ccf", 0));
+            // The CCF plot takes n for its +-2/sqrt(n) bands from the row count: one row per lag,
+            // then zero rows up to n + 1.
+            Assert.Equal(101, Toolkit.Table(form, "resp_ccf").Rows.Count);
+            Assert.Equal(Toolkit.Range(16, i => i - 5), Toolkit.Column(form, "resp_ccf", 0).Take(16));
             double[] r = Toolkit.Column(form, "resp_ccf", 1);
             Assert.Equal(8, Array.IndexOf(r, r.Max()));
             Assert.Equal("3", Toolkit.Get<TextBox>(form, "textBox_max_positive_correlation_lag").Text);

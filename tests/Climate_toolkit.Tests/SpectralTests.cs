@@ -110,6 +110,29 @@ namespace Climate_toolkit.Tests
             }
         }
 
+        // error bar / eigenvalue of the first component of SSA on the sine times scale, window 20
+        static double UnalGhilRelativeError(double scale)
+        {
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Import(form, "s", Toolkit.Range(200, i => 1 + i), Sine().Select(v => scale * v).ToArray());
+            Toolkit.Type(form, "textBox_SSA_windowlength", "20");
+            Toolkit.Pick(form, "comboBox_SSA_errorbars", "Unal and Ghil");
+            Toolkit.Click(form, "button_calculate_SSA_Click");
+            return Toolkit.Column(form, "s_SSAstm_er", 3)[0] / Toolkit.Column(form, "s_SSAstm", 3)[0];
+        }
+
+        [Fact]
+        public void SSA_window_longer_than_the_series_is_reported_and_Unal_Ghil_bars_do_not_depend_on_units()
+        {
+            FormToolkit form = WithSine();
+            Toolkit.Type(form, "textBox_SSA_windowlength", "500");
+            Toolkit.Click(form, "button_calculate_SSA_Click");
+            Assert.Equal("Something went wrong. The SSA is not complete", Toolkit.Get<TextBox>(form, "textBox_progress_text").Text);
+            Assert.Null(Toolkit.Table(form, "sine_SSAstm"));
+
+            Assert.Equal(UnalGhilRelativeError(1), UnalGhilRelativeError(10), 9);
+        }
+
         [Fact]
         public void Add_series_lists_the_series_of_the_chosen_site()
         {
