@@ -15,11 +15,10 @@ namespace Climate_toolkit
             Assembly assembly = Assembly.GetExecutingAssembly();
             AssemblyTitleAttribute title = (AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyTitleAttribute));
             AssemblyDescriptionAttribute description = (AssemblyDescriptionAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyDescriptionAttribute));
-            string titletext = (title != null && title.Title != "") ? title.Title : assembly.GetName().Name;
-            this.Text = "About " + titletext;
-            label_about_title.Text = titletext;
+            this.Text = "About " + title.Title;
+            label_about_title.Text = title.Title;
             label_about_version.Text = "Version " + assembly.GetName().Version.ToString();
-            textBox_about_description.Text = description != null ? description.Description : "";
+            textBox_about_description.Text = description.Description;
         }
 
         private void button_about_OK_Click(object sender, EventArgs e)

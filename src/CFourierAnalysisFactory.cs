@@ -253,7 +253,14 @@ namespace Climate_toolkit
             // the middle over half the length; one polynomial within t <= 1/2, a cubic fall-off beyond.
             for(int i=0; i<x.Length; i++){
                 t = Math.Abs(i - (N - 1) / 2) / (N / 2);
-                y[i] = t <= 0.5 ? 1 - 6 * Math.Pow(t, 2) + 6 * Math.Pow(t, 3) : 2 * Math.Pow(1 - t, 3);
+                if (t <= 0.5)
+                {
+                    y[i] = 1 - 6 * Math.Pow(t, 2) + 6 * Math.Pow(t, 3);
+                }
+                else
+                {
+                    y[i] = 2 * Math.Pow(1 - t, 3);
+                }
             }
             for (int i = 0; i < x.Length; i++)
             {

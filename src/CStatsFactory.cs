@@ -373,7 +373,17 @@ namespace Climate_toolkit
 
                 //- Do Method of Moments to estimate alpha and beta, fitting the
                 //- positive values of x to a gamma dist.
-                double[] x_wet = x.Where(v => v > 0).ToArray();
+                double[] x_wet = new double[x.Length];
+                int nwet = 0;
+                for (int ipts = 0; ipts < x.Length; ipts++)
+                {
+                    if (x[ipts] > 0)
+                    {
+                        x_wet[nwet] = x[ipts];
+                        nwet++;
+                    }
+                }
+                Array.Resize(ref x_wet, nwet);
                 double ThomD = get_ThomD(x_wet, get_mean(x_wet));
                 // Method of moments does not apply here: alpha uses Thom's maximum-likelihood
                 // approximation from ThomD, and beta is chosen so the fitted mean alpha*beta

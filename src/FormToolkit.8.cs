@@ -759,7 +759,9 @@ namespace Climate_toolkit
                     // values are taken from there.
                     get_spectrum_xaxis(spectrum, totallength, out k, out f, out T);
                     int h = (spectral_smoothing_width - 1) / 2;
-                    k = k.Skip(h).Take(movingavespec.Length).ToArray(); f = f.Skip(h).Take(movingavespec.Length).ToArray(); T = T.Skip(h).Take(movingavespec.Length).ToArray();
+                    k = k.Skip(h).Take(movingavespec.Length).ToArray();
+                    f = f.Skip(h).Take(movingavespec.Length).ToArray();
+                    T = T.Skip(h).Take(movingavespec.Length).ToArray();
 
 
                     //and convert the spectral power

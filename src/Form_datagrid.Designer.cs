@@ -19,8 +19,6 @@ namespace Climate_toolkit
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_datagrid));
             this.dataGridView_datagrid = new System.Windows.Forms.DataGridView();
-            this.label_datagrid_message = new System.Windows.Forms.Label();
-            this.button_datagrid_close = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_datagrid)).BeginInit();
             this.SuspendLayout();
             // 
@@ -32,35 +30,14 @@ namespace Climate_toolkit
             this.dataGridView_datagrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_datagrid.Location = new System.Drawing.Point(12, 12);
             this.dataGridView_datagrid.Name = "dataGridView_datagrid";
-            this.dataGridView_datagrid.Size = new System.Drawing.Size(460, 368);
+            this.dataGridView_datagrid.Size = new System.Drawing.Size(460, 401);
             this.dataGridView_datagrid.TabIndex = 0;
-            // 
-            // label_datagrid_message
-            // 
-            this.label_datagrid_message.AutoSize = true;
-            this.label_datagrid_message.Location = new System.Drawing.Point(12, 12);
-            this.label_datagrid_message.Name = "label_datagrid_message";
-            this.label_datagrid_message.Size = new System.Drawing.Size(0, 13);
-            this.label_datagrid_message.TabIndex = 1;
-            // 
-            // button_datagrid_close
-            // 
-            this.button_datagrid_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_datagrid_close.Location = new System.Drawing.Point(397, 390);
-            this.button_datagrid_close.Name = "button_datagrid_close";
-            this.button_datagrid_close.Size = new System.Drawing.Size(75, 23);
-            this.button_datagrid_close.TabIndex = 2;
-            this.button_datagrid_close.Text = "Close";
-            this.button_datagrid_close.UseVisualStyleBackColor = true;
-            this.button_datagrid_close.Click += new System.EventHandler(this.button_datagrid_close_Click);
             // 
             // Form_datagrid
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(484, 425);
-            this.Controls.Add(this.button_datagrid_close);
-            this.Controls.Add(this.label_datagrid_message);
             this.Controls.Add(this.dataGridView_datagrid);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Form_datagrid";
@@ -73,7 +50,5 @@ namespace Climate_toolkit
         #endregion
 
         private System.Windows.Forms.DataGridView dataGridView_datagrid;
-        private System.Windows.Forms.Label label_datagrid_message;
-        private System.Windows.Forms.Button button_datagrid_close;
     }
 }

@@ -109,7 +109,6 @@ namespace Climate_toolkit
             formtoolkit.fill_combobox_with_datatablenames_selecteddataseries();
             formtoolkit.update_comboboxes();
             formtoolkit.update_describedata_tab();
-            label_import_2D_csv_message.Text = count + " values read: " + dim1 + " x " + dim2 + " cells, " + dim3 + " time steps.";
             return true;
         }
 

@@ -67,30 +67,5 @@ namespace Climate_toolkit
             CChartPlot.get_xy(datamaster, table, formtoolkit, out x, out y);
             CChartPlot.add_series(chart_multi_plot, name, x, y, SeriesChartType.Line, color).BorderDashStyle = dash;
         }
-
-        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            CChartPlot.save_image(chart_multi_plot);
-        }
-
-        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            CChartPlot.copy_image(chart_multi_plot);
-        }
-
-        private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            chart_multi_plot.Printing.PrintPreview();
-        }
-
-        private void printToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            chart_multi_plot.Printing.Print(true);
-        }
-
-        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
     }
 }

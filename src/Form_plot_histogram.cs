@@ -39,30 +39,5 @@ namespace Climate_toolkit
                 MessageBox.Show("This dataseries is empty. Please generate the values first");
             }
         }
-
-        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            CChartPlot.save_image(chart_plot_histogram);
-        }
-
-        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            CChartPlot.copy_image(chart_plot_histogram);
-        }
-
-        private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            chart_plot_histogram.Printing.PrintPreview();
-        }
-
-        private void printToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            chart_plot_histogram.Printing.Print(true);
-        }
-
-        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
     }
 }

@@ -28,30 +28,5 @@ namespace Climate_toolkit
                 MessageBox.Show("Column " + column.ToString() + " of " + selectedmatrix + " can't be plotted.");
             }
         }
-
-        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            CChartPlot.save_image(chart_plot_matrix);
-        }
-
-        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            CChartPlot.copy_image(chart_plot_matrix);
-        }
-
-        private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            chart_plot_matrix.Printing.PrintPreview();
-        }
-
-        private void printToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            chart_plot_matrix.Printing.Print(true);
-        }
-
-        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
     }
 }

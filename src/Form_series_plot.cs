@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -77,36 +76,10 @@ namespace Climate_toolkit
                 MessageBox.Show("The series " + addseries + " can't be plotted.");
             }
         }
-
-        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            CChartPlot.save_image(chart_series_plot);
-        }
-
-        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            CChartPlot.copy_image(chart_series_plot);
-        }
-
-        private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            chart_series_plot.Printing.PrintPreview();
-        }
-
-        private void printToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            chart_series_plot.Printing.Print(true);
-        }
-
-        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
     }
 
     /// <summary>
-    /// What the plot windows share: reading series tables, adding a styled series, and the
-    /// File menu's save and copy.
+    /// What the plot windows share: reading series tables and adding a styled series.
     /// </summary>
     internal static class CChartPlot
     {
@@ -166,33 +139,6 @@ namespace Climate_toolkit
             series.Points.DataBindXY(x, y);
             chart.Series.Add(series);
             return series;
-        }
-
-        internal static void save_image(Chart chart)
-        {
-            SaveFileDialog sfd = new SaveFileDialog();
-            sfd.Filter = "Bitmap (*.bmp)|*.bmp|JPEG (*.jpg)|*.jpg|EMF (*.emf)|*.emf|PNG (*.png)|*.png|GIF (*.gif)|*.gif|TIFF (*.tif)|*.tif";
-            sfd.FilterIndex = 2;
-            sfd.RestoreDirectory = true;
-            if (sfd.ShowDialog() == DialogResult.OK)
-            {
-                ChartImageFormat format = ChartImageFormat.Bmp;
-                string name = sfd.FileName.ToLowerInvariant();
-                if (name.EndsWith("jpg")) { format = ChartImageFormat.Jpeg; }
-                else if (name.EndsWith("emf")) { format = ChartImageFormat.Emf; }
-                else if (name.EndsWith("png")) { format = ChartImageFormat.Png; }
-                else if (name.EndsWith("gif")) { format = ChartImageFormat.Gif; }
-                else if (name.EndsWith("tif")) { format = ChartImageFormat.Tiff; }
-                chart.SaveImage(sfd.FileName, format);
-            }
-        }
-
-        internal static void copy_image(Chart chart)
-        {
-            // The Bitmap keeps reading its stream, so the stream stays open.
-            MemoryStream stream = new MemoryStream();
-            chart.SaveImage(stream, System.Drawing.Imaging.ImageFormat.Bmp);
-            Clipboard.SetDataObject(new Bitmap(stream));
         }
     }
 }

@@ -18,31 +18,20 @@ namespace Climate_toolkit
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Workspace));
-            this.label_workspace_selectedseries = new System.Windows.Forms.Label();
             this.listBox_workspace_tables = new System.Windows.Forms.ListBox();
             this.dataGridView_workspace = new System.Windows.Forms.DataGridView();
-            this.button_workspace_close = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_workspace)).BeginInit();
             this.SuspendLayout();
-            // 
-            // label_workspace_selectedseries
-            // 
-            this.label_workspace_selectedseries.AutoSize = true;
-            this.label_workspace_selectedseries.Location = new System.Drawing.Point(12, 12);
-            this.label_workspace_selectedseries.Name = "label_workspace_selectedseries";
-            this.label_workspace_selectedseries.Size = new System.Drawing.Size(90, 13);
-            this.label_workspace_selectedseries.TabIndex = 0;
-            this.label_workspace_selectedseries.Text = "Selected series:";
             // 
             // listBox_workspace_tables
             // 
             this.listBox_workspace_tables.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.listBox_workspace_tables.FormattingEnabled = true;
-            this.listBox_workspace_tables.Location = new System.Drawing.Point(12, 34);
+            this.listBox_workspace_tables.Location = new System.Drawing.Point(12, 12);
             this.listBox_workspace_tables.Name = "listBox_workspace_tables";
-            this.listBox_workspace_tables.Size = new System.Drawing.Size(180, 342);
-            this.listBox_workspace_tables.TabIndex = 1;
+            this.listBox_workspace_tables.Size = new System.Drawing.Size(180, 394);
+            this.listBox_workspace_tables.TabIndex = 0;
             this.listBox_workspace_tables.SelectedIndexChanged += new System.EventHandler(this.listBox_workspace_tables_SelectedIndexChanged);
             // 
             // dataGridView_workspace
@@ -51,31 +40,18 @@ namespace Climate_toolkit
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dataGridView_workspace.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView_workspace.Location = new System.Drawing.Point(200, 34);
+            this.dataGridView_workspace.Location = new System.Drawing.Point(200, 12);
             this.dataGridView_workspace.Name = "dataGridView_workspace";
-            this.dataGridView_workspace.Size = new System.Drawing.Size(472, 342);
-            this.dataGridView_workspace.TabIndex = 2;
-            // 
-            // button_workspace_close
-            // 
-            this.button_workspace_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_workspace_close.Location = new System.Drawing.Point(597, 386);
-            this.button_workspace_close.Name = "button_workspace_close";
-            this.button_workspace_close.Size = new System.Drawing.Size(75, 23);
-            this.button_workspace_close.TabIndex = 3;
-            this.button_workspace_close.Text = "Close";
-            this.button_workspace_close.UseVisualStyleBackColor = true;
-            this.button_workspace_close.Click += new System.EventHandler(this.button_workspace_close_Click);
+            this.dataGridView_workspace.Size = new System.Drawing.Size(472, 397);
+            this.dataGridView_workspace.TabIndex = 1;
             // 
             // Workspace
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(684, 421);
-            this.Controls.Add(this.button_workspace_close);
             this.Controls.Add(this.dataGridView_workspace);
             this.Controls.Add(this.listBox_workspace_tables);
-            this.Controls.Add(this.label_workspace_selectedseries);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Workspace";
             this.Text = "Workspace";
@@ -86,9 +62,7 @@ namespace Climate_toolkit
 
         #endregion
 
-        private System.Windows.Forms.Label label_workspace_selectedseries;
         private System.Windows.Forms.ListBox listBox_workspace_tables;
         private System.Windows.Forms.DataGridView dataGridView_workspace;
-        private System.Windows.Forms.Button button_workspace_close;
     }
 }

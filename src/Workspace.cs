@@ -11,15 +11,13 @@ namespace Climate_toolkit
 
         /// <summary>
         /// Lists every table of the project (the "sites" table names the registered series) and
-        /// shows the chosen one in the grid. The selected series is named at the top and chosen
-        /// first; with none, the "sites" table is.
+        /// shows the chosen one in the grid. The selected series is chosen first.
         /// </summary>
         public Workspace(Cdatamaster datamasterToUse, string selectedseriesToUse)
         {
             InitializeComponent();
             datamaster = datamasterToUse;
             selectedseries = selectedseriesToUse;
-            label_workspace_selectedseries.Text = "Selected series: " + (string.IsNullOrEmpty(selectedseries) ? "(none)" : selectedseries);
             foreach (DataTable table in datamaster.Tables)
             {
                 listBox_workspace_tables.Items.Add(table.TableName);
@@ -33,28 +31,15 @@ namespace Climate_toolkit
                     selectedtable = row["DataTablename"].ToString();
                 }
             }
-            if (selectedtable != null && listBox_workspace_tables.Items.Contains(selectedtable))
+            if (listBox_workspace_tables.Items.Contains(selectedtable))
             {
                 listBox_workspace_tables.SelectedItem = selectedtable;
-            }
-            else if (listBox_workspace_tables.Items.Contains("sites"))
-            {
-                listBox_workspace_tables.SelectedItem = "sites";
             }
         }
 
         private void listBox_workspace_tables_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string tablename = (string)listBox_workspace_tables.SelectedItem;
-            if (tablename != null && datamaster.Tables.Contains(tablename))
-            {
-                dataGridView_workspace.DataSource = datamaster.Tables[tablename];
-            }
-        }
-
-        private void button_workspace_close_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            dataGridView_workspace.DataSource = datamaster.Tables[(string)listBox_workspace_tables.SelectedItem];
         }
     }
 }

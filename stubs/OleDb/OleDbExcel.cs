@@ -19,7 +19,6 @@ namespace System.Data.OleDb
 
         public string Provider
         {
-            get { return ContainsKey("Provider") ? (string)this["Provider"] : ""; }
             set { this["Provider"] = value; }
         }
     }

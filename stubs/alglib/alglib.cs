@@ -80,38 +80,31 @@ public static class alglib
 
     public class matinvreport
     {
-        public double r1;
-        public double rinf;
     }
 
     // In-place inverse: info 1 on success, -3 when singular (a is then zeroed)
     public static void rmatrixinverse(ref double[,] a, out int info, out matinvreport rep)
     {
         rep = new matinvreport();
-        info = Invert(a, a.GetLength(0), out rep.r1);
-        rep.rinf = rep.r1;
+        info = Invert(a, a.GetLength(0));
     }
 
     public static class matinv
     {
         public class matinvreport
         {
-            public double r1;
-            public double rinf;
         }
 
         public static void rmatrixinverse(ref double[,] a, int n, ref int info, matinvreport rep)
         {
-            info = Invert(a, n, out rep.r1);
-            rep.rinf = rep.r1;
+            info = Invert(a, n);
         }
     }
 
-    private static int Invert(double[,] a, int n, out double rcond)
+    private static int Invert(double[,] a, int n)
     {
         Matrix<double> m = Matrix<double>.Build.Dense(n, n, (i, j) => a[i, j]);
-        rcond = 1.0 / m.ConditionNumber();
-        bool singular = !(rcond > 1e-14);
+        bool singular = !(1.0 / m.ConditionNumber() > 1e-14);
         Matrix<double> inv = singular ? null : m.Inverse();
         for (int i = 0; i < n; i++)
             for (int j = 0; j < n; j++)

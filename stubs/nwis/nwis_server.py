@@ -59,8 +59,6 @@ def xml(root):
 
 
 def gw_site_file(q, qs):
-    if q.get('sitefile_output_format') != 'xml':
-        return 400, 'text/plain', 'only sitefile_output_format=xml is served\n'
     corners = [q.get(k) for k in ('nw_longitude_va', 'se_latitude_va', 'se_longitude_va', 'nw_latitude_va')]
     if all(corners) and q.get('coordinate_format') == 'dms':
         box = [(-1 if i % 2 == 0 else 1) * from_dms(c) for i, c in enumerate(corners)]
@@ -97,8 +95,8 @@ def gwlevels(q, qs):
 
 
 def site_list(q, qs):
-    if q.get('format') != 'rdb' or not q.get('bBox'):
-        return 400, 'text/plain', 'Error 400: a bBox=west,south,east,north and format=rdb are required\n'
+    if not q.get('bBox'):
+        return 400, 'text/plain', 'Error 400: a bBox=west,south,east,north is required\n'
     box = [float(v) for v in q['bBox'].split(',')]
     rows = []
     for no, site in sorted(SITES.items()):
@@ -117,8 +115,6 @@ def site_list(q, qs):
 
 
 def daily_values(q, qs):
-    if q.get('format') != 'waterml,1.1':
-        return 400, 'text/plain', 'only format=waterml,1.1 is served\n'
     root = ET.Element('{%s}timeSeriesResponse' % WML)
     for no in q.get('sites', '').split(','):
         site = SITES.get(no)
