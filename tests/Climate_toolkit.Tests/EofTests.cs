@@ -26,22 +26,10 @@ namespace Climate_toolkit.Tests
             });
         }
 
-        static Form_import_2D_csv ImportForm(FormToolkit form, string dim1)
-        {
-            string file = Path.Combine(Path.GetTempPath(), "eofgrid.csv");
-            File.WriteAllLines(file, Grid().Select(v => v.ToString("R")));
-            Form_import_2D_csv import = new Form_import_2D_csv(Toolkit.Get<Cdatamaster>(form, "datamaster"), form);
-            import.csvfilename = file;
-            import.dataseriesname = "grid";
-            import.dim1text = dim1;
-            import.dim2text = D2.ToString();
-            return import;
-        }
-
         static FormToolkit GridWithEofs()
         {
             FormToolkit form = Toolkit.Create();
-            Assert.True(ImportForm(form, D1.ToString()).register_series());
+            Toolkit.ImportGrid(form, "grid", Grid(), D1, D2);
             Toolkit.Pick(form, "comboBox_EOF_dataseriesname", "grid");
             Toolkit.Click(form, "button_calculate_EOF_Click");
             return form;
@@ -63,11 +51,14 @@ namespace Climate_toolkit.Tests
         public void Import_registers_the_grid_dimensions_and_values_in_order()
         {
             FormToolkit form = Toolkit.Create();
-            Form_import_2D_csv wrong = ImportForm(form, "7");
-            Assert.False(wrong.register_series());
-            Assert.Contains("not a multiple", wrong.message);
+            Form_import_2D_csv import = Toolkit.ImportGrid(form, "grid", Grid(), 7, D2);
+            Assert.Contains("not a multiple", import.message);
+            Assert.Null(Toolkit.Table(form, "grid"));
 
-            Assert.True(ImportForm(form, D1.ToString()).register_series());
+            Toolkit.Get<TextBox>(import, "textBox_import_2D_csv_dim1").Text = D1.ToString();
+            Toolkit.Click(import, "button_import_2D_csv_OK_Click");
+
+            Assert.True(import.IsDisposed);
 
             DataRow site = Toolkit.Table(form, "sites").Rows.Cast<DataRow>().Single();
             Assert.Equal("matrix", site["DataForm"]);

@@ -39,18 +39,27 @@ namespace Climate_toolkit.Tests
             return true.Equals(Toolkit.Get<DataGridView>(form, "dataGridView_progress").Rows[0].Cells[step].Value);
         }
 
+        // File > Import time series from file > ASCII File: Browse (the file dialog answered), OK
+        static void ImportAscii(FormToolkit form, string file, bool header)
+        {
+            Toolkit.Click(form, "textFiletoolStripMenuItem_Click");
+            Form_import_csv import = Application.OpenForms.OfType<Form_import_csv>().Last();
+            Toolkit.Get<CheckBox>(import, "checkBox_import_csv_header").Checked = header;
+            Toolkit.Messages(() => Toolkit.Click(import, "button_import_csv_browse_Click"), file);
+            Toolkit.Click(import, "button_import_csv_OK_Click");
+        }
+
         [Fact]
         public void AsciiImportWithAndWithoutHeaderListsTheSeries()
         {
-            FormToolkit form = Rain();
-            string file = Path.Combine(Path.GetTempPath(), "flow data.txt");
-            File.WriteAllLines(file, Toolkit.Range(40, i => 1960 + i).Select(t => t + "," + (t % 7)));
-            Form_import_csv import = new Form_import_csv(Toolkit.Get<Cdatamaster>(form, "datamaster"), form);
-            import.csvfilename = file;
-            import.firstrowisheader = false;
-            import.load_file();
-            import.register_series();
+            FormToolkit form = Toolkit.Create();
+            string rain = Path.Combine(Path.GetTempPath(), "rain.csv"), flow = Path.Combine(Path.GetTempPath(), "flow data.txt");
+            File.WriteAllLines(rain, new[] { "year,rain" }.Concat(Years.Select(t => t + "," + (t % 3))));
+            File.WriteAllLines(flow, Toolkit.Range(40, i => 1960 + i).Select(t => t + "," + (t % 7)));
+            ImportAscii(form, rain, true);
+            ImportAscii(form, flow, false);
 
+            Assert.Empty(Application.OpenForms.OfType<Form_import_csv>());
             Assert.Equal(35, Toolkit.Table(form, "rain").Rows.Count);
             Assert.Equal(40, Toolkit.Table(form, "flow_data").Rows.Count);
             Assert.Equal(1960.0, Toolkit.Column(form, "flow_data", 0)[0]);
@@ -83,60 +92,78 @@ namespace Climate_toolkit.Tests
         }
 
         [Fact]
-        public void SaveWritesWhatOpenReadsAndTheProgressGridTicksAfterOpen()
+        public void SaveSaveAsAndOpenRestoreTheProjectWithItsProgressAndDescription()
         {
             FormToolkit form = RainAndDeparture();
-            string file = Path.Combine(Path.GetTempPath(), "i5_project.xml");
-            Toolkit.Set(form, "savefilename", file);
-            Toolkit.Call(form, "WriteXmlToFile", Toolkit.Get<Cdatamaster>(form, "datamaster"));   // what File > Save writes
+            string file = Path.Combine(Path.GetTempPath(), "i5_project.xml"), copy = Path.Combine(Path.GetTempPath(), "i5_copy.xml");
+            File.Delete(file);
+            File.Delete(copy);
+            Toolkit.Messages(() => Toolkit.Click(form, "mnuSave_Click"), file);   // the first Save asks for the file
+            Toolkit.Type(form, "textBox_describedata_StationName", "Gauge 7");
+            Toolkit.Messages(() => Toolkit.Click(form, "button_savedatadescription_Click"));
+            Assert.Equal(new[] { "Project i5_project Saved" }, Toolkit.Messages(() => Toolkit.Click(form, "mnuSave_Click")));
+            Toolkit.Messages(() => Toolkit.Click(form, "mnuSaveAs_Click"), copy);
 
-            // what File > Open does with the chosen file
-            FormToolkit opened = Toolkit.Create();
-            Cdatamaster datamaster = Toolkit.Get<Cdatamaster>(opened, "datamaster");
-            while (datamaster.Tables.Count > 0)
+            foreach (string saved in new[] { file, copy })
             {
-                datamaster.Tables.Remove(datamaster.Tables[0]);
-            }
-            using (Stream stream = new GZipStream(File.OpenRead(file), CompressionMode.Decompress))
-            {
-                datamaster.ReadXml(stream);
-            }
-            Toolkit.Call(opened, "get_first_in_sites_table");
-            Toolkit.Call(opened, "fill_combobox_with_datatablenames_selecteddataseries");
-            Toolkit.Call(opened, "update_comboboxes");
-            Toolkit.Call(opened, "update_defaults");
+                FormToolkit opened = Toolkit.Create();
+                Toolkit.Messages(() => Toolkit.Click(opened, "mnuOpen_Click"), saved);
 
-            Assert.Equal(Toolkit.Column(form, "rain_cdep", 1), Toolkit.Column(opened, "rain_cdep", 1));
-            Assert.Equal(new[] { "rain" }, Items(opened, "Combobox_selecteddataseries"));
-            Assert.Equal(new[] { "rain", "rain_cdep" }, Items(opened, "comboBox_Describe_data_series_name"));
-            Assert.True(Ticked(opened, "CumulativeDeparture"));
-            Assert.False(Ticked(opened, "Interpolate"));
+                Assert.Equal(Toolkit.Column(form, "rain_cdep", 1), Toolkit.Column(opened, "rain_cdep", 1));
+                Assert.Equal(new[] { "rain" }, Items(opened, "Combobox_selecteddataseries"));
+                Assert.Equal(new[] { "rain", "rain_cdep" }, Items(opened, "comboBox_Describe_data_series_name"));
+                Assert.Equal("Gauge 7", Toolkit.Get<TextBox>(opened, "textBox_describedata_StationName").Text);
+                Assert.True(Ticked(opened, "CumulativeDeparture"));
+                Assert.False(Ticked(opened, "Interpolate"));
+            }
+        }
+
+        // what an export window writes when its save button's file dialog is answered with file
+        static string[] Export(Form window, string handler, string file)
+        {
+            File.Delete(file);
+            Toolkit.Messages(() => Toolkit.Click(window, handler), file);
+            return File.ReadAllLines(file);
+        }
+
+        static string[] Rows(FormToolkit form, string table)
+        {
+            return Toolkit.Table(form, table).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)).ToArray();
         }
 
         [Fact]
-        public void ExportWindowsExportTheShownSeriesAndFollowAnotherOne()
+        public void ExportWindowsWriteTheShownSeriesAndFollowAnotherOne()
         {
             FormToolkit form = Rain();
             Toolkit.Import(form, "flow", Years, Toolkit.Range(35, i => i % 5));
-            Toolkit.Pick(form, "Combobox_selecteddataseries", "rain");
+            // two 3 x 2 grids over 2 steps
+            Toolkit.ImportGrid(form, "gridA", Toolkit.Range(12, i => i), 3, 2);
+            Toolkit.ImportGrid(form, "gridB", Toolkit.Range(12, i => 100 + i), 3, 2);
+            string file = Path.Combine(Path.GetTempPath(), "i5_export.txt");
+
             string[][] windows =
             {
-                new[] { "export_time_series_textfile_ToolStripMenuItem_Click", "comboBox_export_csv_vector_dataseriesname", "comboBox_export_csv_vector_selectseries" },
-                new[] { "export_grid_textfile_ToolStripMenuItem_Click", "comboBox_export_csv_grid_dataseriesname", "comboBox_export_csv_grid_select_series" },
-                new[] { "export_grid_rasterFileToolStripMenuItem_Click", "comboBox_export_raster_dataseriesname", "comboBox_export_raster_select_series" },
+                new[] { "rain", "flow", "export_time_series_textfile_ToolStripMenuItem_Click", "comboBox_export_csv_vector_dataseriesname", "button_export_csv_vector_selectfile_Click" },
+                new[] { "gridA", "gridB", "export_grid_textfile_ToolStripMenuItem_Click", "comboBox_export_csv_grid_dataseriesname", "button_export_csv_grid_select_save_file_Click" },
             };
             foreach (string[] w in windows)
             {
-                Toolkit.Click(form, w[0]);
-                Form export = Application.OpenForms.Cast<Form>().Last();
-
-                Assert.Equal("rain", Toolkit.Get<string>(export, "selectedseries"));
-                Toolkit.Pick(export, w[1], "flow");
-                Assert.Contains("flow", Items(export, w[2]));
-                Assert.All(Items(export, w[2]), s => Assert.StartsWith("flow", s));
-                Assert.Equal("flow", Toolkit.Get<string>(export, "selectedseries"));
-                export.Close();
+                Toolkit.Pick(form, "Combobox_selecteddataseries", w[0]);
+                Toolkit.Click(form, w[2]);
+                Form window = Application.OpenForms.Cast<Form>().Last();
+                Assert.Equal(Rows(form, w[0]), Export(window, w[4], file));
+                Toolkit.Pick(window, w[3], w[1]);
+                Assert.Equal(Rows(form, w[1]), Export(window, w[4], file));
             }
+
+            // an ESRI ASCII grid of the first step, north row first
+            Toolkit.Click(form, "export_grid_rasterFileToolStripMenuItem_Click");
+            Form raster = Application.OpenForms.OfType<Form_export_raster>().Last();
+            string[] asc = Export(raster, "button_export_raster_select_save_file_Click", file);
+            Assert.Equal(new[] { "ncols 3", "nrows 2" }, asc.Take(2).Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))));
+            Assert.Equal(new[] { "3 4 5", "0 1 2" }, asc.Skip(6).Select(l => l.Trim()));
+            Toolkit.Pick(raster, "comboBox_export_raster_dataseriesname", "gridB");
+            Assert.Equal(new[] { "103 104 105", "100 101 102" }, Export(raster, "button_export_raster_select_save_file_Click", file).Skip(6).Select(l => l.Trim()));
         }
 
         [Fact]
@@ -148,8 +175,14 @@ namespace Climate_toolkit.Tests
 
             DataGridView grid = Toolkit.Get<DataGridView>(form, "dataGridView_descriptivestatistics");
             Func<string, double> stat = s => Convert.ToDouble(grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == s).Cells[1].Value);
-            Assert.Equal(Toolkit.Column(form, "rain_cdep", 1).Min(), stat("min"), 10);
-            Assert.Equal(Toolkit.Column(form, "rain_cdep", 1).Average(), stat("mean"), 10);
+            double[] x = Toolkit.Column(form, "rain_cdep", 1);
+            Func<int, double> moment = k => x.Average(v => Math.Pow(v - x.Average(), k));
+            Assert.Equal(x.Min(), stat("min"), 10);
+            Assert.Equal(x.Average(), stat("mean"), 10);
+            Assert.Equal(Math.Sqrt(moment(2)), stat("standard deviation"), 10);
+            // skew and kurtosis are the dimensionless coefficients
+            Assert.Equal(moment(3) / Math.Pow(moment(2), 1.5), stat("skew"), 10);
+            Assert.Equal(moment(4) / (moment(2) * moment(2)), stat("kurtosis"), 10);
         }
 
         [Fact]

@@ -93,14 +93,7 @@ namespace Climate_toolkit.Tests
         {
             FormToolkit form = Toolkit.Create();
             // 3 x 2 cells, 24 time steps; cell c has its own level and spread.
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "grid_i8.csv");
-            System.IO.File.WriteAllLines(file, Toolkit.Range(144, n => 10 * (n % 6 + 1) + (n % 6 + 1) * Math.Sin(n / 6 * 0.8)).Select(v => v.ToString()));
-            Form_import_2D_csv import = new Form_import_2D_csv(Toolkit.Get<Cdatamaster>(form, "datamaster"), form);
-            import.csvfilename = file;
-            import.dataseriesname = "grid";
-            import.dim1text = "3";
-            import.dim2text = "2";
-            Assert.True(import.register_series(), import.message);
+            Toolkit.ImportGrid(form, "grid", Toolkit.Range(144, n => 10 * (n % 6 + 1) + (n % 6 + 1) * Math.Sin(n / 6 * 0.8)), 3, 2);
 
             Toolkit.Pick(form, "comboBox_preprocessdata_standardize_dataseriesname", "grid");
             Toolkit.Pick(form, "comboBox_preprocess_standardization_method", "Normal");
@@ -158,11 +151,13 @@ namespace Climate_toolkit.Tests
             Assert.Equal(new double[] { 2, 3, 4 }, Toolkit.Column(form, "squares_diff_res", 0));
             Assert.Equal(new double[] { 3, 5, 7 }, Toolkit.Column(form, "squares_diff_res", 1));
 
-            // File > Open ends with these two refreshes.
-            Toolkit.Call(form, "update_comboboxes");
-            Toolkit.Call(form, "update_plot_buttons");
-            Assert.True(Toolkit.Get<Button>(form, "button_detrend_differencing_plot_residuals").Enabled);
-            Assert.True(Toolkit.Get<Button>(form, "button_detrend_differencing_show_datatable").Enabled);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "i8_squares.xml");
+            System.IO.File.Delete(file);
+            Toolkit.Messages(() => Toolkit.Click(form, "mnuSaveAs_Click"), file);
+            FormToolkit opened = Toolkit.Create();
+            Toolkit.Messages(() => Toolkit.Click(opened, "mnuOpen_Click"), file);
+            Assert.True(Toolkit.Get<Button>(opened, "button_detrend_differencing_plot_residuals").Enabled);
+            Assert.True(Toolkit.Get<Button>(opened, "button_detrend_differencing_show_datatable").Enabled);
         }
 
         [Fact]

@@ -118,22 +118,23 @@ namespace Climate_toolkit.Tests
         }
 
         [Fact]
-        public void Sum_of_two_projections_adds_their_means_and_the_residuals_once()
+        public void Sum_of_two_projections_of_SSA_components_adds_their_means_and_the_residuals_once()
         {
             int n = 80;
-            double[] t = Toolkit.Range(n, i => 1901 + i), a = AR(n, 7, 0.5, 0.3, 1), b = AR(n, 8, 0.6, 0, 1), c = Noise(n, 9, 0.5);
+            double[] e = Noise(n, 9, 0.5);
             FormToolkit form = Toolkit.Create();
-            Toolkit.Import(form, "flow", t, Toolkit.Range(n, i => a[i] + b[i] + c[i]));
-            foreach (var part in new[] { Tuple.Create("flow_a", a), Tuple.Create("flow_b", b) })
+            Toolkit.Import(form, "flow", Toolkit.Range(n, i => 1901 + i), Toolkit.Range(n, i => 3 * Math.Sin(2 * Math.PI * i / 12) + 2 * Math.Sin(2 * Math.PI * i / 5) + e[i]));
+            // the two oscillations as SSA reconstructed components 1-2 and 3-4, saved on the SSA tab
+            Toolkit.Type(form, "textBox_SSA_windowlength", "20");
+            Toolkit.Click(form, "button_calculate_SSA_Click");
+            foreach (string rcs in new[] { "1 2", "3 4" })
             {
-                // two parts of the flow, saved as its SSA reconstructed components are
-                Toolkit.Import(form, part.Item1, t, part.Item2);
-                form.save_row_SSA_vectors_table("flow", "flow", part.Item1, part.Item1 + "_res", n, n);
+                Enter(form, "textBox_selectRCs", rcs, "textBox_selectRCs_Validating");
+                Toolkit.Messages(() => Toolkit.Click(form, "button_SSA_save_RCvector_Click"));
             }
-            Toolkit.Pick(form, "Combobox_selecteddataseries", "flow");
             Enter(form, "textBox_projection_AR_forecast_numrealizations", "20", "textBox_projection_AR_forecast_numrealizations_Validating");
             Enter(form, "textBox_projection_AR_projection_length", n.ToString(), "textBox_projection_AR_projection_length_Validating");
-            foreach (string part in new[] { "flow_a", "flow_b" })
+            foreach (string part in new[] { "flow_RCs_12", "flow_RCs_34" })
             {
                 Toolkit.Pick(form, "comboBox_identifymodel_dataseriesname", part);
                 Toolkit.Click(form, "button_calulateARmodel_Click");
@@ -153,15 +154,16 @@ namespace Climate_toolkit.Tests
             residuals.Checked = false;
             Toolkit.Click(form, "button_projections_sum_projections_Click");
             double[] without = Toolkit.Column(form, "flow_proj", 0);
-            double[] expected = mean("flow_a_ARproj").Zip(mean("flow_b_ARproj"), (p, q) => p + q).ToArray();
+            double[] expected = mean("flow_RCs_12_ARproj").Zip(mean("flow_RCs_34_ARproj"), (p, q) => p + q).ToArray();
             double[] summed = Toolkit.Column(form, "flow_proj_mean", 1);
             Assert.All(Enumerable.Range(n, n), i => Assert.Equal(expected[i], summed[i], 9));
 
             residuals.Checked = true;
             Toolkit.Click(form, "button_projections_sum_projections_Click");
             double[] with = Toolkit.Column(form, "flow_proj", 0);
-            // the residual flow - a - b = c, circularly shifted, once over the n projected steps
-            Assert.Equal(c.Sum(), Enumerable.Range(n, n).Sum(i => with[i] - without[i]), 9);
+            // the residual flow - RC 1-2 - RC 3-4, circularly shifted, once over the n projected steps
+            double[] flow = Toolkit.Column(form, "flow", 1), rc12 = Toolkit.Column(form, "flow_RCs_12", 1), rc34 = Toolkit.Column(form, "flow_RCs_34", 1);
+            Assert.Equal(Enumerable.Range(0, n).Sum(i => flow[i] - rc12[i] - rc34[i]), Enumerable.Range(n, n).Sum(i => with[i] - without[i]), 9);
         }
     }
 }

@@ -77,22 +77,50 @@ namespace Climate_toolkit.Tests
             import.register_series();
         }
 
+        /// <summary>
+        /// File > Import gridded time series (vector format) > ASCII File: Browse (the file dialog
+        /// answered; the series is named after the file), Dim1 and Dim2 typed, OK.
+        /// </summary>
+        public static Form_import_2D_csv ImportGrid(FormToolkit form, string name, double[] values, int dim1, int dim2)
+        {
+            string file = Path.Combine(Path.GetTempPath(), name + ".csv");
+            File.WriteAllLines(file, values.Select(v => v.ToString("R")));
+            Click(form, "mnu_import_2D_text_Click");
+            Form_import_2D_csv import = System.Windows.Forms.Application.OpenForms.OfType<Form_import_2D_csv>().Last();
+            Messages(() => Click(import, "button_import_2D_csv_browse_Click"), file);
+            Get<System.Windows.Forms.TextBox>(import, "textBox_import_2D_csv_dim1").Text = dim1.ToString();
+            Get<System.Windows.Forms.TextBox>(import, "textBox_import_2D_csv_dim2").Text = dim2.ToString();
+            Click(import, "button_import_2D_csv_OK_Click");
+            return import;
+        }
+
         public static double[] Range(int n, Func<int, double> f)
         {
             return Enumerable.Range(0, n).Select(f).ToArray();
         }
 
-        /// <summary>Runs a job whose handler ends in MessageBox.Show: each box is read and closed (OK) by a timer; returns their texts.</summary>
-        public static List<string> Messages(Action job)
+        /// <summary>
+        /// Runs a job whose handler shows message boxes or a file dialog: a timer reads and closes (OK)
+        /// each box and answers Mono's file dialog with the given file; returns the boxes' texts.
+        /// </summary>
+        public static List<string> Messages(Action job, string file = null)
         {
             List<string> texts = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
                 {
-                    texts.Add(Get<string>(box, "msgbox_text"));
-                    box.Close();
+                    if (box.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add(Get<string>(box, "msgbox_text"));
+                        box.Close();
+                    }
+                    else if (box.GetType().Name == "DialogForm" && file != null)
+                    {
+                        box.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = file;
+                        ((System.Windows.Forms.Button)box.AcceptButton).PerformClick();
+                    }
                 }
             };
             timer.Start();
