@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -22,9 +21,8 @@ namespace Climate_toolkit
                 double[] x;
                 double[] y;
                 CChartPlot.get_xy(datamaster, selecteddataseries, formtoolkit, out x, out y);
-                int n = Math.Min(x.Length, rcsum.Length);
                 CChartPlot.add_series(chart_RCs_plot, selecteddataseries, x, y, SeriesChartType.Line, Color.Black);
-                CChartPlot.add_series(chart_RCs_plot, "Sum of " + rcs, x.Take(n).ToArray(), rcsum.Take(n).ToArray(), SeriesChartType.Line, Color.Red);
+                CChartPlot.add_series(chart_RCs_plot, "Sum of " + rcs, x, rcsum, SeriesChartType.Line, Color.Red);
                 CChartPlot.set_axis_titles(chart_RCs_plot, datamaster, selecteddataseries);
             }
             catch

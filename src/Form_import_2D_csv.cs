@@ -20,7 +20,7 @@ namespace Climate_toolkit
 
         /// <summary>
         /// The vector file: one value per line, Dim1 (x, west to east) fastest, then Dim2 (y,
-        /// south to north), then Dim3 (time). Browse sets it; a caller may set it directly.
+        /// south to north), then Dim3 (time). Browse sets it.
         /// </summary>
         public string csvfilename
         {
@@ -32,26 +32,6 @@ namespace Climate_toolkit
         {
             get { return textBox_import_2D_csv_dataseriesname.Text; }
             set { textBox_import_2D_csv_dataseriesname.Text = value; }
-        }
-
-        public string dim1text
-        {
-            get { return textBox_import_2D_csv_dim1.Text; }
-            set { textBox_import_2D_csv_dim1.Text = value; }
-        }
-
-        public string dim2text
-        {
-            get { return textBox_import_2D_csv_dim2.Text; }
-            set { textBox_import_2D_csv_dim2.Text = value; }
-        }
-
-        /// <summary>
-        /// The last problem found, or what was read; also shown in the window.
-        /// </summary>
-        public string message
-        {
-            get { return label_import_2D_csv_message.Text; }
         }
 
         private void button_import_2D_csv_browse_Click(object sender, EventArgs e)
@@ -68,12 +48,12 @@ namespace Climate_toolkit
         /// <summary>
         /// Reads the file into a one-column table and registers it as a "matrix" series of
         /// Dim1 x Dim2 cells and Dim3 = count / (Dim1 x Dim2) time steps. Returns false, with the
-        /// reason in message, when the file or the dimensions do not fit.
+        /// reason shown in the window, when the file or the dimensions do not fit.
         /// </summary>
         public bool register_series()
         {
             int dim1, dim2;
-            if (!int.TryParse(dim1text, out dim1) || !int.TryParse(dim2text, out dim2) || dim1 < 1 || dim2 < 1)
+            if (!int.TryParse(textBox_import_2D_csv_dim1.Text, out dim1) || !int.TryParse(textBox_import_2D_csv_dim2.Text, out dim2) || dim1 < 1 || dim2 < 1)
             {
                 label_import_2D_csv_message.Text = "Dim1 and Dim2 must be whole numbers of at least 1.";
                 return false;

@@ -108,21 +108,8 @@ namespace Climate_toolkit
                 formtoolkit.get_selecteddataseriesname = dataseriesname;
                 formtoolkit.setcombobox_dataseriesname(dataseriesname);
                 formtoolkit.fill_combobox_with_datatablenames_selecteddataseries();
-                formtoolkit.fill_combobox_with_datatablenames_predictand_selecteddataseries();
-                formtoolkit.fill_combobox_with_datatablenames_Describe_data();
-                formtoolkit.fill_combobox_with_datatablenames_preprocess_data();
-                formtoolkit.fill_combobox_with_datatablenames_interpolate_data();
-                formtoolkit.fill_combobox_with_datatablenames_standardize_data();
-                formtoolkit.fill_combobox_with_datatablenames_cumulative_departure();
-                formtoolkit.fill_combobox_with_datatablenames_spectralanalysis();
-                formtoolkit.fill_combobox_with_datatablenames_MEM();
-                formtoolkit.fill_combobox_with_datatablenames_SSA();
-                formtoolkit.fill_combobox_with_datatablenames_ACF();
-                formtoolkit.fill_combobox_with_datatablenames_detrend();
-                formtoolkit.fill_combobox_with_datatablenames_differencing();
-                formtoolkit.fill_combobox_with_datatablenames_AR();
-                formtoolkit.fill_combobox_with_datatablenames_regression_predictor();
-                formtoolkit.set_comboboxes_to_new_series();
+                formtoolkit.update_comboboxes();
+                formtoolkit.update_describedata_tab();
                 formtoolkit.update_defaults();
             }
         }

@@ -44,9 +44,9 @@ namespace Climate_toolkit
             legend1.Docking = System.Windows.Forms.DataVisualization.Charting.Docking.Top;
             legend1.Alignment = System.Drawing.StringAlignment.Center;
             this.chart_plot_histogram.Legends.Add(legend1);
-            this.chart_plot_histogram.Location = new System.Drawing.Point(0, 24);
+            this.chart_plot_histogram.Location = new System.Drawing.Point(0, 0);
             this.chart_plot_histogram.Name = "chart_plot_histogram";
-            this.chart_plot_histogram.Size = new System.Drawing.Size(716, 415);
+            this.chart_plot_histogram.Size = new System.Drawing.Size(716, 439);
             this.chart_plot_histogram.TabIndex = 0;
             this.chart_plot_histogram.Text = "chart_plot_histogram";
             // 

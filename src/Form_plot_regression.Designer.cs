@@ -44,9 +44,9 @@ namespace Climate_toolkit
             legend1.Docking = System.Windows.Forms.DataVisualization.Charting.Docking.Top;
             legend1.Alignment = System.Drawing.StringAlignment.Center;
             this.chart_plot_regression.Legends.Add(legend1);
-            this.chart_plot_regression.Location = new System.Drawing.Point(0, 24);
+            this.chart_plot_regression.Location = new System.Drawing.Point(0, 0);
             this.chart_plot_regression.Name = "chart_plot_regression";
-            this.chart_plot_regression.Size = new System.Drawing.Size(716, 415);
+            this.chart_plot_regression.Size = new System.Drawing.Size(716, 439);
             this.chart_plot_regression.TabIndex = 0;
             this.chart_plot_regression.Text = "chart_plot_regression";
             // 

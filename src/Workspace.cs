@@ -7,7 +7,6 @@ namespace Climate_toolkit
     public partial class Workspace : Form
     {
         Cdatamaster datamaster;
-        string selectedseries;
 
         /// <summary>
         /// Lists every table of the project (the "sites" table names the registered series) and
@@ -17,16 +16,15 @@ namespace Climate_toolkit
         {
             InitializeComponent();
             datamaster = datamasterToUse;
-            selectedseries = selectedseriesToUse;
             foreach (DataTable table in datamaster.Tables)
             {
                 listBox_workspace_tables.Items.Add(table.TableName);
             }
             // The series is named by its ID; its sites row gives the table holding its data.
-            string selectedtable = selectedseries;
+            string selectedtable = selectedseriesToUse;
             foreach (DataRow row in datamaster.Tables["sites"].Rows)
             {
-                if (row["ID"].ToString() == selectedseries)
+                if (row["ID"].ToString() == selectedseriesToUse)
                 {
                     selectedtable = row["DataTablename"].ToString();
                 }

@@ -461,16 +461,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
             e.Graphics.Restore(state);
         }
 
+        // The program always asks for the print dialog.
         public void Print(bool showPrintDialog)
         {
-            if (showPrintDialog)
+            using (PrintDialog dialog = new PrintDialog { Document = document })
             {
-                using (PrintDialog dialog = new PrintDialog { Document = document })
+                if (dialog.ShowDialog() != DialogResult.OK)
                 {
-                    if (dialog.ShowDialog() != DialogResult.OK)
-                    {
-                        return;
-                    }
+                    return;
                 }
             }
             document.Print();

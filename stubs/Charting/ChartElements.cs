@@ -1,11 +1,9 @@
 // Stands in for the element classes of System.Windows.Forms.DataVisualization.Charting (chart areas,
 // axes, legends, series, data points and their enums); Mono's copy of that assembly is not implemented.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
-using System.Linq;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
@@ -13,7 +11,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public enum MarkerStyle { None, Circle }
     public enum ChartDashStyle { Solid, Dash, DashDot, DashDotDot }
     public enum Docking { Right, Top }
-    public enum IntervalAutoMode { FixedCount, VariableCount }
+    public enum IntervalAutoMode { VariableCount }
     public enum ChartImageFormat { Jpeg, Png, Bmp, Tiff, Gif, Emf }
 
     public interface INamedElement
@@ -43,9 +41,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         protected override void InsertItem(int index, T item) { base.InsertItem(index, item); ChartVersion.Touch(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); ChartVersion.Touch(); }
-        protected override void SetItem(int index, T item) { base.SetItem(index, item); ChartVersion.Touch(); }
-        protected override void ClearItems() { base.ClearItems(); ChartVersion.Touch(); }
     }
 
     public class ChartAreaCollection : NamedCollection<ChartArea> { }
@@ -153,14 +148,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPointCollection : Collection<DataPoint>
     {
-        public void DataBindXY(IEnumerable xValue, params IEnumerable[] yValues)
+        public void DataBindXY(double[] xValue, double[] yValue)
         {
             Clear();
-            List<double> xs = xValue.Cast<object>().Select(Convert.ToDouble).ToList();
-            List<List<double>> ys = yValues.Select(y => y.Cast<object>().Select(Convert.ToDouble).ToList()).ToList();
-            for (int i = 0; i < xs.Count && ys.All(y => i < y.Count); i++)
+            for (int i = 0; i < xValue.Length && i < yValue.Length; i++)
             {
-                Add(new DataPoint { XValue = xs[i], YValues = ys.Select(y => y[i]).ToArray() });
+                Add(new DataPoint { XValue = xValue[i], YValues = new[] { yValue[i] } });
             }
         }
 

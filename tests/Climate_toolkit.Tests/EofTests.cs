@@ -52,7 +52,7 @@ namespace Climate_toolkit.Tests
         {
             FormToolkit form = Toolkit.Create();
             Form_import_2D_csv import = Toolkit.ImportGrid(form, "grid", Grid(), 7, D2);
-            Assert.Contains("not a multiple", import.message);
+            Assert.Contains("not a multiple", Toolkit.Get<Label>(import, "label_import_2D_csv_message").Text);
             Assert.Null(Toolkit.Table(form, "grid"));
 
             Toolkit.Get<TextBox>(import, "textBox_import_2D_csv_dim1").Text = D1.ToString();
