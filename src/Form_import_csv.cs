@@ -20,8 +20,7 @@ namespace Climate_toolkit
         }
 
         /// <summary>
-        /// The text file to import; Browse sets it, and a caller without the dialog may set it
-        /// before load_file.
+        /// The text file to import; Browse sets it.
         /// </summary>
         public string csvfilename
         {
@@ -38,7 +37,6 @@ namespace Climate_toolkit
         public bool firstrowisheader
         {
             get { return checkBox_import_csv_header.Checked; }
-            set { checkBox_import_csv_header.Checked = value; }
         }
 
         private void button_import_csv_browse_Click(object sender, EventArgs e)

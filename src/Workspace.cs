@@ -29,10 +29,7 @@ namespace Climate_toolkit
                     selectedtable = row["DataTablename"].ToString();
                 }
             }
-            if (listBox_workspace_tables.Items.Contains(selectedtable))
-            {
-                listBox_workspace_tables.SelectedItem = selectedtable;
-            }
+            listBox_workspace_tables.SelectedItem = selectedtable;
         }
 
         private void listBox_workspace_tables_SelectedIndexChanged(object sender, EventArgs e)

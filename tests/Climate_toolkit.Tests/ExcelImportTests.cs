@@ -13,17 +13,15 @@ namespace Climate_toolkit.Tests
         public void OkImportsTheSheetAndRegistersTheSeries()
         {
             FormToolkit form = Toolkit.Create();
-            Form_openExcel excel = new Form_openExcel(Toolkit.Get<Cdatamaster>(form, "datamaster"), form);
-            // what the file dialog and the sheet list leave behind for data/series.xlsx
-            TextBox file = Toolkit.Get<TextBox>(excel, "textBoxFilename");
-            file.Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "series.xlsx");
-            file.Tag = 2;
+            // File > Import time series from file > Excel File, header ticked, Browse (the file
+            // dialog answered), the sheet picked from the list Browse filled, OK
+            Toolkit.Click(form, "excelFileToolStripMenuItem_Click");
+            Form_openExcel excel = Application.OpenForms.OfType<Form_openExcel>().Last();
             Toolkit.Get<CheckBox>(excel, "checkBoxHeader").Checked = true;
-            Toolkit.Get<ComboBox>(excel, "comboBoxSheet").Items.Add("Sheet1$");
-            Toolkit.Get<ComboBox>(excel, "comboBoxSheet").SelectedIndex = 0;
-            Toolkit.Type(excel, "textBox_dataseriesname", "series");
+            Toolkit.Messages(() => Toolkit.Click(excel, "buttonOpen_Click"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "series.xlsx"));
+            Toolkit.Pick(excel, "comboBoxSheet", "Sheet1$");
 
-            Toolkit.Click(excel, "buttonOK_Click");
+            Toolkit.Messages(() => Toolkit.Click(excel, "buttonOK_Click"));
 
             Assert.Equal(new double[] { 2000, 2011 }, new[] { 0, 11 }.Select(i => Toolkit.Column(form, "series", 0)[i]));
             Assert.Equal(13.9, Toolkit.Column(form, "series", 1)[11]);

@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace Climate_toolkit.Tests
@@ -39,16 +40,6 @@ namespace Climate_toolkit.Tests
             return true.Equals(Toolkit.Get<DataGridView>(form, "dataGridView_progress").Rows[0].Cells[step].Value);
         }
 
-        // File > Import time series from file > ASCII File: Browse (the file dialog answered), OK
-        static void ImportAscii(FormToolkit form, string file, bool header)
-        {
-            Toolkit.Click(form, "textFiletoolStripMenuItem_Click");
-            Form_import_csv import = Application.OpenForms.OfType<Form_import_csv>().Last();
-            Toolkit.Get<CheckBox>(import, "checkBox_import_csv_header").Checked = header;
-            Toolkit.Messages(() => Toolkit.Click(import, "button_import_csv_browse_Click"), file);
-            Toolkit.Click(import, "button_import_csv_OK_Click");
-        }
-
         [Fact]
         public void AsciiImportWithAndWithoutHeaderListsTheSeries()
         {
@@ -56,8 +47,8 @@ namespace Climate_toolkit.Tests
             string rain = Path.Combine(Path.GetTempPath(), "rain.csv"), flow = Path.Combine(Path.GetTempPath(), "flow data.txt");
             File.WriteAllLines(rain, new[] { "year,rain" }.Concat(Years.Select(t => t + "," + (t % 3))));
             File.WriteAllLines(flow, Toolkit.Range(40, i => 1960 + i).Select(t => t + "," + (t % 7)));
-            ImportAscii(form, rain, true);
-            ImportAscii(form, flow, false);
+            Toolkit.ImportAscii(form, rain, true);
+            Toolkit.ImportAscii(form, flow, false);
 
             Assert.Empty(Application.OpenForms.OfType<Form_import_csv>());
             Assert.Equal(35, Toolkit.Table(form, "rain").Rows.Count);
@@ -183,6 +174,57 @@ namespace Climate_toolkit.Tests
             // skew and kurtosis are the dimensionless coefficients
             Assert.Equal(moment(3) / Math.Pow(moment(2), 1.5), stat("skew"), 10);
             Assert.Equal(moment(4) / (moment(2) * moment(2)), stat("kurtosis"), 10);
+        }
+
+        [Fact]
+        public void ViewDataPlotAddsTheSeriesChosenInSelectSeries()
+        {
+            FormToolkit form = RainAndDeparture();
+            Toolkit.Click(form, "button_plot_data_Click");
+            Form_series_plot plot = Application.OpenForms.OfType<Form_series_plot>().Last();
+
+            // Edit > Add series: the Select series window lists the site's series; rain_cdep is added
+            string[] listed = null;
+            Toolkit.Messages(() => Toolkit.Click(plot, "addSeriesToolStripMenuItem_Click"), answer: select =>
+            {
+                listed = Items(select, "comboBox_selectseries");
+                Toolkit.Pick(select, "comboBox_selectseries", "rain_cdep");
+                Toolkit.Click(select, "button_add_series_Click");
+            });
+
+            Assert.Equal(new[] { "rain", "rain_cdep" }, listed);
+            Assert.Equal(new[] { "rain", "rain_cdep" }, Toolkit.Get<Chart>(plot, "chart_series_plot").Series.Select(s => s.Name));
+        }
+
+        [Fact]
+        public void WorkspaceListsTheTablesAndShowsTheChosenSeries()
+        {
+            FormToolkit form = RainAndDeparture();
+            Toolkit.Click(form, "workspaceToolStripMenuItem_Click");
+
+            Workspace workspace = Application.OpenForms.OfType<Workspace>().Last();
+            ListBox tables = Toolkit.Get<ListBox>(workspace, "listBox_workspace_tables");
+            Assert.Equal(Toolkit.Get<Cdatamaster>(form, "datamaster").Tables.Cast<DataTable>().Select(t => t.TableName), tables.Items.Cast<string>());
+            Assert.Equal("rain", tables.SelectedItem);
+            Assert.Same(Toolkit.Table(form, "rain"), Toolkit.Get<DataGridView>(workspace, "dataGridView_workspace").DataSource);
+        }
+
+        [Fact]
+        public void AutomaticallyGeneratePlotsOpensAJobsPlotOnlyWhenTicked()
+        {
+            FormToolkit form = Rain();
+            Toolkit.Pick(form, "comboBox_preprocessdata_cumulative_depature_dataseriesname", "rain");
+            Func<int> plots = () => Application.OpenForms.OfType<Form_series_plot>().Count();
+            int before = plots();
+
+            Toolkit.Click(form, "automaticallyGeneratePlotsToolStripMenuItem_Click");   // ticked
+            Toolkit.Click(form, "button_cumulativedeparture_Click");
+            Assert.Equal(before + 1, plots());
+            Assert.Equal("rain_cdep", Application.OpenForms.OfType<Form_series_plot>().Last().Text);
+
+            Toolkit.Click(form, "automaticallyGeneratePlotsToolStripMenuItem_Click");   // unticked
+            Toolkit.Click(form, "button_cumulativedeparture_Click");
+            Assert.Equal(before + 1, plots());
         }
 
         [Fact]

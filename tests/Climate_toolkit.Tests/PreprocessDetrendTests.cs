@@ -27,16 +27,24 @@ namespace Climate_toolkit.Tests
         }
 
         [Fact]
-        public void InterpolationIsEvenlySpacedAndPassesThroughTheInput()
+        public void InterpolationIsEvenlySpacedAndFollowsEachMethod()
         {
             FormToolkit form = Toolkit.Create();
             double[] t = { 0, 0.7, 1.5, 3, 3.4, 5, 7.2, 8, 9.9, 12 };
-            Toolkit.Import(form, "irregular", t, t.Select(x => 2 * x + 1).ToArray());
+            Toolkit.Import(form, "irregular", t, t.Select(Math.Sin).ToArray());
 
-            foreach (string method in new[] { "Linear Interpolation", "Cubic Spline", "Akima Spline" })
+            // values at x = 2, 4 and 6 worked out by the methods' formulas: straight lines between
+            // the points, the natural cubic spline, and Akima's spline (its slopes away from the ends)
+            var expected = new[]
+            {
+                Tuple.Create("Linear Interpolation", new[] { 0.712036660423, -0.519309791765, -0.162291484430 }),
+                Tuple.Create("Cubic Spline", new[] { 0.897006178399, -0.739276582731, -0.278588257383 }),
+                Tuple.Create("Akima Spline", new[] { 0.847540008310, -0.702766077352, -0.270738308975 }),
+            };
+            foreach (var method in expected)
             {
                 Toolkit.Pick(form, "comboBox_preprocessdata_interpolate_dataseriesname", "irregular");
-                Toolkit.Pick(form, "comboBox_preprocess_interpolation_method", method);
+                Toolkit.Pick(form, "comboBox_preprocess_interpolation_method", method.Item1);
                 Toolkit.Click(form, "button_interpolate_details_Click");
                 Form_interpolation_details details = Opened<Form_interpolation_details>();
                 Toolkit.Type(details, "textBox_define_points_number_points", "25");
@@ -45,7 +53,7 @@ namespace Climate_toolkit.Tests
 
                 double[] x = Toolkit.Column(form, "irregular_int", 0), y = Toolkit.Column(form, "irregular_int", 1);
                 Assert.Equal(Toolkit.Range(25, i => 0.5 * i), x, new Tolerance(1e-9));
-                Assert.Equal(x.Select(v => 2 * v + 1), y, new Tolerance(1e-9));
+                Assert.Equal(method.Item2, new[] { 4, 8, 12 }.Select(i => y[i]), new Tolerance(1e-9));
             }
         }
 
@@ -123,19 +131,22 @@ namespace Climate_toolkit.Tests
         }
 
         [Fact]
-        public void CurveFittingLeavesNoResidualsOfAStraightLine()
+        public void CurveFittingOfAQuadraticLeavesResidualsOnlyAtOrderOne()
         {
             FormToolkit form = Toolkit.Create();
-            Toolkit.Import(form, "line", Years, Years.Select(t => 3 + 0.5 * (t - 1970)).ToArray());
+            Toolkit.Import(form, "curve", Years, Years.Select(t => 3 + 0.5 * (t - 1970) + 0.02 * (t - 1970) * (t - 1970)).ToArray());
 
+            // A line through 40 even steps of 0.02 u^2 (u = t - 1970) leaves 0.02 (s^2 - 133.25),
+            // s = u - 19.5, worked out by least squares; orders 2 to 4 give the quadratic back.
             foreach (string method in new[] { "Linear Fit", "2nd Order Polynomial Fit", "3rd Order Polynomial Fit", "4th Order Polynomial Fit" })
             {
-                Toolkit.Pick(form, "comboBox_stationarity_detrend_dataseriesname", "line");
+                Toolkit.Pick(form, "comboBox_stationarity_detrend_dataseriesname", "curve");
                 Toolkit.Pick(form, "comboBox_detrend_curvefitting_method", method);
                 Toolkit.Click(form, "button_calculate_trend_residuals_Click");
 
-                Assert.Equal(Toolkit.Column(form, "line", 1), Toolkit.Column(form, "line_curv_trd", 1), new Tolerance(1e-6));
-                Assert.All(Toolkit.Column(form, "line_curv_res", 1), r => Assert.Equal(0, r, 6));
+                double[] expected = method == "Linear Fit" ? Toolkit.Range(40, u => 0.02 * ((u - 19.5) * (u - 19.5) - 133.25)) : new double[40];
+                Assert.Equal(expected, Toolkit.Column(form, "curve_curv_res", 1), new Tolerance(1e-6));
+                Assert.Equal(Toolkit.Column(form, "curve", 1).Zip(expected, (y, r) => y - r), Toolkit.Column(form, "curve_curv_trd", 1), new Tolerance(1e-6));
             }
         }
 

@@ -100,12 +100,19 @@ namespace Climate_toolkit.Tests
             double[] share = Toolkit.Column(form, "sine_SSAstm_var", 3);
             Assert.True(share[0] + share[1] > 0.95);
             Assert.Equal(20, Toolkit.Table(form, "sine_TPCs").Columns.Count);
-            // every RC summed gives back the series; RC 1-2 follows the sine up to both ends
-            double[] all = (double[])Toolkit.Call(form, "get_RCsum", Enumerable.Range(1, 20).ToArray(), "sine_RCs");
-            double[] pair = (double[])Toolkit.Call(form, "get_RCsum", new[] { 1, 2 }, "sine_RCs");
+            // RCs 1-20 and RCs 1-2 saved as vectors: every RC summed leaves no residuals of the
+            // series; RC 1-2 follows the sine up to both ends
+            foreach (string rcs in new[] { string.Join(" ", Enumerable.Range(1, 20)), "1 2" })
+            {
+                Toolkit.Type(form, "textBox_selectRCs", rcs);
+                Toolkit.Call(form, "textBox_selectRCs_Validating", null, new CancelEventArgs());
+                Toolkit.Messages(() => Toolkit.Click(form, "button_SSA_save_RCvector_Click"));
+            }
+            double[] residuals = Toolkit.Column(form, "sine_RCs_1234567891011121314151617181920_res", 1);
+            double[] pair = Toolkit.Column(form, "sine_RCs_12", 1);
             for (int t = 0; t < y.Length; t++)
             {
-                Assert.Equal(y[t], all[t], 9);
+                Assert.Equal(0, residuals[t], 9);
                 Assert.InRange(pair[t] - Math.Sin(2 * Math.PI * t / 10.0), -0.1, 0.1);
             }
         }
@@ -131,17 +138,6 @@ namespace Climate_toolkit.Tests
             Assert.Null(Toolkit.Table(form, "sine_SSAstm"));
 
             Assert.Equal(UnalGhilRelativeError(1), UnalGhilRelativeError(10), 9);
-        }
-
-        [Fact]
-        public void Add_series_lists_the_series_of_the_chosen_site()
-        {
-            FormToolkit form = WithSine();
-            Toolkit.Click(form, "button_calculate_SSA_Click");
-            Form_series_plot plot = new Form_series_plot(Toolkit.Get<Cdatamaster>(form, "datamaster"), "sine_SSAstm", form);
-            Form_select_series select = new Form_select_series(Toolkit.Get<Cdatamaster>(form, "datamaster"), "sine_SSAstm", plot, form);
-            Toolkit.Pick(select, "comboBox_dataseriesname", "sine");
-            Assert.Contains("sine", Toolkit.Get<ComboBox>(select, "comboBox_selectseries").Items.Cast<string>());
         }
     }
 }

@@ -70,11 +70,20 @@ namespace Climate_toolkit.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), name + ".csv");
             File.WriteAllLines(file, new[] { "time,value" }.Concat(t.Select((x, i) => x + "," + y[i])));
-            Form_import_csv import = new Form_import_csv(Get<Cdatamaster>(form, "datamaster"), form);
-            import.csvfilename = file;
-            import.firstrowisheader = true;
-            import.load_file();
-            import.register_series();
+            ImportAscii(form, file, true);
+        }
+
+        /// <summary>
+        /// File > Import time series from file > ASCII File: header ticked or not, Browse (the file
+        /// dialog answered; the series is named after the file), OK.
+        /// </summary>
+        public static void ImportAscii(FormToolkit form, string file, bool header)
+        {
+            Click(form, "textFiletoolStripMenuItem_Click");
+            Form_import_csv import = System.Windows.Forms.Application.OpenForms.OfType<Form_import_csv>().Last();
+            Get<System.Windows.Forms.CheckBox>(import, "checkBox_import_csv_header").Checked = header;
+            Messages(() => Click(import, "button_import_csv_browse_Click"), file);
+            Click(import, "button_import_csv_OK_Click");
         }
 
         /// <summary>
@@ -100,10 +109,11 @@ namespace Climate_toolkit.Tests
         }
 
         /// <summary>
-        /// Runs a job whose handler shows message boxes or a file dialog: a timer reads and closes (OK)
-        /// each box and answers Mono's file dialog with the given file; returns the boxes' texts.
+        /// Runs a job whose handler shows message boxes, a file dialog or another modal window: a
+        /// timer reads and closes (OK) each box, answers Mono's file dialog with the given file and
+        /// hands any other modal window to answer; returns the boxes' texts.
         /// </summary>
-        public static List<string> Messages(Action job, string file = null)
+        public static List<string> Messages(Action job, string file = null, Action<System.Windows.Forms.Form> answer = null)
         {
             List<string> texts = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -120,6 +130,10 @@ namespace Climate_toolkit.Tests
                     {
                         box.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = file;
                         ((System.Windows.Forms.Button)box.AcceptButton).PerformClick();
+                    }
+                    else if (box.Modal && answer != null)
+                    {
+                        answer(box);
                     }
                 }
             };
