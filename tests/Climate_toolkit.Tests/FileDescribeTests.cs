@@ -180,20 +180,22 @@ namespace Climate_toolkit.Tests
         public void ViewDataPlotAddsTheSeriesChosenInSelectSeries()
         {
             FormToolkit form = RainAndDeparture();
+            Toolkit.Pick(form, "comboBox_Describe_data_series_name", "rain_cdep");
             Toolkit.Click(form, "button_plot_data_Click");
             Form_series_plot plot = Application.OpenForms.OfType<Form_series_plot>().Last();
 
-            // Edit > Add series: the Select series window lists the site's series; rain_cdep is added
+            // Edit > Add series: choosing the site rain lists its series, and rain is added
             string[] listed = null;
             Toolkit.Messages(() => Toolkit.Click(plot, "addSeriesToolStripMenuItem_Click"), answer: select =>
             {
+                Toolkit.Pick(select, "comboBox_dataseriesname", "rain");
                 listed = Items(select, "comboBox_selectseries");
-                Toolkit.Pick(select, "comboBox_selectseries", "rain_cdep");
+                Toolkit.Pick(select, "comboBox_selectseries", "rain");
                 Toolkit.Click(select, "button_add_series_Click");
             });
 
             Assert.Equal(new[] { "rain", "rain_cdep" }, listed);
-            Assert.Equal(new[] { "rain", "rain_cdep" }, Toolkit.Get<Chart>(plot, "chart_series_plot").Series.Select(s => s.Name));
+            Assert.Equal(new[] { "rain_cdep", "rain" }, Toolkit.Get<Chart>(plot, "chart_series_plot").Series.Select(s => s.Name));
         }
 
         [Fact]
