@@ -122,8 +122,8 @@ namespace Climate_toolkit
 
                 for (int k = 0; k < npoints; ++k)
                 {
-                    // If xval equals a node exactly, this divides by zero and the result is NaN
-                    // instead of y[k].
+                    // At a node the formula would divide by zero, so the node's y is returned.
+                    if (xval == x[k]) return y[k];
                     temp = weights[k] / (xval - x[k]);
                     weight_numer += y[k] * temp;
                     weight_denom += temp;
@@ -234,20 +234,18 @@ namespace Climate_toolkit
                 double res = 0.0;
                 double u = 0.0;
 
-                n = x1.GetLength(0);
+                // n is the index of the last data point, so there are n intervals.
+                n = x1.GetLength(0) - 1;
                 double[] x = new double[n + 1];   //Data X-coordinate
                 double[] y = new double[n + 1];	//Data Y-coordinate
 
 
-                for (i = 0; i <= n - 1; i++)
+                for (i = 0; i <= n; i++)
                 {
                     x[i] = x1[i];
                     y[i] = y1[i];
 
                 }
-                // The padding entry at index n is set to zero rather than left unset.
-                x[n] = 0.0;
-                y[n] = 0.0;
 
                 double[] a = new double[n + 1];	//A,B,C,D are the constants in the cubic spline equations
                 double[] b = new double[n + 1];
@@ -260,7 +258,7 @@ namespace Climate_toolkit
                 double[] z = new double[n + 1];
              
 
-                for (int k = 0; k < n; k++)
+                for (int k = 0; k <= n; k++)
                 {
                     a[k] = y[k];
                 }
@@ -272,8 +270,6 @@ namespace Climate_toolkit
                
                     for (i = 0; i <= n - 1; i++)
                     {
-                        // Both spline arrays are sized n+1, so h[n-1] is built from the padding
-                        // zero in x[n], not from a data point.
                         h[i] = x[i + 1] - x[i];
                     }
                 
@@ -327,7 +323,7 @@ namespace Climate_toolkit
                 System.Console.WriteLine("Input data stored in (x[i],y[i]). Value to interpolate = {0}\n", xvalue);
                 System.Console.WriteLine("i\tx[i]\ty[i]\tA[i]\tB[i]\tC[i]\tD[i]\n");
 
-                for (i = 0; i < n; i++)
+                for (i = 0; i <= n; i++)
                 {
                     System.Console.WriteLine(i.ToString() + "\t" + x[i].ToString("0.0000") + "\t" + y[i].ToString("0.0000") + "\t" + a[i].ToString("0.0000") + "\t" + b[i].ToString("0.0000") + "\t" + c[i].ToString("0.0000") + "\t" + d[i].ToString("0.0000") + "\n");
                 }
@@ -336,10 +332,10 @@ namespace Climate_toolkit
                 //determine interval in x-axis to estimate y              
                 for (i = 0; i <= n - 1; i++)
                 {
-                    // The upper bound is exclusive, so an xvalue equal to the last data x matches
-                    // no interval and the method returns 0.0. The same happens for any xvalue
-                    // outside the data range.
-                    if ((xvalue >= x[i]) && (xvalue < x[i + 1]))
+                    // The upper bound is exclusive, except in the last interval, which also takes
+                    // the last data x. An xvalue outside the data range is extrapolated from the
+                    // first or last interval's cubic.
+                    if ((xvalue >= x[i] || i == 0) && (xvalue < x[i + 1] || i == n - 1))
                     {
                         u = xvalue - x[i];
                         res = (a[i]) + (b[i] * u) + (c[i] * u * u) + (d[i] * u * u * u);

@@ -370,11 +370,10 @@ namespace Climate_toolkit
             {
 
                 alglib.hqrnd.hqrndstate st = new alglib.hqrnd.hqrndstate();
-                // A new generator is seeded on every call. The min argument is ignored, and the
-                // result lies in [0, max).
+                // A new generator is seeded on every call. The result lies in [min, max).
                 alglib.hqrnd.hqrndrandomize(st);
 
-                res = alglib.hqrnd.hqrnduniformi(st, max);
+                res = min + alglib.hqrnd.hqrnduniformi(st, max - min);
 
             }
             catch

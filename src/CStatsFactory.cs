@@ -440,9 +440,10 @@ namespace Climate_toolkit
             /// <returns></returns>
             public static double[] get_gamma_distribution(double[] x, double[] y)
             {
-                // The gamma fit comes from y and is evaluated over x. x values must be positive,
-                // and the divisor is beta*Gamma(alpha), so the density is scaled per unit of x.
-                double mean = get_mean(y);
+                // The gamma fit comes from the positive values of y and is evaluated over x. x
+                // values must be positive, and the divisor is beta*Gamma(alpha), so the density is
+                // scaled per unit of x.
+                double mean = get_mean(y.Where(v => v > 0).ToArray());
                 double ThomD = get_ThomD(y, mean);
                 double alpha = get_gamma_alpha(ThomD);
                 double beta = get_gamma_beta(alpha, mean);
@@ -534,6 +535,7 @@ namespace Climate_toolkit
             public static double get_ThomD(double[] x, double mean)
             {
                 double nonzero_sum = 0;
+                int nonzero = 0;
 
                 int len = x.Length;
                 for (int ipts = 0; ipts < len; ipts++)
@@ -541,11 +543,12 @@ namespace Climate_toolkit
                     if (x[ipts] > 0)
                     {
                         nonzero_sum = nonzero_sum + Math.Log(x[ipts], Math.E);
+                        nonzero++;
                     }
                 }
-                // The log sum is divided by the full length, zeros included, while only positive
-                // values are summed. Log of a non-positive mean gives NaN or -infinity.
-                double ThomD = Math.Log(mean, Math.E) - nonzero_sum / len;
+                // The log sum is averaged over the positive values only, so mean must be their
+                // mean. Log of a non-positive mean gives NaN or -infinity.
+                double ThomD = Math.Log(mean, Math.E) - nonzero_sum / nonzero;
 
                 return ThomD;
             } //- Method get_ThomD

@@ -6,10 +6,8 @@ namespace Climate_toolkit
     {
         public CSWSite(CSWIndexes indexes, string siteLn)
         {
-            // Trim also strips leading and trailing tabs, so an empty first or last field is lost
-            // and the remaining columns shift or run short. Any index past the end throws
-            // IndexOutOfRangeException.
-            string[] strarray = siteLn.Trim().Split('\t');
+            // Split as read, so an empty first or last field keeps its column.
+            string[] strarray = siteLn.Split('\t');
 
 
 

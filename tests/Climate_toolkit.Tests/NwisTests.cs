@@ -70,6 +70,11 @@ namespace Climate_toolkit.Tests
                 Assert.Equal(31.6, flows.Rows[49][1]);
                 AssertRegistered(form, "09471100", "SAN PEDRO RIVER AT CHARLESTON BRIDGE, AZ", "31.62597", "-110.17431", "Streamflow");
             });
+
+            // A listing line whose first or last field is empty (the stand-in's lines have none)
+            CSWIndexes columns = new CSWIndexes("agency_cd\tsite_no\tstation_nm\tdec_lat_va\tdec_long_va\tdec_coord_datum_cd\tbegin_date\tend_date\tcount_nu");
+            CSWSite site = new CSWSite(columns, "\t09471100\tSAN PEDRO R\t31.6\t-110.2\tNAD83\t2012-06-01\t2012-07-20\t");
+            Assert.Equal(new[] { "", "09471100", "SAN PEDRO R", "2012-07-20", "" }, new[] { site.agencyCd, site.siteNumber, site.siteName, site.endDt, site.swCnt });
         }
 
         static void AssertRegistered(FormToolkit form, string id, string name, string lat, string lon, string type)

@@ -55,6 +55,14 @@ namespace Climate_toolkit.Tests
                 Assert.Equal(Toolkit.Range(25, i => 0.5 * i), x, new Tolerance(1e-9));
                 Assert.Equal(method.Item2, new[] { 4, 8, 12 }.Select(i => y[i]), new Tolerance(1e-9));
             }
+
+            // The clamped spline and barycentric interpolation are not in the method list: called
+            // directly. A clamped spline with the end slopes of x^3 gives back x^3, at and beyond
+            // the last point too; barycentric interpolation at a node gives the node's value.
+            double[] xs = { 0, 0.5, 1.5, 3, 4 };
+            Assert.Equal(new[] { 15.625, 64, 91.125, -0.125 }, new[] { 2.5, 4, 4.5, -0.5 }.Select(v =>
+                CPreprocessDataFactory.CInterpolationFactory.ClampedCubicSpline(xs, xs.Select(u => u * u * u).ToArray(), 0, 48, v)), new Tolerance(1e-9));
+            Assert.Equal(xs[3] * xs[3], CPreprocessDataFactory.CInterpolationFactory.BarycentricInterpolation(xs, xs.Select(u => u * u).ToArray(), xs[3]), 9);
         }
 
         [Fact]
@@ -94,6 +102,9 @@ namespace Climate_toolkit.Tests
             Assert.Equal((1 + Math.Sqrt(1 + 4 * d / 3)) / (4 * d), alpha, 9);
             double[] z = Toolkit.Column(form, "rain_std", 1);
             Assert.All(z.Where((v, i) => rain[i] == 0), v => Assert.InRange(v, -0.8426, -0.8406));
+            // the gamma density fitted the same way: the dry months leave it unchanged
+            double[] x = { 10, 40, 80 };
+            Assert.Equal(CStatsFactory.CGammaMethodsFactory.get_gamma_distribution(x, wet), CStatsFactory.CGammaMethodsFactory.get_gamma_distribution(x, rain), new Tolerance(1e-12));
         }
 
         [Fact]

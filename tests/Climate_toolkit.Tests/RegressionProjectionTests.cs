@@ -115,6 +115,8 @@ namespace Climate_toolkit.Tests
 
             Assert.Equal(225, Toolkit.Table(form, "ar2_ARproj").Rows.Count);
             Assert.Equal(30, Toolkit.Table(form, "ar2_ARproj").Columns.Count);
+            // the sample paths' draw, from a lowest value above 0 (the tab always passes 0)
+            Assert.All(Toolkit.Range(50, i => CProjectionFactory.get_random_int(5, 8)), v => Assert.InRange(v, 5, 7));
         }
 
         [Fact]
