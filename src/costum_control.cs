@@ -60,7 +60,8 @@ namespace Climate_toolkit
 
         public static double get_Chisquared_sig_level(int dof, double y)
         {
-            // y arrives as a percentage and is turned into a probability, e.g. 5 becomes 0.95.
+            // y arrives as a confidence level in percent and is turned into the upper-tail
+            // probability, e.g. 95 becomes 0.05.
             y = 1-y/100;
             double value = alglib.invchisquaredistribution(dof, y);
             return value;
