@@ -139,19 +139,19 @@ namespace Climate_toolkit
                         // slot stays 0. If no listed level matches, both critical values stay 0.
                         if (this.comboBox_regression_significance_level.SelectedItem == (object)"90")
                         {
-                            // The effective sample size is passed as the first argument to the
-                            // inverse Student t, which ALGLIB takes as the degrees of freedom.
-                            t_critical_lower = alglib.invstudenttdistribution(sample_size_effective, 0.90);
+                            // The t statistic of a correlation has the effective sample size
+                            // less 2 as its degrees of freedom, the first argument here.
+                            t_critical_lower = alglib.invstudenttdistribution(sample_size_effective - 2, 0.90);
                             t_critical_upper = 0;
                         };
                         if (this.comboBox_regression_significance_level.SelectedItem == (object)"95")
                         {
-                            t_critical_lower = alglib.invstudenttdistribution(sample_size_effective, 0.95);
+                            t_critical_lower = alglib.invstudenttdistribution(sample_size_effective - 2, 0.95);
                             t_critical_upper = 0;
                         };
                         if (this.comboBox_regression_significance_level.SelectedItem == (object)"99")
                         {
-                            t_critical_lower = alglib.invstudenttdistribution(sample_size_effective, 0.99);
+                            t_critical_lower = alglib.invstudenttdistribution(sample_size_effective - 2, 0.99);
                             t_critical_upper = 0;
                         };
                     };
@@ -163,18 +163,18 @@ namespace Climate_toolkit
                         // lower bound is the negated upper bound, e.g. ±t at 0.975.
                         if (this.comboBox_regression_significance_level.SelectedItem == (object)"90")
                         {
-                            t_critical_lower = (-1.0) * alglib.invstudenttdistribution(sample_size_effective, 0.95);
-                            t_critical_upper = alglib.invstudenttdistribution(sample_size_effective, 0.95);
+                            t_critical_lower = (-1.0) * alglib.invstudenttdistribution(sample_size_effective - 2, 0.95);
+                            t_critical_upper = alglib.invstudenttdistribution(sample_size_effective - 2, 0.95);
                         }
                         if (this.comboBox_regression_significance_level.SelectedItem == (object)"95")
                         {
-                            t_critical_lower = (-1.0) * alglib.invstudenttdistribution(sample_size_effective, 0.975);
-                            t_critical_upper = alglib.invstudenttdistribution(sample_size_effective, 0.975);
+                            t_critical_lower = (-1.0) * alglib.invstudenttdistribution(sample_size_effective - 2, 0.975);
+                            t_critical_upper = alglib.invstudenttdistribution(sample_size_effective - 2, 0.975);
                         }
                         if (this.comboBox_regression_significance_level.SelectedItem == (object)"99")
                         {
-                            t_critical_lower = (-1.0) * alglib.invstudenttdistribution(sample_size_effective, 0.995);
-                            t_critical_upper = alglib.invstudenttdistribution(sample_size_effective, 0.995);
+                            t_critical_lower = (-1.0) * alglib.invstudenttdistribution(sample_size_effective - 2, 0.995);
+                            t_critical_upper = alglib.invstudenttdistribution(sample_size_effective - 2, 0.995);
                         }
                     }
                 }
@@ -240,8 +240,9 @@ namespace Climate_toolkit
             }
             catch
             {
-                // Any exception only restores the cursor. No message is shown and the buttons keep
-                // their earlier state.
+                // Any exception restores the cursor and says so. The buttons keep their earlier
+                // state.
+                System.Windows.Forms.MessageBox.Show("Something went wrong. The regression and correlation analysis is not complete.");
                 Cursor.Current = Cursors.Default;
             };
         }
@@ -277,10 +278,13 @@ namespace Climate_toolkit
                 Cursor.Current = Cursors.Default;
                 return;
             }
-            // Convert.ToInt32 throws on empty or non-numeric text, and this handler has no try
-            // block.
-            max_forward_lagToUse = Convert.ToInt32(this.textBox_CCF_max_forward_lag.Text);
-            max_backward_lagToUse = Convert.ToInt32(this.textBox_CCF_max_backward_lag.Text);
+            // Empty or non-numeric text stops here with a message.
+            if (!int.TryParse(this.textBox_CCF_max_forward_lag.Text, out max_forward_lagToUse) || !int.TryParse(this.textBox_CCF_max_backward_lag.Text, out max_backward_lagToUse))
+            {
+                System.Windows.Forms.MessageBox.Show("Please enter an integer");
+                Cursor.Current = Cursors.Default;
+                return;
+            }
 
             // The sign typed by the user is dropped, so -5 and 5 both mean five steps. The box
             // chosen sets the direction. Math.Abs throws OverflowException on Int32.MinValue.

@@ -13,8 +13,7 @@ namespace Climate_toolkit
         /// Fits an AR model to the selected input series, either every order from minorder to
         /// maxorder or the single specified order, then writes the fitted series, residuals,
         /// residual ACF, coefficients and fit statistics to their own tables in datamaster. Any
-        /// exception is swallowed and only the cursor is reset, so a failure leaves the earlier
-        /// tables and button states as they were.
+        /// exception is reported and the cursor reset, and the button states stay as they were.
         /// </summary>
         private void button_calulateARmodel_Click(object sender, EventArgs e)
         {
@@ -229,6 +228,7 @@ namespace Climate_toolkit
             }
             catch
             {
+                MessageBox.Show("Something went wrong. The AR fitting is not complete.");
                 Cursor.Current = Cursors.Default;
             }
             
@@ -462,7 +462,7 @@ namespace Climate_toolkit
                 int len = len_data + AR_projection_length;
                 // Assumes the stored projection table still matches the current
                 // AR_projection_length and AR_num_projections. If those settings changed after
-                // projecting, the read or the indexing below fails into the catch.
+                // projecting, the read or the indexing below fails into the catch, which says so.
                 double[,] AR_Forecast_values = get_2Darray_from_datatable(selecteddataseriesname_projection_AR_projections_output, len, AR_num_projections);
  
                 double[] AR_mean = new double[AR_projection_length];
@@ -582,6 +582,7 @@ namespace Climate_toolkit
             }
             catch
             {
+                MessageBox.Show("Something went wrong. The projection envelope can't be plotted.");
                 Cursor.Current = Cursors.Default;
             }
 
@@ -946,6 +947,7 @@ namespace Climate_toolkit
             }
             catch
             {
+                MessageBox.Show("Something went wrong. The sum of the projections is not complete.");
                 Cursor.Current = Cursors.Default;
             }
         }

@@ -931,8 +931,6 @@ namespace Climate_toolkit
                 comboBox_SSA_covariance_method.Enabled = false;
             }
 
-            comboBox_SSA_covariance_method.Enabled = true;
-
         }
 
         //FUNCTION 89

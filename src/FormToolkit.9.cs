@@ -30,11 +30,11 @@ namespace Climate_toolkit
             selecteddataseriesname_periodicanalysis_SSA_output_TPCs = selecteddataseriesname_periodicanalysis_SSA_output + "_TPCs";
             selecteddataseriesname_periodicanalysis_SSA_output_RCs = selecteddataseriesname_periodicanalysis_SSA_output + "_RCs";
 
-            // The RC vector name reuses the raw textbox text here, while the Validating handler
-            // rebuilds it from parsed digits only. For "1, 2" this gives "_RCs_1, 2" here, but
-            // "_RCs_12" after validation.
-            selecteddataseriesname_periodicanalysis_SSA_output_RCs_vector = selecteddataseriesname_periodicanalysis_SSA_output_RCs + "_" + textBox_selectRCs.Text.ToString();
-            selecteddataseriesname_periodicanalysis_SSA_output_residuals_vector = selecteddataseriesname_periodicanalysis_SSA_output_RCs + "_" + textBox_selectRCs.Text.ToString() + "_res";
+            // The RC vector name joins the listed RC numbers with "_", as the Validating handler
+            // does, so "1, 2" gives "_RCs_1_2" here too.
+            string rcnumbers = string.Join("_", textBox_selectRCs.Text.Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries));
+            selecteddataseriesname_periodicanalysis_SSA_output_RCs_vector = selecteddataseriesname_periodicanalysis_SSA_output_RCs + "_" + rcnumbers;
+            selecteddataseriesname_periodicanalysis_SSA_output_residuals_vector = selecteddataseriesname_periodicanalysis_SSA_output_RCs + "_" + rcnumbers + "_res";
 
             textBox_seriesname_SSA_spectrum_output.Text = selecteddataseriesname_periodicanalysis_SSA_output_spectrum;
             textBox_seriesname_SSA_TEOFs_output.Text = selecteddataseriesname_periodicanalysis_SSA_output_TEOFs;
@@ -193,9 +193,8 @@ namespace Climate_toolkit
                 for (int i = 0; i < rclist.Length; i++)
                 {
                     rcnum[i] = Convert.ToInt32(rclist[i]);
-                    // Numbers are concatenated without separators, so {1, 12} and {11, 2} both
-                    // yield "112" and would name the same output table.
-                    outputstring = outputstring + rcnum[i].ToString();
+                    // Numbers are joined with "_", so {1, 12} gives "1_12" and {11, 2} "11_2".
+                    outputstring = outputstring + (i > 0 ? "_" : "") + rcnum[i].ToString();
                 }
                 int maxrc = rcnum.Max();
                 int minrc = rcnum.Min();
@@ -243,17 +242,17 @@ namespace Climate_toolkit
 
             char[] delimiters = new char[] { ',', ' ' };
             string input = textBox_selectRCs.Text;
-            // Parsing here is not guarded; non-integer or empty text throws out of the click
-            // handler. The range check below is the only check performed.
+            // Text that is not an integer, or no number at all, counts as 0, which the range check
+            // below refuses. The range check is the only check performed.
             string[] rclist = input.Split(delimiters,StringSplitOptions.RemoveEmptyEntries);
             int[] rcnum = new int[rclist.Length];
 
             for (int i = 0; i < rclist.Length; i++)
             {
-                rcnum[i] = Convert.ToInt32(rclist[i]);
+                int.TryParse(rclist[i], out rcnum[i]);
             }
-            int maxrc = rcnum.Max();
-            int minrc = rcnum.Min();
+            int maxrc = rcnum.DefaultIfEmpty().Max();
+            int minrc = rcnum.DefaultIfEmpty().Min();
             int nRCs = Convert.ToInt32(textBox_SSA_windowlength.Text);
             if (maxrc > nRCs || minrc < 1)
             {
@@ -711,11 +710,10 @@ namespace Climate_toolkit
             string[] rclist = input.Split(delimiters,StringSplitOptions.RemoveEmptyEntries);
             int[] rcnum = new int[rclist.Length];
 
-            // This parse runs outside the try block, so bad text throws out of the handler instead
-            // of being silently ignored like the errors below.
+            // Text that is not an integer counts as 0, which the range check below refuses.
             for (int i = 0; i < rclist.Length; i++)
             {
-                rcnum[i] = Convert.ToInt32(rclist[i]);
+                int.TryParse(rclist[i], out rcnum[i]);
             }
             try
             {
@@ -735,7 +733,7 @@ namespace Climate_toolkit
             }
             catch
             {
-
+                MessageBox.Show("Something went wrong. The RCs can't be plotted.");
             }
         }
 

@@ -293,7 +293,7 @@ namespace Climate_toolkit
                 //fill the EOFs datatable:
                 copy2DArrayIntoDataTable(Pcs, selecteddataseriesname_EOF_output_EOFs);
                 //fill the PCs datatable:
-                copy2DArrayIntoDataTable(Eofs, selecteddataseriesname_EOF_output_PCs);
+                copy2DArrayIntoDataTable(pcs, selecteddataseriesname_EOF_output_PCs);
                 //put the standardized eofs into a datatable:
                 copy3Darray_into_Datatable_vector(scaledEofs, nrow, mcol, ndep, selecteddataseriesname_EOF_output_scaled_EOFs);
                 // The buttons and the percent-variance checkbox are enabled only when the spectrum
@@ -387,9 +387,9 @@ namespace Climate_toolkit
 
         private void button_EOF_save_scaledEOF_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws here if the text is not a whole number; this line sits
-            // outside the try block.
-            int selectedEOF = Convert.ToInt32(textBox_EOF_output_select_scaledEOF.Text);
+            // Text that is not a whole number leaves 0, which the range check below refuses.
+            int selectedEOF;
+            int.TryParse(textBox_EOF_output_select_scaledEOF.Text, out selectedEOF);
             int nrow = 1;
             int mcol = 1;
             int ndep = 1;
@@ -445,9 +445,10 @@ namespace Climate_toolkit
         private void button_EOF_save_PC_Click(object sender, EventArgs e)
         {
             int ndep = 1;
-            // This parse is also outside the try, so text that is not a whole number throws before
+            // Text that is not a whole number leaves 0, which the range check below refuses before
             // any table is touched.
-            int selectedPC = Convert.ToInt32(textBox_EOF_output_select_PC.Text);
+            int selectedPC;
+            int.TryParse(textBox_EOF_output_select_PC.Text, out selectedPC);
             foreach (System.Data.DataRow thisrow in this.datamaster.Tables["sites"].Rows)// these are the rows we need to copy into another table
             {
                 if (thisrow["ID"].ToString() == selecteddataseriesname & thisrow["DataForm"].ToString() == "matrix")
@@ -514,8 +515,9 @@ namespace Climate_toolkit
         private void button_plot_EOF_SPC_Click(object sender, EventArgs e)
         {
             // The PC number is passed to the plot form as typed, 1-based, without being shifted to
-            // 0-based.
-            int selectedPC = Convert.ToInt32(textBox_EOF_output_select_PC.Text);
+            // 0-based. Text that is not a whole number passes 0, which the plot form reports.
+            int selectedPC;
+            int.TryParse(textBox_EOF_output_select_PC.Text, out selectedPC);
             Form_plot_matrix plotmatrix = new Form_plot_matrix(this.datamaster, selecteddataseriesname_EOF_output_PCs, selectedPC, this);
             plotmatrix.Show();
         }

@@ -90,6 +90,9 @@ namespace Climate_toolkit.Tests
             // Scaled EOF 1 is the first D1 x D2 block of the scaled EOF table, in the vector layout.
             double[] plain = Toolkit.Column(form, "grid_scaled_EOFs", 0).Take(D1 * D2).ToArray();
             Assert.True(Math.Abs(Corr(plain, Toolkit.Range(D1 * D2, k => P1(k % D1, k / D1)))) > 0.99);
+            // PC 1 is standardized, and scaled EOF 1 is each cell's covariance with it.
+            double[] pc = Toolkit.Column(form, "grid_PCs", 0);
+            Assert.All(Enumerable.Range(0, D1 * D2), k => Assert.Equal(Toolkit.Range(T, t => grid[t * D1 * D2 + k] * pc[t]).Average(), plain[k], 9));
 
             Toolkit.Get<CheckBox>(form, "checkBox_EOF_scalebylatitude").Checked = true;
             Number(form, "textBox_EOF_latitude_min", "30");
@@ -132,6 +135,13 @@ namespace Climate_toolkit.Tests
             Assert.Equal(new[] { "The total number of EOFs is 60. Please select a number between 1 and 60" }, Toolkit.Messages(() => Toolkit.Click(form, "button_EOF_save_scaledEOF_Click")));
             Assert.Null(Toolkit.Table(form, "grid_PCs_99"));
             Assert.Null(Toolkit.Table(form, "grid_scaled_EOFs_99"));
+
+            // an emptied box counts as no component
+            Number(form, "textBox_EOF_output_select_PC", "");
+            Number(form, "textBox_EOF_output_select_scaledEOF", "");
+            Assert.Equal(new[] { "The total number of PCs is 60. Please select a number between 1 and 60" }, Toolkit.Messages(() => Toolkit.Click(form, "button_EOF_save_PC_Click")));
+            Assert.Equal(new[] { "The total number of EOFs is 60. Please select a number between 1 and 60" }, Toolkit.Messages(() => Toolkit.Click(form, "button_EOF_save_scaledEOF_Click")));
+            Assert.Equal(new[] { "Column 0 of grid_PCs can't be plotted." }, Toolkit.Messages(() => Toolkit.Click(form, "button_plot_EOF_SPC_Click")));
         }
 
         [Fact]

@@ -62,6 +62,9 @@ namespace Climate_toolkit.Tests
             double[] r = Toolkit.Column(form, "resp_ccf", 1);
             Assert.Equal(8, Array.IndexOf(r, r.Max()));
             Assert.Equal("3", Toolkit.Get<TextBox>(form, "textBox_max_positive_correlation_lag").Text);
+
+            Toolkit.Type(form, "textBox_CCF_max_forward_lag", "");
+            Assert.Equal(new[] { "Please enter an integer" }, Toolkit.Messages(() => Toolkit.Click(form, "button_calculatelag_Click")));
         }
 
         [Fact]
@@ -74,6 +77,25 @@ namespace Climate_toolkit.Tests
             double[] stats = Toolkit.Column(form, "resp_reg_table", 1);
             Assert.Equal(2.0, stats[0], 9);
             Assert.Equal(1.0, stats[1], 9);
+        }
+
+        [Fact]
+        public void Correlation_test_takes_n_minus_2_degrees_of_freedom_and_a_failed_regression_says_so()
+        {
+            double[] x = Noise(12, 5, 1), e = Noise(12, 6, 1);
+            FormToolkit form = Pair(x, x.Select((v, i) => v + e[i]).ToArray());
+            Toolkit.Click(form, "button_regression_calculate_Click");
+
+            double[] stats = Toolkit.Column(form, "resp_reg_table", 1);
+            // two-tailed at 95 %: +-t(0.975) with 11 - 2 = 9 degrees of freedom, 2.262 in the tables
+            Assert.Equal(11, stats[4]);
+            Assert.Equal(new[] { -2.262, 2.262 }, new[] { Math.Round(stats[6], 3), Math.Round(stats[7], 3) });
+
+            Toolkit.Import(form, "flat", Toolkit.Range(12, i => 1901 + i), Toolkit.Range(12, i => 5));
+            Toolkit.Pick(form, "Combobox_selecteddataseries", "pred");
+            Toolkit.Pick(form, "comboBox_regression_predictand_selecteddataseries", "flat");
+            Toolkit.Pick(form, "comboBox_regression_predictand_dataseriesname", "flat");
+            Assert.Equal(new[] { "Something went wrong. The regression and correlation analysis is not complete." }, Toolkit.Messages(() => Toolkit.Click(form, "button_regression_calculate_Click")));
         }
 
         static FormToolkit Fit(string lowest)
@@ -134,7 +156,7 @@ namespace Climate_toolkit.Tests
             }
             Enter(form, "textBox_projection_AR_forecast_numrealizations", "20", "textBox_projection_AR_forecast_numrealizations_Validating");
             Enter(form, "textBox_projection_AR_projection_length", n.ToString(), "textBox_projection_AR_projection_length_Validating");
-            foreach (string part in new[] { "flow_RCs_12", "flow_RCs_34" })
+            foreach (string part in new[] { "flow_RCs_1_2", "flow_RCs_3_4" })
             {
                 Toolkit.Pick(form, "comboBox_identifymodel_dataseriesname", part);
                 Toolkit.Click(form, "button_calulateARmodel_Click");
@@ -154,7 +176,7 @@ namespace Climate_toolkit.Tests
             residuals.Checked = false;
             Toolkit.Click(form, "button_projections_sum_projections_Click");
             double[] without = Toolkit.Column(form, "flow_proj", 0);
-            double[] expected = mean("flow_RCs_12_ARproj").Zip(mean("flow_RCs_34_ARproj"), (p, q) => p + q).ToArray();
+            double[] expected = mean("flow_RCs_1_2_ARproj").Zip(mean("flow_RCs_3_4_ARproj"), (p, q) => p + q).ToArray();
             double[] summed = Toolkit.Column(form, "flow_proj_mean", 1);
             Assert.All(Enumerable.Range(n, n), i => Assert.Equal(expected[i], summed[i], 9));
 
@@ -162,7 +184,7 @@ namespace Climate_toolkit.Tests
             Toolkit.Click(form, "button_projections_sum_projections_Click");
             double[] with = Toolkit.Column(form, "flow_proj", 0);
             // the residual flow - RC 1-2 - RC 3-4, circularly shifted, once over the n projected steps
-            double[] flow = Toolkit.Column(form, "flow", 1), rc12 = Toolkit.Column(form, "flow_RCs_12", 1), rc34 = Toolkit.Column(form, "flow_RCs_34", 1);
+            double[] flow = Toolkit.Column(form, "flow", 1), rc12 = Toolkit.Column(form, "flow_RCs_1_2", 1), rc34 = Toolkit.Column(form, "flow_RCs_3_4", 1);
             Assert.Equal(Enumerable.Range(0, n).Sum(i => flow[i] - rc12[i] - rc34[i]), Enumerable.Range(n, n).Sum(i => with[i] - without[i]), 9);
         }
     }

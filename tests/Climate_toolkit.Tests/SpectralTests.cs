@@ -108,13 +108,19 @@ namespace Climate_toolkit.Tests
                 Toolkit.Call(form, "textBox_selectRCs_Validating", null, new CancelEventArgs());
                 Toolkit.Messages(() => Toolkit.Click(form, "button_SSA_save_RCvector_Click"));
             }
-            double[] residuals = Toolkit.Column(form, "sine_RCs_1234567891011121314151617181920_res", 1);
-            double[] pair = Toolkit.Column(form, "sine_RCs_12", 1);
+            double[] residuals = Toolkit.Column(form, "sine_RCs_" + string.Join("_", Enumerable.Range(1, 20)) + "_res", 1);
+            double[] pair = Toolkit.Column(form, "sine_RCs_1_2", 1);
             for (int t = 0; t < y.Length; t++)
             {
                 Assert.Equal(0, residuals[t], 9);
                 Assert.InRange(pair[t] - Math.Sin(2 * Math.PI * t / 10.0), -0.1, 0.1);
             }
+
+            // a slip in the RC list is refused by the range check
+            Toolkit.Type(form, "textBox_selectRCs", "1 x");
+            string range = "The total number of range of RC numbers is 0 to 20. Please select different RC numbers";
+            Assert.Equal(new[] { range }, Toolkit.Messages(() => Toolkit.Click(form, "button_SSA_save_RCvector_Click")));
+            Assert.Equal(new[] { range }, Toolkit.Messages(() => Toolkit.Click(form, "button_plotRCs_Click")));
         }
 
         // error bar / eigenvalue of the first component of SSA on the sine times scale, window 20
