@@ -913,12 +913,17 @@ namespace Climate_toolkit
 
         }
         /// <summary>
-        /// Only the trend name has a Validating handler here, so an edited residuals name is not
-        /// read back into the field.
+        /// A trend or residuals name typed into its box replaces the proposed one when the box
+        /// loses focus.
         /// </summary>
         private void textBox_seriesname_trend_output_Validating(object sender, CancelEventArgs e)
         {
             this.selecteddataseriesname_stationarity_detrend_trend_output = this.textBox_seriesname_trend_output.Text;
+        }
+
+        private void textBox_seriesname_residuals_output_Validating(object sender, CancelEventArgs e)
+        {
+            this.selecteddataseriesname_stationarity_detrend_residuals_output = this.textBox_seriesname_residuals_output.Text;
         }
 
         /// <summary>

@@ -16,35 +16,42 @@ namespace Climate_toolkit
     public partial class FormToolkit : Form
     {
         /// <summary>
+        /// One past the largest key in the table, so a new row's key is unique there; 1 for an
+        /// empty table.
+        /// </summary>
+        private int get_next_primarykey(DataTable table)
+        {
+            int key = 0;
+            foreach (DataRow dr in table.Rows)
+            {
+                key = Math.Max(key, Convert.ToInt32(dr[0]));
+            }
+            return key + 1;
+        }
+
+        /// <summary>
         /// Records a curve-fitting run in the CurveFitting table, replacing any earlier row with
-        /// the same residuals output name. The key-tracking loop and the replace-by-output-name
-        /// rule are the same in every save_row_* method below.
+        /// the same residuals output name. The key rule and the replace-by-output-name rule are
+        /// the same in every save_row_* method below.
         /// </summary>
         public void save_row_curvefitting_table(string dataseriesname, string seriesnamein, string curvenameout, string residualsnameout, string method)
         {
-            // Each row visited before a match leaves its column-0 value in primarykey. The new key
-            // is that last visited value plus one, so it depends on row order, not on the largest
-            // key.
+            // The new key is one past the largest key left in this table (get_next_primarykey).
             foreach (DataRow dr in datamaster.Tables["CurveFitting"].Rows)
             {
                 // Output names are compared as exact, case-sensitive strings. Only the first
                 // matching row is removed.
                 if (dr["Residualsnameout"].ToString() == residualsnameout)
                 {
-                    dr.Delete();
-                    // This leaves the loop right after Delete, so enumeration does not go on over
-                    // the changed row collection. Rows after the match are not visited, so they do
-                    // not affect primarykey.
+                    datamaster.Tables["CurveFitting"].Rows.Remove(dr);
+                    // This leaves the loop right after Remove, so enumeration does not go on over
+                    // the changed row collection.
                     break;
                 }
-                // primarykey is a single field shared by every save_row_* method. If this table is
-                // empty, the new key continues from whatever the last call on any table left
-                // behind.
-                primarykey = Convert.ToInt32(dr[0]);
             }
             {
                 DataRow dr = datamaster.Tables["CurveFitting"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["CurveFitting"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -71,14 +78,13 @@ namespace Climate_toolkit
             {
                 if (dr["Spectrumnameout"].ToString() == seriesnameout)
                 {
-                    dr.Delete();
+                    datamaster.Tables["Fourier"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
             {
                 DataRow dr = datamaster.Tables["Fourier"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["Fourier"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -103,14 +109,13 @@ namespace Climate_toolkit
             {
                 if (dr["Spectrumnameout"].ToString() == seriesnameout)
                 {
-                    dr.Delete();
+                    datamaster.Tables["MEM"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
             {
                 DataRow dr = datamaster.Tables["MEM"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["MEM"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -132,15 +137,14 @@ namespace Climate_toolkit
             {
                 if (dr["Spectrumnameout"].ToString() == seriesnameout)
                 {
-                    dr.Delete();
+                    datamaster.Tables["SSA"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
 
             {
                 DataRow dr = datamaster.Tables["SSA"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["SSA"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -166,15 +170,14 @@ namespace Climate_toolkit
             {
                 if (dr["RCnameoutVector"].ToString() == RCnameoutVector)
                 {
-                    dr.Delete();
+                    datamaster.Tables["SSA_vectors"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
 
             {
                 DataRow dr = datamaster.Tables["SSA_vectors"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["SSA_vectors"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -197,15 +200,14 @@ namespace Climate_toolkit
             {
                 if (dr["Eigennameout"].ToString() == seriesnameout)
                 {
-                    dr.Delete();
+                    datamaster.Tables["EOF"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
 
             {
                 DataRow dr = datamaster.Tables["EOF"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["EOF"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -229,15 +231,14 @@ namespace Climate_toolkit
             {
                 if (dr["SPCnameoutVector"].ToString() == SPCnameoutVector)
                 {
-                    dr.Delete();
+                    datamaster.Tables["EOF_SPC_vectors"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
 
             {
                 DataRow dr = datamaster.Tables["EOF_SPC_vectors"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["EOF_SPC_vectors"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -257,15 +258,14 @@ namespace Climate_toolkit
             {
                 if (dr["SEOFScalednameoutVector"].ToString() == EOFScalednameoutVectorColumn)
                 {
-                    dr.Delete();
+                    datamaster.Tables["EOF_ScaledEOF_vectors"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
 
             {
                 DataRow dr = datamaster.Tables["EOF_ScaledEOF_vectors"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["EOF_ScaledEOF_vectors"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -285,14 +285,13 @@ namespace Climate_toolkit
             {
                 if (dr["Seriesnameout"].ToString() == seriesnameout)
                 {
-                    dr.Delete();
+                    datamaster.Tables["Regression"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
             {
                 DataRow dr = datamaster.Tables["Regression"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["Regression"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["PredictorSeriesnamein"] = predictorseriesnamein;
@@ -314,16 +313,15 @@ namespace Climate_toolkit
             {
                 if (dr["Seriesnameout"].ToString() == seriesnameout)
                 {
-                    dr.Delete();
+                    datamaster.Tables["CCF"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
 
 
             {
                 DataRow dr = datamaster.Tables["CCF"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["CCF"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -344,16 +342,15 @@ namespace Climate_toolkit
             {
                 if (dr["SeriesnameSimout"].ToString() == seriesnamesimout)
                 {
-                    dr.Delete();
+                    datamaster.Tables["AR"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
 
 
             {
                 DataRow dr = datamaster.Tables["AR"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["AR"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -378,16 +375,15 @@ namespace Climate_toolkit
             {
                 if (dr["Seriesnameout"].ToString() == seriesnameout)
                 {
-                    dr.Delete();
+                    datamaster.Tables["ACF"].Rows.Remove(dr);
                     break;
                 }
-                primarykey = Convert.ToInt32(dr[0]);
             }
 
 
             {
                 DataRow dr = datamaster.Tables["ACF"].NewRow();
-                primarykey += 1;
+                primarykey = get_next_primarykey(datamaster.Tables["ACF"]);
                 dr["PrimaryKey"] = primarykey;
                 dr["ID"] = dataseriesname;
                 dr["Seriesnamein"] = seriesnamein;
@@ -552,7 +548,7 @@ namespace Climate_toolkit
             double[,] resultdatacol = new double[ds.Tables[tablename].Rows.Count, 2];
 
             datacol0 = Array.ConvertAll(myrows, DataRowToDoubleCol0);
-            datacol1 = Array.ConvertAll(myrows, DataRowToDoubleCol0);
+            datacol1 = Array.ConvertAll(myrows, DataRowToDoubleCol1);
 
             for (int i = 0; i < ds.Tables[tablename].Rows.Count; i++)
             {
@@ -1098,9 +1094,22 @@ namespace Climate_toolkit
                 Stream decompressedStream = new GZipStream(fileStream, CompressionMode.Decompress);
                 // ReadXml picks up the schema written with WriteSchema, so the column types come
                 // back as saved.
-                this.datamaster.ReadXml(decompressedStream);
-
-                decompressedStream.Close();
+                try
+                {
+                    this.datamaster.ReadXml(decompressedStream);
+                }
+                catch
+                {
+                    // Not a saved project: the old tables are already removed, so a new, empty
+                    // project takes their place.
+                    toolStripMenuItem2_Click(sender, e);
+                    MessageBox.Show("The file could not be opened as a project.");
+                    return;
+                }
+                finally
+                {
+                    decompressedStream.Close();
+                }
                 
 
 

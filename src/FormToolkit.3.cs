@@ -994,7 +994,7 @@ namespace Climate_toolkit
             try
             {
                 maxnumlags = Convert.ToInt32(textBox_CCF_max_forward_lag.Text);
-                if (maxnumlags > max_forward_lag)
+                if (Math.Abs(maxnumlags) > max_forward_lag)
                 {
                     MessageBox.Show("The max lag must be less than or equal to the half of the time series length.");
 

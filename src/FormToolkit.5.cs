@@ -550,6 +550,7 @@ namespace Climate_toolkit
             this.textBox_seriesname_residuals_output.Name = "textBox_seriesname_residuals_output";
             this.textBox_seriesname_residuals_output.Size = new System.Drawing.Size(290, 20);
             this.textBox_seriesname_residuals_output.TabIndex = 15;
+            this.textBox_seriesname_residuals_output.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_seriesname_residuals_output_Validating);
             // 
             // label_series_name_residuals_output
             // 

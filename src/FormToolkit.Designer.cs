@@ -557,7 +557,7 @@ namespace Climate_toolkit
             // mnuImport_NWIS
             // 
             mnuImport_NWIS.Name = "mnuImport_NWIS";
-            mnuImport_NWIS.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.N)));
+            mnuImport_NWIS.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.N)));
             mnuImport_NWIS.Size = new System.Drawing.Size(389, 22);
             mnuImport_NWIS.Text = "Import time series from NWIS";
             mnuImport_NWIS.Click += new System.EventHandler(mnuImport_NWIS_Click);
@@ -568,7 +568,7 @@ namespace Climate_toolkit
             mnu_import_2D_text,
             mnu_import_2d_excel});
             mnuImport_2D.Name = "mnuImport_2D";
-            mnuImport_2D.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
+            mnuImport_2D.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.V)));
             mnuImport_2D.Size = new System.Drawing.Size(389, 22);
             mnuImport_2D.Text = "Import gridded time series from file (&vector format)";
             // 

@@ -1018,26 +1018,21 @@ namespace Climate_toolkit
 		public void save_row_projection_table(string dataseriesname, string seriesnamein, string seriesnameout, int seriesnameinlength, int projectionlength, int numrealizations)
 		{
 			//Save parameters to DataTable "projection"		
-			primarykey = 0;
-			// Rows before the match are walked in order, and each one overwrites primarykey with
-			// its own key. When the same output name matches, that row is marked deleted and the
-			// loop stops, so the new key is one past the last row seen before the match, not one
-			// past the largest key.
+			// When the same output name matches, that row is removed and the loop stops. The new
+			// key is one past the largest key left in the table.
 			foreach (DataRow dr in datamaster.Tables ["Projection"].Rows)
 			{
 				if (dr["Seriesnameout"].ToString ()== seriesnameout)
 				{
-					dr.Delete ();
+					datamaster.Tables ["Projection"].Rows.Remove (dr);
 					break;
 				}//end if
-				
-				primarykey = Convert.ToInt32 (dr[0]);
 			}
 			// save the parameters to a new row
 			//
 			DataRow dr1 = datamaster.Tables ["Projection"].NewRow ();
-			// With no rows at all, primarykey was just set to 0, so the first row gets key 1.
-			primarykey++;
+			// With no rows at all, the first row gets key 1.
+			primarykey = get_next_primarykey(datamaster.Tables ["Projection"]);
 			dr1["PrimaryKey"] = primarykey;
 			dr1["ID"] = dataseriesname;
 			dr1["Seriesnamein"] = seriesnamein;
@@ -1063,23 +1058,20 @@ namespace Climate_toolkit
 		{
 			
 			//Save parameters to DataTable "ProjectionSum"		
-			primarykey = 0;
 			// This follows the same rule as the projection table: an older row with the same
-			// output name is marked deleted and then replaced by a new row.
+			// output name is removed and then replaced by a new row.
 			foreach (DataRow dr in datamaster.Tables ["ProjectionSum"].Rows)
 			{
 				if (dr["Seriesnameout"].ToString ()== seriesnameout)
 				{
-					dr.Delete ();
+					datamaster.Tables ["ProjectionSum"].Rows.Remove (dr);
 					break;
 				}//end if
-				
-				primarykey = Convert.ToInt32 (dr[0]);
 			}
 			//save the parameters to a new row
 			
 			DataRow dr1 = datamaster.Tables ["ProjectionSum"].NewRow ();
-			primarykey++;
+			primarykey = get_next_primarykey(datamaster.Tables ["ProjectionSum"]);
 			dr1["PrimaryKey"] = primarykey;
 			dr1["ID"] = dataseriesname;
 			dr1["Seriesnamein"] = seriesnamein;
@@ -1113,15 +1105,13 @@ namespace Climate_toolkit
 			{	
 				if (dr["Seriesnameout"].ToString ()== seriesnameout)
 				{
-					dr.Delete ();
+					datamaster.Tables ["Interpolation"].Rows.Remove (dr);
 					break;
 				}//end if
-				
-				primarykey = Convert.ToInt32 (dr[0]);
 			}
 			
 			DataRow dr1 = datamaster.Tables ["Interpolation"].NewRow ();
-			primarykey++;
+			primarykey = get_next_primarykey(datamaster.Tables ["Interpolation"]);
 			dr1["PrimaryKey"] = primarykey;
 			dr1["ID"] = dataseriesname;
 			dr1["Seriesnamein"] = seriesnamein;
@@ -1147,15 +1137,13 @@ namespace Climate_toolkit
 			{	
 				if (dr["Seriesnameout"].ToString ()== seriesnameout)
 				{
-					dr.Delete ();
+					datamaster.Tables ["Standardize"].Rows.Remove (dr);
 					break;
 				}//end if
-				
-				primarykey = Convert.ToInt32 (dr[0]);
 			}
 			
 			DataRow dr1 = datamaster.Tables ["Standardize"].NewRow ();
-			primarykey++;
+			primarykey = get_next_primarykey(datamaster.Tables ["Standardize"]);
 			dr1["PrimaryKey"] = primarykey;
 			dr1["ID"] = dataseriesname;
 			dr1["Seriesnamein"] = seriesnamein;
@@ -1179,19 +1167,17 @@ namespace Climate_toolkit
 			//Save parameters to DataTable "CumulativeDeparture"		
 			foreach (DataRow dr in datamaster.Tables ["CumulativeDeparture"].Rows)
 			{	
-				// This uses the same replace-by-output-name rule as the other preprocessing
-				// tables. The key is taken from the shared primarykey field.
+				// This uses the same replace-by-output-name rule and key rule as the other
+				// preprocessing tables.
 				if (dr["Seriesnameout"].ToString ()== seriesnameout)
 				{
-					dr.Delete ();
+					datamaster.Tables ["CumulativeDeparture"].Rows.Remove (dr);
 					break;
 				}//end if
-				
-				primarykey = Convert.ToInt32 (dr[0]);
 			}
 			
 			DataRow dr1 = datamaster.Tables ["CumulativeDeparture"].NewRow ();
-			primarykey++;
+			primarykey = get_next_primarykey(datamaster.Tables ["CumulativeDeparture"]);
 			dr1["PrimaryKey"] = primarykey;
 			dr1["ID"] = dataseriesname;
 			dr1["Seriesnamein"] = seriesnamein;
@@ -1216,15 +1202,13 @@ namespace Climate_toolkit
 				// record before the new one is added.
 				if (dr["Seriesnameout"].ToString ()== seriesnameout)
 				{
-					dr.Delete ();
+					datamaster.Tables ["Differencing"].Rows.Remove (dr);
 					break;
 				}//end if
-				
-				primarykey = Convert.ToInt32 (dr[0]);
 			}
 			
 			DataRow dr1 = datamaster.Tables ["Differencing"].NewRow ();
-			primarykey++;
+			primarykey = get_next_primarykey(datamaster.Tables ["Differencing"]);
 			dr1["PrimaryKey"] = primarykey;
 			dr1["ID"] = dataseriesname;
 			dr1["Seriesnamein"] = seriesnamein;

@@ -107,6 +107,38 @@ namespace Climate_toolkit.Tests
                 Assert.True(Ticked(opened, "CumulativeDeparture"));
                 Assert.False(Ticked(opened, "Interpolate"));
             }
+
+            // a file that is not a project: Open says so, leaves an empty project and closes the file
+            File.WriteAllText(copy, "not a project");
+            Assert.Equal(new[] { "The file could not be opened as a project." }, Toolkit.Messages(() => Toolkit.Click(form, "mnuOpen_Click"), copy));
+            Assert.Empty(Toolkit.Table(form, "sites").Rows);
+            Assert.EndsWith("[]", form.Text);
+            File.WriteAllText(copy, "written again");
+        }
+
+        // a key pressed in the main window, as the window's key handling sees it
+        static void Press(Form form, Keys keys)
+        {
+            Message m = Message.Create(form.Handle, 0x100, (IntPtr)(int)(keys & Keys.KeyCode), IntPtr.Zero);
+            typeof(Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { m, keys });
+        }
+
+        [Fact]
+        public void FileMenuShortcutsRunTheirOwnItems()
+        {
+            FormToolkit form = Rain();
+            ToolStripMenuItem nwis = Toolkit.Get<ToolStripMenuItem>(form, "mnuImport_NWIS"), paste = Toolkit.Get<ToolStripMenuItem>(form, "mnuPaste");
+            int windows = Application.OpenForms.OfType<Form_import_NWIS>().Count();
+            bool pasted = false;
+            paste.Click += (s, e) => pasted = true;
+
+            Press(form, nwis.ShortcutKeys);
+            Assert.Equal(windows + 1, Application.OpenForms.OfType<Form_import_NWIS>().Count());
+            Assert.NotNull(Toolkit.Table(form, "rain"));
+            Press(form, paste.ShortcutKeys);
+            Assert.True(pasted);
+            Press(form, Keys.Control | Keys.N);   // New
+            Assert.Null(Toolkit.Table(form, "rain"));
         }
 
         // what an export window writes when its save button's file dialog is answered with file

@@ -128,6 +128,17 @@ namespace Climate_toolkit.Tests
             Assert.Equal("flow_cd", Toolkit.Get<TextBox>(form, "textBox_dataseries_cumdep_output").Text);
             Toolkit.Click(form, "button_datatable_cumdep_Click");
             Assert.Equal("Data table: flow_cd", Opened<Form_datagrid>().Text);
+
+            // a second output, another series imported, then flow_cd run again: each record keeps its own key
+            Toolkit.Type(form, "textBox_dataseries_cumdep_output", "flow_cd2");
+            Toolkit.Click(form, "button_cumulativedeparture_Click");
+            Toolkit.Import(form, "snow", Toolkit.Range(4, i => 2000 + i), new double[] { 0, 1, 0, 1 });
+            Toolkit.Pick(form, "Combobox_selecteddataseries", "flow");
+            Toolkit.Pick(form, "comboBox_preprocessdata_cumulative_depature_dataseriesname", "flow");
+            Toolkit.Type(form, "textBox_dataseries_cumdep_output", "flow_cd");
+            Toolkit.Click(form, "button_cumulativedeparture_Click");
+            Assert.Equal(new[] { "flow_cd2", "flow_cd" }, Toolkit.Table(form, "CumulativeDeparture").Rows.Cast<System.Data.DataRow>().Select(r => r["Seriesnameout"]));
+            Assert.Equal(2, Toolkit.Column(form, "CumulativeDeparture", 0).Distinct().Count());
         }
 
         [Fact]
