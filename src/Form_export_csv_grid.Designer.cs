@@ -234,10 +234,16 @@ namespace Climate_toolkit
 
             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                double[] temp = formtoolkit.get_oneColArray_from_datatable(datamaster, selectedseries, 0);
+                if (radioButton_export_csv_grid_matrix.Checked)
+                {
+                    formtoolkit.write_2D_array_string_csv(formtoolkit.get_stringArray_from_datatable(datamaster, selectedseries), saveFileDialog.FileName);
+                }
+                else
+                {
+                    double[] temp = formtoolkit.get_oneColArray_from_datatable(datamaster, selectedseries, 0);
 
-                formtoolkit.write_1D_results_double(temp, saveFileDialog.FileName);
-
+                    formtoolkit.write_1D_results_double(temp, saveFileDialog.FileName);
+                }
             }
 
         }

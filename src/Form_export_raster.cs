@@ -182,22 +182,34 @@ namespace Climate_toolkit
 
         private void textBox_export_raster_xllcorner_Validating(object sender, CancelEventArgs e)
         {
-            xll = Convert.ToDouble(textBox_export_raster_xllcorner.Text);
+            if (!double.TryParse(textBox_export_raster_xllcorner.Text, out xll))
+            {
+                textBox_export_raster_xllcorner.Text = "0";
+            }
         }
 
         private void textBox_export_raster_yllcorner_Validating(object sender, CancelEventArgs e)
         {
-            yll = Convert.ToDouble(textBox_export_raster_yllcorner.Text);
+            if (!double.TryParse(textBox_export_raster_yllcorner.Text, out yll))
+            {
+                textBox_export_raster_yllcorner.Text = "0";
+            }
         }
 
         private void textBox_export_raster_cellsize_Validating(object sender, CancelEventArgs e)
         {
-            cellsize = Convert.ToDouble(textBox_export_raster_cellsize.Text);
+            if (!double.TryParse(textBox_export_raster_cellsize.Text, out cellsize))
+            {
+                textBox_export_raster_cellsize.Text = "0";
+            }
         }
 
         private void textBox_export_raster_NODATAvalue_Validating(object sender, CancelEventArgs e)
         {
-            nodata = Convert.ToDouble(textBox_export_raster_nodata.Text);
+            if (!double.TryParse(textBox_export_raster_nodata.Text, out nodata))
+            {
+                textBox_export_raster_nodata.Text = "0";
+            }
         }
 
 

@@ -88,6 +88,12 @@ namespace Climate_toolkit
             {
                 line = r.ReadLine();
             }
+            if (line == null)
+            {
+                r.Close();
+                MessageBox.Show("No groundwater levels were found for this site");
+                return;
+            }
             string[] headers = line.Split('\t');
             int lvindex = Array.IndexOf(headers, "lev_va");
             int dtindex = Array.IndexOf(headers, "lev_dt");
@@ -945,10 +951,17 @@ namespace Climate_toolkit
             
             // The branch follows the current radio button, so it must match the category the grid
             // was filled with.
-            if(radioButton_DataCat_GW.Checked == true)
-                getWLData(selectedsiteid);
-            else
-                getSWData(selectedsiteid);            
+            try
+            {
+                if(radioButton_DataCat_GW.Checked == true)
+                    getWLData(selectedsiteid);
+                else
+                    getSWData(selectedsiteid);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void button_cancel_Click(object sender, EventArgs e)

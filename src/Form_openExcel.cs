@@ -51,10 +51,10 @@ public partial class Form_openExcel :Form
     {   
         string strfile = textBoxFilename.Text;
         string[] ConnString =new string[] {
+            "Excel 8.0",
             "Excel 12.0 Xml",
             "Excel 12.0",
             "Excel 12.0 Macro",
-            "Excel 8.0",
             "Excel 5.0" };
         // Tag holds the 1-based FilterIndex stored when a file is chosen, so only 1 to 5 select an
         // entry here; calling this before a file is picked unboxes a null Tag and throws.
@@ -122,6 +122,7 @@ public partial class Form_openExcel :Form
             textBox_col0name.Enabled = true;
             textBox_col1name.Enabled = true;
             textBox_numrows_preview.Text = "100";
+            numberOfRows = 100;
             // Runs even when listing sheets failed; load_excel reports its own errors.
             load_excel(numberOfRows);
         }
@@ -147,7 +148,7 @@ public partial class Form_openExcel :Form
         load_excel(numberOfRows);
     }
     DataTable data = new DataTable();
-    private void load_excel(int numberOfRows)
+    private bool load_excel(int numberOfRows)
     {
         try
         {
@@ -213,8 +214,9 @@ public partial class Form_openExcel :Form
         catch (Exception er)
         {
             MessageBox.Show("[" + er.GetType().Name + "] " + er.Message + er.StackTrace);
-            return;
+            return false;
         }
+        return true;
     }
 
     private void comboBoxSheet_SelectedIndexChanged(object sender, EventArgs e)
@@ -260,7 +262,10 @@ public partial class Form_openExcel :Form
         // Reloads the whole sheet with -1, replacing the preview table. After the table is added
         // below, the dataset owns it, and any later load_excel would dispose it, so the dialog
         // closes without loading again.
-        load_excel(-1);//-1 means all of the data
+        if (!load_excel(-1))//-1 means all of the data
+        {
+            return;
+        }
 
         // Select the data table.                                
         DataTable dataTable = data;
@@ -298,6 +303,10 @@ public partial class Form_openExcel :Form
             formtoolkit.fill_combobox_with_datatablenames_regression_predictor();
             formtoolkit.set_comboboxes_to_new_series();           
             formtoolkit.update_defaults();
+        }
+        else
+        {
+            MessageBox.Show("This data series has already been read");
         }
         Close();       
     }

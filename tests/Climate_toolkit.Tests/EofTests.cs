@@ -122,6 +122,19 @@ namespace Climate_toolkit.Tests
         }
 
         [Fact]
+        public void Matrix_export_writes_every_column_of_the_PCs()
+        {
+            FormToolkit form = GridWithEofs();
+            Toolkit.Click(form, "export_grid_textfile_ToolStripMenuItem_Click");
+            Form_export_csv_grid export = Application.OpenForms.OfType<Form_export_csv_grid>().Last();
+            Toolkit.Pick(export, "comboBox_export_csv_grid_select_series", "grid_PCs");
+            Toolkit.Get<RadioButton>(export, "radioButton_export_csv_grid_matrix").Checked = true;
+
+            string file = Path.Combine(Path.GetTempPath(), "i27_pcs.csv");
+            Assert.Equal(FileDescribeTests.Rows(form, "grid_PCs"), FileDescribeTests.Export(export, "button_export_csv_grid_select_save_file_Click", file));
+        }
+
+        [Fact]
         public void A_number_beyond_the_components_shows_only_its_own_message()
         {
             FormToolkit form = GridWithEofs();

@@ -29,5 +29,19 @@ namespace Climate_toolkit.Tests
             Assert.Equal("vector", site["DataForm"]);
             Assert.Equal(12, Convert.ToInt32(site["Dim1"]));
         }
+
+        [Fact]
+        public void OkBeforeAWorkbookIsChosenReportsItAndAddsNoSeries()
+        {
+            FormToolkit form = Toolkit.Create();
+            Toolkit.Click(form, "excelFileToolStripMenuItem_Click");
+            Form_openExcel excel = Application.OpenForms.OfType<Form_openExcel>().Last();
+            int tables = Toolkit.Get<Cdatamaster>(form, "datamaster").Tables.Count;
+
+            Assert.Single(Toolkit.Messages(() => Toolkit.Click(excel, "buttonOK_Click")));
+            Assert.Equal(tables, Toolkit.Get<Cdatamaster>(form, "datamaster").Tables.Count);
+            Assert.Empty(Toolkit.Table(form, "Sites").Rows);
+            Assert.False(excel.IsDisposed);
+        }
     }
 }

@@ -110,14 +110,14 @@ namespace Climate_toolkit.Tests
         }
 
         // what an export window writes when its save button's file dialog is answered with file
-        static string[] Export(Form window, string handler, string file)
+        internal static string[] Export(Form window, string handler, string file)
         {
             File.Delete(file);
             Toolkit.Messages(() => Toolkit.Click(window, handler), file);
             return File.ReadAllLines(file);
         }
 
-        static string[] Rows(FormToolkit form, string table)
+        internal static string[] Rows(FormToolkit form, string table)
         {
             return Toolkit.Table(form, table).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)).ToArray();
         }
@@ -155,6 +155,13 @@ namespace Climate_toolkit.Tests
             Assert.Equal(new[] { "3 4 5", "0 1 2" }, asc.Skip(6).Select(l => l.Trim()));
             Toolkit.Pick(raster, "comboBox_export_raster_dataseriesname", "gridB");
             Assert.Equal(new[] { "103 104 105", "100 101 102" }, Export(raster, "button_export_raster_select_save_file_Click", file).Skip(6).Select(l => l.Trim()));
+            // a header box left empty and one holding no number are written, and shown, as 0
+            Toolkit.Type(raster, "textBox_export_raster_xllcorner", "");
+            Toolkit.Type(raster, "textBox_export_raster_cellsize", "ten");
+            Toolkit.Call(raster, "textBox_export_raster_xllcorner_Validating", null, new System.ComponentModel.CancelEventArgs());
+            Toolkit.Call(raster, "textBox_export_raster_cellsize_Validating", null, new System.ComponentModel.CancelEventArgs());
+            Assert.Equal("0", Toolkit.Get<TextBox>(raster, "textBox_export_raster_cellsize").Text);
+            Assert.Equal(new[] { "xllcorner 0", "yllcorner 0", "cellsize 0" }, Export(raster, "button_export_raster_select_save_file_Click", file).Skip(2).Take(3).Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))));
         }
 
         [Fact]

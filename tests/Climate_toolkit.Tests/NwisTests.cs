@@ -49,15 +49,7 @@ namespace Climate_toolkit.Tests
         {
             WithServer((form, nwis) =>
             {
-                Toolkit.Get<RadioButton>(nwis, "radioButton_DataCat_SW").Checked = true;
-                Validate(nwis, "textBox_northlimit", "31.8");
-                Validate(nwis, "textBox_southlimit", "31.4");
-                Validate(nwis, "textBox_westlimit", "-110.3");
-                Validate(nwis, "textBox_eastlimit", "-110.0");
-                Toolkit.Get<CheckBox>(nwis, "checkBoxUseDateRange").Checked = true;
-                Toolkit.Get<DateTimePicker>(nwis, "dateTimePickerStartDate").Value = new DateTime(2012, 6, 1);
-                Toolkit.Get<DateTimePicker>(nwis, "dateTimePickerEndDate").Value = new DateTime(2012, 6, 30);
-                Toolkit.Click(nwis, "button_OK_Click");
+                SearchStreams(nwis);
                 DataGridView grid = Toolkit.Get<DataGridView>(nwis, "dataGridView1");
                 Assert.Equal(new[] { "09470700", "09471100" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
                 grid.Rows[1].Cells[0].Value = true;
@@ -70,6 +62,33 @@ namespace Climate_toolkit.Tests
                 Assert.Equal(31.6, flows.Rows[49][1]);
                 AssertRegistered(form, "09471100", "SAN PEDRO RIVER AT CHARLESTON BRIDGE, AZ", "31.62597", "-110.17431", "Streamflow");
             });
+        }
+
+        [Fact]
+        public void GetDataWhenTheServerIsGoneReportsItAndKeepsTheWindow()
+        {
+            FormToolkit form = null;
+            Form_import_NWIS nwis = null;
+            WithServer((f, n) => { form = f; nwis = n; SearchStreams(n); });
+            Toolkit.Get<DataGridView>(nwis, "dataGridView1").Rows[1].Cells[0].Value = true;
+
+            Assert.Single(Toolkit.Messages(() => Toolkit.Click(nwis, "button_getdata_Click")));
+            Assert.Null(Toolkit.Table(form, "09471100"));
+            Assert.False(nwis.IsDisposed);
+        }
+
+        /// <summary>Surface water, a box round the San Pedro gages and June 2012, Get sites.</summary>
+        static void SearchStreams(Form_import_NWIS nwis)
+        {
+            Toolkit.Get<RadioButton>(nwis, "radioButton_DataCat_SW").Checked = true;
+            Validate(nwis, "textBox_northlimit", "31.8");
+            Validate(nwis, "textBox_southlimit", "31.4");
+            Validate(nwis, "textBox_westlimit", "-110.3");
+            Validate(nwis, "textBox_eastlimit", "-110.0");
+            Toolkit.Get<CheckBox>(nwis, "checkBoxUseDateRange").Checked = true;
+            Toolkit.Get<DateTimePicker>(nwis, "dateTimePickerStartDate").Value = new DateTime(2012, 6, 1);
+            Toolkit.Get<DateTimePicker>(nwis, "dateTimePickerEndDate").Value = new DateTime(2012, 6, 30);
+            Toolkit.Click(nwis, "button_OK_Click");
         }
 
         static void AssertRegistered(FormToolkit form, string id, string name, string lat, string lon, string type)
