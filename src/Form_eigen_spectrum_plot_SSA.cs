@@ -70,7 +70,7 @@ namespace Climate_toolkit
                     error_lower[i] = y[i] - error[i];
                     // The point carries three Y values to match YValuesPerPoint, and the last two
                     // set the bar's ends: with y = 4.2 and error = 0.3 the bar spans 3.9 to 4.5.
-                    errorBarSeries.Points.AddXY(x[i], error[i], error_lower[i], error_upper[i]);
+                    errorBarSeries.Points.AddXY(x[i], y[i], error_lower[i], error_upper[i]);
                 }
                 chart_eigen_spectrum.Series.Add(errorBarSeries);
                 chart_eigen_spectrum.ChartAreas[0].CursorX.IsUserEnabled = true;
@@ -147,21 +147,20 @@ namespace Climate_toolkit
         {
 
             SaveFileDialog fd = new SaveFileDialog();
-            fd.Filter = "Bitmap (*.bmp)|*.bmp|JPEG (*.jpg)|*.jpg|EMF (*.emf)|*.emf|PNG (*.png)|*.png|SVG (*.svg)|*.svg|GIF (*.gif)|*.gif|TIFF (*.tif)|*.tif";
+            fd.Filter = "Bitmap (*.bmp)|*.bmp|JPEG (*.jpg)|*.jpg|EMF (*.emf)|*.emf|PNG (*.png)|*.png|GIF (*.gif)|*.gif|TIFF (*.tif)|*.tif";
             // FilterIndex counts from 1, so 2 preselects JPEG.
             fd.FilterIndex = 2;
             fd.RestoreDirectory = true;
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 ChartImageFormat f = ChartImageFormat.Bmp;
-                // The suffix match is case-sensitive. Names ending in svg, in upper case or in
-                // anything else are saved as BMP.
-                if (fd.FileName.EndsWith("bmp")) { f = ChartImageFormat.Bmp; }
-                else if (fd.FileName.EndsWith("jpg")) { f = ChartImageFormat.Jpeg; }
-                else if (fd.FileName.EndsWith("emf")) { f = ChartImageFormat.Emf; }
-                else if (fd.FileName.EndsWith("gif")) { f = ChartImageFormat.Gif; }
-                else if (fd.FileName.EndsWith("png")) { f = ChartImageFormat.Png; }
-                else if (fd.FileName.EndsWith("tif")) { f = ChartImageFormat.Tiff; }
+                // The suffix match ignores case. Names ending in anything else are saved as BMP.
+                if (fd.FileName.EndsWith("bmp", StringComparison.OrdinalIgnoreCase)) { f = ChartImageFormat.Bmp; }
+                else if (fd.FileName.EndsWith("jpg", StringComparison.OrdinalIgnoreCase)) { f = ChartImageFormat.Jpeg; }
+                else if (fd.FileName.EndsWith("emf", StringComparison.OrdinalIgnoreCase)) { f = ChartImageFormat.Emf; }
+                else if (fd.FileName.EndsWith("gif", StringComparison.OrdinalIgnoreCase)) { f = ChartImageFormat.Gif; }
+                else if (fd.FileName.EndsWith("png", StringComparison.OrdinalIgnoreCase)) { f = ChartImageFormat.Png; }
+                else if (fd.FileName.EndsWith("tif", StringComparison.OrdinalIgnoreCase)) { f = ChartImageFormat.Tiff; }
                 chart_eigen_spectrum.SaveImage(fd.FileName, f);
             }
 

@@ -226,7 +226,7 @@ namespace Climate_toolkit
             this.chart_ACF_PACF_plot.ChartAreas[0].AxisY.Minimum = -1;
 
             //set tooltip for datapoint
-            this.chart_ACF_PACF_plot.Series[0].ToolTip = "#VALX, #VALY";
+            this.chart_ACF_PACF_plot.Series[selecteddataseries].ToolTip = "#VALX, #VALY";
 
             UpdateChartSettings();
 
@@ -285,7 +285,7 @@ namespace Climate_toolkit
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 
-            saveFileDialog1.Filter = "Bitmap (*.bmp)|*.bmp|JPEG (*.jpg)|*.jpg|EMF (*.emf)|*.emf|PNG (*.png)|*.png|SVG (*.svg)|*.svg|GIF (*.gif)|*.gif|TIFF (*.tif)|*.tif";
+            saveFileDialog1.Filter = "Bitmap (*.bmp)|*.bmp|JPEG (*.jpg)|*.jpg|EMF (*.emf)|*.emf|PNG (*.png)|*.png|GIF (*.gif)|*.gif|TIFF (*.tif)|*.tif";
             saveFileDialog1.FilterIndex = 2;
             saveFileDialog1.RestoreDirectory = true;
 
@@ -293,17 +293,17 @@ namespace Climate_toolkit
             {
                 System.Windows.Forms.DataVisualization.Charting.ChartImageFormat format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp;
 
-                if (saveFileDialog1.FileName.EndsWith("bmp"))
+                if (saveFileDialog1.FileName.EndsWith("bmp", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp;
-                else if (saveFileDialog1.FileName.EndsWith("jpg"))
+                else if (saveFileDialog1.FileName.EndsWith("jpg", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Jpeg;
-                else if (saveFileDialog1.FileName.EndsWith("emf"))
+                else if (saveFileDialog1.FileName.EndsWith("emf", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Emf;
-                else if (saveFileDialog1.FileName.EndsWith("gif"))
+                else if (saveFileDialog1.FileName.EndsWith("gif", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Gif;
-                else if (saveFileDialog1.FileName.EndsWith("png"))
+                else if (saveFileDialog1.FileName.EndsWith("png", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Png;
-                else if (saveFileDialog1.FileName.EndsWith("tif"))
+                else if (saveFileDialog1.FileName.EndsWith("tif", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Tiff;
 
                 this.chart_ACF_PACF_plot.SaveImage(saveFileDialog1.FileName, format);

@@ -41,12 +41,12 @@ namespace Climate_toolkit
             //
 
             fill_combobox_with_datatablenames_dataseriesname();
-            comboBox_dataseriesname.Text = dataseriesname;
             comboBox_dataseriesname.SelectedText = dataseriesname.ToString();
+            comboBox_dataseriesname.Text = dataseriesname;
 
             fill_combobox_with_datatablenames_seriesnames();
-            comboBox_selectseries.Text = dataseriesname;
             comboBox_selectseries.SelectedText = dataseriesname.ToString();
+            comboBox_selectseries.Text = dataseriesname;
              
 
         }
@@ -148,7 +148,7 @@ namespace Climate_toolkit
         {
             get
             {
-                return this.selectedseries;
+                return this.comboBox_selectseries.Text;
             }
         }
 

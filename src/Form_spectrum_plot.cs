@@ -1199,7 +1199,7 @@ namespace Climate_toolkit
             SaveFileDialog sfd = new SaveFileDialog();
 
             //add a filter for the supported image formats
-            sfd.Filter = "Bitmap (*.bmp)|*.bmp|JPEG (*.jpg)|*.jpg|EMF (*.emf)|*.emf|PNG (*.png)|*.png|SVG (*.svg)|*.svg|GIF (*.gif)|*.gif|TIFF (*.tif)|*.tif";
+            sfd.Filter = "Bitmap (*.bmp)|*.bmp|JPEG (*.jpg)|*.jpg|EMF (*.emf)|*.emf|PNG (*.png)|*.png|GIF (*.gif)|*.gif|TIFF (*.tif)|*.tif";
 
             //Initial file type is JPEG
             sfd.FilterIndex = 2;
@@ -1214,19 +1214,18 @@ namespace Climate_toolkit
                 // tested below.
                 global::System.Windows.Forms.DataVisualization.Charting.ChartImageFormat format = global::System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp;
 
-                // EndsWith here is case-sensitive, so a name ending in ".PNG" keeps the Bmp
-                // fallback. The .svg choice in the filter also has no branch and keeps Bmp.
-                if (sfd.FileName.EndsWith("bmp"))
+                // EndsWith here ignores case, so a name ending in ".PNG" is saved as Png.
+                if (sfd.FileName.EndsWith("bmp", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp;
-                else if (sfd.FileName.EndsWith("jpg"))
+                else if (sfd.FileName.EndsWith("jpg", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Jpeg;
-                else if (sfd.FileName.EndsWith("emf"))
+                else if (sfd.FileName.EndsWith("emf", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Emf;
-                else if (sfd.FileName.EndsWith("gif"))
+                else if (sfd.FileName.EndsWith("gif", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Gif;
-                else if (sfd.FileName.EndsWith("png"))
+                else if (sfd.FileName.EndsWith("png", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Png;
-                else if (sfd.FileName.EndsWith("tif"))
+                else if (sfd.FileName.EndsWith("tif", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Tiff;
 
                 chart_spectrum_plot.SaveImage(sfd.FileName, format);
@@ -1398,7 +1397,7 @@ namespace Climate_toolkit
             SaveFileDialog sfd = new SaveFileDialog();
 
             //add a filter for the supported image formats
-            sfd.Filter = "Bitmap (*.bmp)|*.bmp|JPEG (*.jpg)|*.jpg|EMF (*.emf)|*.emf|PNG (*.png)|*.png|SVG (*.svg)|*.svg|GIF (*.gif)|*.gif|TIFF (*.tif)|*.tif";
+            sfd.Filter = "Bitmap (*.bmp)|*.bmp|JPEG (*.jpg)|*.jpg|EMF (*.emf)|*.emf|PNG (*.png)|*.png|GIF (*.gif)|*.gif|TIFF (*.tif)|*.tif";
 
             //Initial file type is JPEG
             sfd.FilterIndex = 2;
@@ -1411,19 +1410,18 @@ namespace Climate_toolkit
             {
                 global::System.Windows.Forms.DataVisualization.Charting.ChartImageFormat format = global::System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp;
 
-                // EndsWith here is case-sensitive, so a name ending in ".PNG" keeps the Bmp
-                // fallback. The .svg choice in the filter also has no branch and keeps Bmp.
-                if (sfd.FileName.EndsWith("bmp"))
+                // EndsWith here ignores case, so a name ending in ".PNG" is saved as Png.
+                if (sfd.FileName.EndsWith("bmp", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp;
-                else if (sfd.FileName.EndsWith("jpg"))
+                else if (sfd.FileName.EndsWith("jpg", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Jpeg;
-                else if (sfd.FileName.EndsWith("emf"))
+                else if (sfd.FileName.EndsWith("emf", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Emf;
-                else if (sfd.FileName.EndsWith("gif"))
+                else if (sfd.FileName.EndsWith("gif", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Gif;
-                else if (sfd.FileName.EndsWith("png"))
+                else if (sfd.FileName.EndsWith("png", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Png;
-                else if (sfd.FileName.EndsWith("tif"))
+                else if (sfd.FileName.EndsWith("tif", StringComparison.OrdinalIgnoreCase))
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Tiff;
 
                 // The format comes only from the name's ending, not from the filter the user

@@ -102,6 +102,9 @@ namespace Climate_toolkit.Tests
             Assert.InRange(weighted[2] / plain[2] - Math.Sqrt(Math.Cos(Math.PI / 6)), -0.01, 0.01);
             Assert.InRange(weighted[17] / plain[17] - Math.Sqrt(Math.Cos(Math.PI / 3)), -0.01, 0.01);
             Assert.Equal(30.0, Convert.ToDouble(Toolkit.Table(form, "EOF").Rows[0]["LatitudeMin"]));
+
+            Toolkit.Click(form, "button_plot_EOF_spectrum_Click");
+            Toolkit.AssertSavesEachOfferedType(Application.OpenForms.OfType<Form_eigen_spectrum_plot_SSA>().Last(), "ToolStripMenuItem_save_Click");
         }
 
         [Fact]

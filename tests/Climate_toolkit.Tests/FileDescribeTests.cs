@@ -196,6 +196,18 @@ namespace Climate_toolkit.Tests
 
             Assert.Equal(new[] { "rain", "rain_cdep" }, listed);
             Assert.Equal(new[] { "rain_cdep", "rain" }, Toolkit.Get<Chart>(plot, "chart_series_plot").Series.Select(s => s.Name));
+
+            // Add series again: the box shows the plotted series; a name typed there is added
+            Toolkit.Import(form, "snow", Years, Years);
+            string shown = null;
+            Toolkit.Messages(() => Toolkit.Click(plot, "addSeriesToolStripMenuItem_Click"), answer: select =>
+            {
+                shown = Toolkit.Get<ComboBox>(select, "comboBox_selectseries").Text;
+                Toolkit.Get<ComboBox>(select, "comboBox_selectseries").Text = "snow";
+                Toolkit.Click(select, "button_add_series_Click");
+            });
+            Assert.Equal("rain_cdep", shown);
+            Assert.Equal(new[] { "rain_cdep", "rain", "snow" }, Toolkit.Get<Chart>(plot, "chart_series_plot").Series.Select(s => s.Name));
         }
 
         [Fact]

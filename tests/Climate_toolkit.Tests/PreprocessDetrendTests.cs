@@ -187,6 +187,9 @@ namespace Climate_toolkit.Tests
             Assert.Equal(39, acf.Length);
             Assert.Equal(1.0, acf[0], 12);
             Assert.DoesNotContain(acf, double.IsNaN);
+
+            Toolkit.Click(form, "button_plot_ACF_Click");
+            Toolkit.AssertSavesEachOfferedType(Opened<Form_plot_ACF_PACF>(), "saveToolStripMenuItem_Click");
         }
 
         class Tolerance : System.Collections.Generic.IEqualityComparer<double>

@@ -103,6 +103,38 @@ namespace Climate_toolkit.Tests
             return import;
         }
 
+        /// <summary>
+        /// A plot window's File > Save, once for each type its dialog offers: the type chosen, a name
+        /// without extension typed, Save. Each file must hold the type its extension names (EMF
+        /// aside: libgdiplus has no EMF encoder, so the Chart stand-in writes PNG there).
+        /// </summary>
+        public static void AssertSavesEachOfferedType(System.Windows.Forms.Form plot, string handler)
+        {
+            var magic = new Dictionary<string, string> { { ".bmp", "424D" }, { ".jpg", "FFD8" }, { ".png", "89504E47" }, { ".gif", "47494638" }, { ".tif", "49492A00" } };
+            string dir = Path.Combine(Path.GetTempPath(), "saved_" + plot.GetType().Name);
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            int offered = 1;
+            for (int i = 0; i < offered; i++)
+            {
+                Messages(() => Click(plot, handler), answer: box =>
+                {
+                    var types = box.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDownList);
+                    offered = types.Items.Count;
+                    types.SelectedIndex = i;
+                    box.Controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = Path.Combine(dir, "plot" + i);
+                    ((System.Windows.Forms.Button)box.AcceptButton).PerformClick();
+                });
+            }
+            string[] files = Directory.GetFiles(dir);
+            Xunit.Assert.Equal(offered, files.Length);
+            foreach (string file in files)
+            {
+                string ext = Path.GetExtension(file);
+                Xunit.Assert.True(ext == ".emf" || magic.ContainsKey(ext) && BitConverter.ToString(File.ReadAllBytes(file), 0, 4).Replace("-", "").StartsWith(magic[ext]), ext);
+            }
+        }
+
         public static double[] Range(int n, Func<int, double> f)
         {
             return Enumerable.Range(0, n).Select(f).ToArray();
