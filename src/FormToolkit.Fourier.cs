@@ -8,237 +8,10 @@ using System.Data.Odbc;
 
 namespace Climate_toolkit
 {
-    #region TAB_REGION 4
     public partial class FormToolkit : Form
     {
-        //FUNCTION 27
-        public void get_projection_sum_plot(ArrayList projectionlist, string originalseries)
-        {
-            double[] x_og;
-            double[] y_og;
 
-            //for the streamfow analysis, they give an original series with this function
-            if (originalseries != null)
-            {
-                x_og = get_oneColArray_from_datatable(datamaster, originalseries, 0);
-                y_og = get_oneColArray_from_datatable(datamaster, originalseries, 1);
-            }
-
-            else
-            {
-                x_og = get_oneColArray_from_datatable(datamaster, selecteddataseriesname_projection_AR_input, 0);
-                y_og = get_oneColArray_from_datatable(datamaster, selecteddataseriesname_projection_AR_input, 1);
-            }
-
-
-
-            int lengthofdata = x_og.Length;
-
-            // Rows 0 to lengthofdata-1 of the projection table hold the observed series and the
-            // forecast steps follow them. With 50 observed years and a 20-step forecast, the table
-            // has 70 rows and one column per projection run.
-            int totaltime = lengthofdata + AR_projection_length;
-
-
-            //this is actually the data sum array from the datatable
-            double[,] datasumarr = get_2Darray_from_datatable(selecteddataseriesname_projection_AR_projections_sum, totaltime, AR_num_projections);
-
-
-            double[] y_mean_proj_sum = new double[AR_projection_length];
-            double[] y_var_proj_sum = new double[AR_projection_length];
-            double[] y_lower_proj_sum = new double[AR_projection_length];
-            double[] y_upper_proj_sum = new double[AR_projection_length];
-            double[] y_min_proj_sum = new double[AR_projection_length];
-            double[] y_max_proj_sum = new double[AR_projection_length];
-            double[] y_rand1 = new double[AR_projection_length];
-            double[] y_rand2 = new double[AR_projection_length];
-            double[] y_rand3 = new double[AR_projection_length];
-
-            //this is just to hold the data before I calculate the stuff
-            double[] projection_sum_projections = new double[AR_num_projections];
-
-            //generate some random ones too
-            int projection_rand1num = CProjectionFactory.get_random_int(0, AR_num_projections - 1);
-            // Each index is drawn from 0 to AR_num_projections-1, which is the valid column range
-            // of datasumarr.
-            int projection_rand2num = CProjectionFactory.get_random_int(0, AR_num_projections - 1);
-            int projection_rand3num = CProjectionFactory.get_random_int(0, AR_num_projections - 1);
-
-
-
-
-
-
-            //loop over the AR forecast projection time
-            for (int i = 0; i < AR_projection_length; i++)
-            {
-                //retrieve the data that corresponds to this time step into a 1-d array
-                for (int j = 0; j < AR_num_projections; j++)
-                {
-                    // Forecast step i sits at row i + lengthofdata, so this skips the observed
-                    // rows. Every column shares those rows, so this slice is the spread of all
-                    // runs at one forecast time.
-                    projection_sum_projections[j] = datasumarr[i + lengthofdata,j];
-                }
-
-                //calculate the mean of the original projections
-                y_mean_proj_sum[i] = CStatsFactory.get_mean(projection_sum_projections);
-
-                //calculate the variance of the original distribution
-                y_var_proj_sum[i] = CStatsFactory.get_variance(projection_sum_projections, y_mean_proj_sum[i]);
-
-                //calculate the standard normal values bounding the 90% interval
-                double alglibned5 = alglib.normaldistr.invnormaldistribution(0.05);
-                // These are the standard normal quantiles for 5% and 95%, about -1.645 and +1.645.
-                // Together they bound a central 90% band. They do not depend on i, so they come
-                // out the same on every pass.
-                double alglibned95 = alglib.normaldistr.invnormaldistribution(0.95);
-
-                y_min_proj_sum[i] = projection_sum_projections.Min();
-                y_max_proj_sum[i] = projection_sum_projections.Max();
-                // The band is built from the fitted mean and standard deviation, not from the
-                // ranked runs. It can therefore fall outside the min/max envelope when there are
-                // few runs, or when the runs are skewed.
-                y_lower_proj_sum[i] = CStatsFactory.CStandardizeFactory.get_inverse_z(alglibned5, y_mean_proj_sum[i], Math.Sqrt(y_var_proj_sum[i]));
-                y_upper_proj_sum[i] = CStatsFactory.CStandardizeFactory.get_inverse_z(alglibned95, y_mean_proj_sum[i], Math.Sqrt(y_var_proj_sum[i]));
-
-                // The same three run indices are used at every step, so each sample line follows
-                // one complete forecast path instead of mixing runs from step to step.
-                y_rand1[i] = datasumarr[i + lengthofdata,projection_rand1num];
-                y_rand2[i] = datasumarr[i + lengthofdata, projection_rand2num];
-                y_rand3[i] = datasumarr[i + lengthofdata, projection_rand3num];
-            }
-            
-            //now we need to actually format the arrays for those random samples that I kept
-            
-            //NOW FOR THE PART WHERE WE MAKE THE X-AXIS ARRAYS AND PUT THEM IN DATATABLE FORMAT
-
-            //make an array for the years development part, will depend on options
-            double[] timediffs = new double[lengthofdata - 1];
-            // The x spacing of the forecast is the mean gap between observed x values. For x =
-            // 1950, 1951, 1953 the gaps are 1 and 2, so the mean is 1.5 and the forecast x values
-            // run 1954.5, 1956, 1957.5 and so on.
-            for (int i = 0; i < lengthofdata - 1; i++)
-            {
-                timediffs[i] = x_og[i + 1] - x_og[i];
-            }
-            double timedifference = CStatsFactory.get_mean(timediffs);
-
-            double[] totalxarr = new double[lengthofdata + AR_projection_length];
-            double[] totalyarrmean = new double[lengthofdata + AR_projection_length];
-            double[] totalyarrlower = new double[lengthofdata + AR_projection_length];
-            double[] totalyarrupper = new double[lengthofdata + AR_projection_length];
-            double[] totalyarrmin = new double[lengthofdata + AR_projection_length];
-            double[] totalyarrmax = new double[lengthofdata + AR_projection_length];
-            double[] totalyarrrand1 = new double[lengthofdata + AR_projection_length];
-            double[] totalyarrrand2 = new double[lengthofdata + AR_projection_length];
-            double[] totalyarrrand3 = new double[lengthofdata + AR_projection_length];
-            for (int i = 0; i < lengthofdata + AR_projection_length; i++)
-            {
-
-                //first fill the data array with the original data
-                if (i < lengthofdata)
-                {
-                    // Every output curve, including the bands and the random paths, repeats the
-                    // observed values over the history. This way each plotted line runs on from
-                    // the last observed point.
-                    totalxarr[i] = x_og[i];
-                    totalyarrmean[i] = y_og[i];
-                    totalyarrlower[i] = y_og[i];
-                    totalyarrupper[i] = y_og[i];
-                    totalyarrmin[i] = y_og[i];
-                    totalyarrmax[i] = y_og[i];
-                    totalyarrrand1[i] = y_og[i];
-                    totalyarrrand2[i] = y_og[i];
-                    totalyarrrand3[i] = y_og[i];
-                }
-
-                //then, append the statistical prediction(s)
-                else
-                {
-                    // When i equals lengthofdata, totalxarr[i - 1] is the last observed x, so the
-                    // forecast x axis carries on from the end of the record.
-                    totalxarr[i] = totalxarr[i - 1] + timedifference;
-                    // Subtracting lengthofdata maps the combined index back onto the forecast-only
-                    // arrays, which start at 0.
-                    totalyarrmean[i] = y_mean_proj_sum[i - lengthofdata];
-                    totalyarrlower[i] = y_lower_proj_sum[i - lengthofdata];
-                    totalyarrupper[i] = y_upper_proj_sum[i - lengthofdata];
-                    totalyarrmin[i] = y_min_proj_sum[i - lengthofdata];
-                    totalyarrmax[i] = y_max_proj_sum[i - lengthofdata];
-                    totalyarrrand1[i] = y_rand1[i - lengthofdata];
-                    totalyarrrand2[i] = y_rand2[i - lengthofdata];
-                    totalyarrrand3[i] = y_rand3[i - lengthofdata];
-                }
-            }
-
-            
-            //write the proper results to datatables for later use by the plotting forms and exporting to excel
-            //trying to avoid datatable name conflicts by datemade
-
-            //write datatables for the mean, lower and upper
-            get_new_datatable_in_datamaster(selecteddataseriesname_projection_AR_projections_sum_mean);
-            get_new_datatable_in_datamaster(selecteddataseriesname_projection_AR_projections_sum_lower);
-            get_new_datatable_in_datamaster(selecteddataseriesname_projection_AR_projections_sum_upper);
-            get_new_datatable_in_datamaster(selecteddataseriesname_projection_AR_projections_sum_min);
-            get_new_datatable_in_datamaster(selecteddataseriesname_projection_AR_projections_sum_max);
-            get_new_datatable_in_datamaster(selecteddataseriesname_projection_AR_projections_sum_rand1);
-            get_new_datatable_in_datamaster(selecteddataseriesname_projection_AR_projections_sum_rand2);
-            get_new_datatable_in_datamaster(selecteddataseriesname_projection_AR_projections_sum_rand3);
-            get_new_datatable_in_datamaster(selecteddataseriesname_projection_AR_projections_summary);
-
-            // Each table is created above before it is filled here. All of them share totalxarr,
-            // so their rows line up one to one.
-            get_datatable_from_twoColArray(totalxarr, totalyarrmean, selecteddataseriesname_projection_AR_projections_sum_mean);
-            get_datatable_from_twoColArray(totalxarr, totalyarrlower, selecteddataseriesname_projection_AR_projections_sum_lower);
-            get_datatable_from_twoColArray(totalxarr, totalyarrupper, selecteddataseriesname_projection_AR_projections_sum_upper);
-            get_datatable_from_twoColArray(totalxarr, totalyarrmin, selecteddataseriesname_projection_AR_projections_sum_min);
-            get_datatable_from_twoColArray(totalxarr, totalyarrmax, selecteddataseriesname_projection_AR_projections_sum_max);
-            get_datatable_from_twoColArray(totalxarr, totalyarrrand1, selecteddataseriesname_projection_AR_projections_sum_rand1);
-            get_datatable_from_twoColArray(totalxarr, totalyarrrand2, selecteddataseriesname_projection_AR_projections_sum_rand2);
-            get_datatable_from_twoColArray(totalxarr, totalyarrrand3, selecteddataseriesname_projection_AR_projections_sum_rand3);
-            // The summary table has x, mean, lower, upper and the three random paths. Min and max
-            // are stored only in their own tables.
-            get_spectrum_datatable_from_sevenColArray(totalxarr, totalyarrmean, totalyarrlower, totalyarrupper, totalyarrrand1, totalyarrrand2, totalyarrrand3, selecteddataseriesname_projection_AR_projections_summary);
-
-
-
-            //write a row describing these tables to the projection summary table
-            save_row_projectionsum_table(selecteddataseriesname, selecteddataseriesname, selecteddataseriesname_projection_AR_projections_sum, selecteddataseriesname_projection_AR_projections_sum_mean, selecteddataseriesname_projection_AR_projections_sum_lower, selecteddataseriesname_projection_AR_projections_sum_upper, selecteddataseriesname_projection_AR_projections_sum_min, selecteddataseriesname_projection_AR_projections_sum_max, selecteddataseriesname_projection_AR_projections_sum_rand1, selecteddataseriesname_projection_AR_projections_sum_rand2, selecteddataseriesname_projection_AR_projections_sum_rand3,lengthofdata,totaltime,AR_num_projections);
-
-
-
-            //so now we have the means, variance, conf lims and random samples for the combined analysis
-            //plot them if plots are generated automatically
-
-            if (automaticallyGeneratePlotsToolStripMenuItem.Checked)
-            {             
-                // The multi-plot receives mean, lower, upper and the three sample paths. Min and
-                // max are written to tables but are not plotted here.
-                Form_multi_plot tempf = new Form_multi_plot(datamaster, selecteddataseriesname_projection_AR_projections_sum_mean, selecteddataseriesname_projection_AR_projections_sum_lower, selecteddataseriesname_projection_AR_projections_sum_upper, selecteddataseriesname_projection_AR_projections_sum_rand1, selecteddataseriesname_projection_AR_projections_sum_rand2, selecteddataseriesname_projection_AR_projections_sum_rand3, this);
-                tempf.Show();
-            }
-        }
-        //FUNCTION 29
-        private void button_projection_summed_viewdatatable_Click(object sender, EventArgs e)
-        {
-
-            //here we can raw data from the datatable using the same form as that used for the original series
-            Form_datagrid tempform = new Form_datagrid(datamaster, selecteddataseriesname_projection_AR_projections_summary);
-            tempform.Show();
-
-        }
-    
-    }
-
-    #endregion
-
-
-    #region TAB_REGION 5
-    public partial class FormToolkit
-    {
-
-        //FUNCTION 43-fills the combobox with interpolated, standardized, etc names
+        //fills the combobox with interpolated, standardized, etc names
         public void fill_combobox_with_datatablenames_spectralanalysis()
         {
             //make sure it is empty
@@ -311,7 +84,7 @@ namespace Climate_toolkit
                 }
             }
         }
-        //FUNCTION 44-fills the combobox with interpolated, standardized, etc names
+        //fills the combobox with interpolated, standardized, etc names
         public void fill_combobox_with_datatablenames_SSA()
         {
             //make sure it is empty
@@ -381,7 +154,7 @@ namespace Climate_toolkit
         }
 
 
-        //FUNCTION 45-plot output of Fourier analysis
+        //plot output of Fourier analysis
         private void button_plot_fourier_spectrum_Click(object sender, EventArgs e)
         {
             Form_spectrum_plot tempform = new Form_spectrum_plot(datamaster, selecteddataseriesname_periodicanalysis_spectralanalysis_output, selecteddataseriesname_periodicanalysis_spectralanalysis_output_rednoise, selecteddataseriesname_periodicanalysis_spectralanalysis_output_sig90, selecteddataseriesname_periodicanalysis_spectralanalysis_output_sig95, selecteddataseriesname_periodicanalysis_spectralanalysis_output_sig99, this);
@@ -419,7 +192,6 @@ namespace Climate_toolkit
         }
 
         //selectinging proper instightful plotting widget tables
-        //FUNCTION 46-menu
         private void comboBox_spectralanalysis_dataseriesname_SelectedIndexChanged(object sender, EventArgs e)
         {
             //figure what the selected combo box dataseries name is
@@ -481,19 +253,19 @@ namespace Climate_toolkit
 
         }
 
-        //FUNCTION 47-selectedwindow used for Fourier analysis
+        //selectedwindow used for Fourier analysis
         private void comboBox_spectral_analysis_window_SelectedIndexChanged(object sender, EventArgs e)
         {
             selectedwindow = (string)comboBox_spectral_analysis_window.SelectedItem;
         }
 
-        //FUNCTION 48-significance test for spectrum
+        //significance test for spectrum
         private void comboBox_fourieranalysis_significance_test_SelectedIndexChanged(object sender, EventArgs e)
         {
             sig_test = (string)comboBox_fourieranalysis_significance_test.SelectedItem;
         }
 
-        //FUNCTION 49-smoothing window for spectrum
+        //smoothing window for spectrum
         private void textBox_spectral_smoothing_width_TextChanged(object sender, EventArgs e)
         {
             try
@@ -514,7 +286,7 @@ namespace Climate_toolkit
             }
         }
 
-        //FUNCTION 50-data sampling interval
+        //data sampling interval
         private void textBox_fourier_analysis_sampling_interval_TextChanged(object sender, EventArgs e)
         {
             try
@@ -535,7 +307,7 @@ namespace Climate_toolkit
         }
 
 
-        //FUNCTION 51-set number of spectral realizations to take when performing spectral averaging
+        //set number of spectral realizations to take when performing spectral averaging
         private void textBox_number_spectral_realizations_TextChanged(object sender, EventArgs e)
         {
             //display the length of the spectral realizations
@@ -557,7 +329,7 @@ namespace Climate_toolkit
         }
 
 
-        //FUNCTION 52-overlapping spectral realizations
+        //overlapping spectral realizations
         private void checkBox_overlap_spectral_realizations_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBox_overlap_spectral_realizations.Checked)
@@ -572,14 +344,14 @@ namespace Climate_toolkit
             }
         }
 
-        //FUNCTION 53-all settings set to default
+        //all settings set to default
         private void button_fourier_analysis_default_settings_Click(object sender, EventArgs e)
         {
             textBox_spectral_smoothing_width.Text = "1";
             textBox_fourier_analysis_sampling_interval.Text = "1";
         }
 
-        //FUNCTION 54-set spectral averaging method
+        //set spectral averaging method
         private void radioButton_average_adjacent_estimates_CheckedChanged(object sender, EventArgs e)
         {
             // The two radio buttons make smoothing width and number of realizations exclusive.
@@ -615,7 +387,7 @@ namespace Climate_toolkit
                 label_length_spectral_realizations.Text = "Length of spectral realization(s):";
             }
         }
-        //FUNCTION 55-use spectral averaging
+        //use spectral averaging
         private void checkBox_use_spectral_averaging_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBox_use_spectral_averaging.Checked)
@@ -646,7 +418,7 @@ namespace Climate_toolkit
             }
         }
 
-        //FUNCTION 56-caculate fourier spectrum
+        //caculate fourier spectrum
         private void button_calculate_fourier_spectrum_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
@@ -866,7 +638,7 @@ namespace Climate_toolkit
         }
 
 
-        //FUNCTION 57-get spectrum x axis
+        //get spectrum x axis
         public static void get_spectrum_xaxis(double[] spectrum, int total_length, out double[] k, out double[] f, out double[] T)
         {
             //generate an index array, so that we can get the x-values out of it for the spectral power plot
@@ -902,7 +674,7 @@ namespace Climate_toolkit
             }
         }
 
-        //FUNCTION 58-view Fourier spectrum data table
+        //view Fourier spectrum data table
         private void button_view_Fourier_spectrum_datatable_Click(object sender, EventArgs e)
         {
             //here we can raw data from the datatable using the same form as that used for the original series
@@ -911,76 +683,4 @@ namespace Climate_toolkit
         }
 
     }
-    #endregion
-
-
-    #region TAB_REGION 6   
-    public partial class FormToolkit
-    {
-
-        //FUNCTION 88
-        private void comboBox_SSA_method_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            // This reads the field selected_SSA_method, not the combobox's current item.
-            if (selected_SSA_method == "Eigenanalysis of covariance matrix")
-            {
-                comboBox_SSA_covariance_method.Enabled = true;
-            }
-            else
-            {
-                comboBox_SSA_covariance_method.Enabled = false;
-            }
-
-        }
-
-        //FUNCTION 89
-        private void button_SSA_default_settings_Click(object sender, EventArgs e)
-        {
-            textBox_SSA_sampling_interval.Text = "1";
-            // The default window length comes from get_SSA_window_length, not from a fixed number.
-            get_SSA_window_length();
-            textBox_selectTEOF.Text = "1";
-            textBox_selectTPC.Text = "1";
-        }
-
-        //FUNCTION 90
-        private void textBox_SSA_windowlength_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                // An empty box keeps the previous window length, because the exception for empty
-                // text is swallowed.
-                SSA_window_length = Convert.ToInt32(textBox_SSA_windowlength.Text);
-
-            }
-            catch
-            {
-                if (textBox_SSA_windowlength.Text != "")
-                {
-                    MessageBox.Show("Please enter an integer");
-                    textBox_SSA_windowlength.Clear();
-                }
-            }
-        }
-
-
-        //FUNCTION 91
-        private void textBox_SSA_sampling_interval_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                SSA_sampling_interval = Convert.ToInt32(textBox_SSA_sampling_interval.Text);
-
-            }
-            catch
-            {
-                if (textBox_SSA_sampling_interval.Text != "")
-                {
-                    MessageBox.Show("Please enter an integer");
-                    textBox_SSA_sampling_interval.Clear();
-                }
-            }
-        }
-    }
-    #endregion
 }
