@@ -134,12 +134,12 @@ namespace Climate_toolkit
                 // Angular frequency, using N-1 in the denominator.
                 n[i] = (2 * Math.PI * k[i]) / (N_dbl - 1);
             }
-            double[] temp = new double[2];
-            temp = CStatsFactory.get_autocorrelation_function(x, 1);
+            double[] acf = new double[2];
+            acf = CStatsFactory.get_autocorrelation_function(x, 1);
             
             // The time scale a = -delt/ln(r1) is positive only when the lag-1 autocorrelation r1
             // lies strictly between 0 and 1.
-            double a = -delt / System.Math.Log(temp[1]);
+            double a = -delt / System.Math.Log(acf[1]);
 
             double[] spec2 = new double[spectrum.Length];
             for(int i=0; i<spectrum.Length; i++){

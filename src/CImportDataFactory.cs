@@ -22,12 +22,12 @@ namespace Climate_toolkit
 
                 OpenFileDialog fd = new OpenFileDialog();
 
-                // RestoreDirectory puts the process working directory back after the dialog
-                // closes.
                 fd.InitialDirectory = @"e:\shared\climate\code";
                 fd.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
                 // FilterIndex is 1-based, so 2 preselects "All files".
                 fd.FilterIndex = 2;
+                // RestoreDirectory puts the process working directory back after the dialog
+                // closes.
                 fd.RestoreDirectory = true;
 
                 if (fd.ShowDialog() == DialogResult.OK)

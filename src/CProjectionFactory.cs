@@ -35,7 +35,7 @@ namespace Climate_toolkit
 
             order = minorder;
 
-            double[] autocovariance = new double[maxorder];
+            double[] coeff = new double[maxorder];
 
             double[] yres;
             double curAIC = 0.0;
@@ -57,11 +57,11 @@ namespace Climate_toolkit
 
                     // Computed again on every pass even though it does not depend on p.
                     double[] autocorrelation = CStatsFactory.get_autocorrelation_function(x, x.Length + 1);
-                    autocovariance = get_yulewalker(autocorrelation, p);
+                    coeff = get_yulewalker(autocorrelation, p);
 
-                    get_ARsim_residuals(x, autocovariance, p, out x1, out yres);
+                    get_ARsim_residuals(x, coeff, p, out x1, out yres);
 
-                    for (int i = 0; i < p; i++) AR_coeff[p - minorder][i] = autocovariance[i];
+                    for (int i = 0; i < p; i++) AR_coeff[p - minorder][i] = coeff[i];
                     for (int i = 0; i < x.Length; i++)
                     {
 
@@ -105,7 +105,7 @@ namespace Climate_toolkit
             AR_coeff[0] = new double[order];
             AIC = new double[1];
 
-            double[] autocovariance = new double[order];
+            double[] coeff = new double[order];
 
             double[] yres;
 
@@ -115,23 +115,20 @@ namespace Climate_toolkit
             residuals = new double[1, x.Length];
 
             double[] autocorrelation = CStatsFactory.get_autocorrelation_function(x, x.Length + 1);
-            autocovariance = get_yulewalker(autocorrelation, order);
+            coeff = get_yulewalker(autocorrelation, order);
 
-            // The out arguments are passed in the opposite order to identify_AR_model, so yres
-            // receives the fitted values and x1 the residuals. The assignments below follow that
-            // order.
-            get_ARsim_residuals(x, autocovariance, order, out yres, out x1);
+            get_ARsim_residuals(x, coeff, order, out x1, out yres);
 
-            for (int i = 0; i < order; i++) AR_coeff[0][i] = autocovariance[i];
+            for (int i = 0; i < order; i++) AR_coeff[0][i] = coeff[i];
             for (int i = 0; i < x.Length; i++)
             {
 
-                sim[0, i] = yres[i];
-                residuals[0, i] = x1[i];
+                sim[0, i] = x1[i];
+                residuals[0, i] = yres[i];
 
             }
 
-            AIC[0] = get_AIC(x, x1, order);
+            AIC[0] = get_AIC(x, yres, order);
 
         }
 
@@ -202,7 +199,7 @@ namespace Climate_toolkit
             alglib.matinv.matinvreport rep = new alglib.matinv.matinvreport();
 
             Int32 info = 0;
-            alglib.matinv.rmatrixinverse(ref inverseMatrix, (Int32)inverseMatrix.GetLength(0), ref info, rep);
+            alglib.matinv.rmatrixinverse(ref inverseMatrix, inverseMatrix.GetLength(0), ref info, rep);
 
             return inverseMatrix;
         }
@@ -323,7 +320,7 @@ namespace Climate_toolkit
                     sum = sum + a[j] * xx[i - j-1];
                 }
 
-                xx[i] = sum + e[i - m]; ;
+                xx[i] = sum + e[i - m];
 
             }
 

@@ -6,7 +6,7 @@ namespace Climate_toolkit
     {
         public CSWSite(CSWIndexes indexes, string siteLn)
         {
-            // Split as read, so an empty first or last field keeps its column.
+            // Split without trimming, so an empty first or last field keeps its column.
             string[] strarray = siteLn.Split('\t');
 
 

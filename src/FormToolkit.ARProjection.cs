@@ -47,10 +47,10 @@ namespace Climate_toolkit
                     }
                 }
                 // These sizes are only provisional for results, residuals and AR_model_coeff,
-                // since the fitting calls below replace them through their out parameters. flader
+                // since the fitting calls below replace them through their out parameters. orders
                 // and ordernames keep this length, which sets how many fit statistic rows can be
                 // labelled.
-                double[] flader = new double[len];
+                double[] orders = new double[len];
                 string[] ordernames = new string[len];
                 double[,] results = new double[len, Time.Length];
                 double[,] residuals = new double[len, Time.Length];
@@ -147,15 +147,15 @@ namespace Climate_toolkit
                     // One label per fitted order, minorder to maxorder.
                     for (int i = 0; i < len; i++)
                     {
-                        if (i == 0) { flader[i] = minorder; } else { flader[i] = flader[i - 1] + 1; }
-                        ordernames[i] = Convert.ToString(flader[i]);
+                        if (i == 0) { orders[i] = minorder; } else { orders[i] = orders[i - 1] + 1; }
+                        ordernames[i] = Convert.ToString(orders[i]);
 
                     }
                 }
                 else
                 {
-                    flader[0] = specifiedorder;
-                    ordernames[0] = Convert.ToString(flader[0]);
+                    orders[0] = specifiedorder;
+                    ordernames[0] = Convert.ToString(orders[0]);
                 }
 
 
@@ -406,7 +406,7 @@ namespace Climate_toolkit
             int len;
             int NumRealizations;
             int i = 0;
-            string projection_2_delete;
+            string projection_name;
             // The rows are cleared first so a refill never duplicates entries. The row index i is
             // counted separately because only matching rows are added.
             dataGridView_projections.Rows.Clear();
@@ -416,10 +416,10 @@ namespace Climate_toolkit
                 {
                     dataGridView_projections.Enabled = true;
                     dataGridView_projections.Rows.Add();
-                    projection_2_delete = dataRow["Seriesnameout"].ToString();
+                    projection_name = dataRow["Seriesnameout"].ToString();
                     len = Convert.ToInt32(dataRow["Length"]);
                     NumRealizations = Convert.ToInt32(dataRow["NumRealizations"]);
-                    dataGridView_projections.Rows[i].Cells[1].Value = projection_2_delete;
+                    dataGridView_projections.Rows[i].Cells[1].Value = projection_name;
                     dataGridView_projections.Rows[i].Cells[2].Value = len;
                     dataGridView_projections.Rows[i].Cells[3].Value = NumRealizations;
                     i++;
@@ -431,8 +431,8 @@ namespace Climate_toolkit
 
         private void button_plot_AR_projection_Click(object sender, EventArgs e)
         {
-            // Picks a column to highlight. Whether the range ends at AR_num_projections or at
-            // AR_num_projections - 1 as a zero-based index depends on AutoSeedRandoms_int.
+            // Picks a column to highlight, 1 to AR_num_projections: Form_plot_matrix takes the
+            // column number 1-based.
             int randcol = CProjectionFactory.AutoSeedRandoms_int(1, AR_num_projections);
 
             Form_plot_matrix fmp = new Form_plot_matrix(datamaster, selecteddataseriesname_projection_AR_projections_output, randcol, this);
@@ -970,8 +970,8 @@ namespace Climate_toolkit
 
                 foreach (DataRow dataRow in datamaster.Tables["ProjectionSum"].Rows)
                 {
-                    string FladerOut = dataRow["Seriesnameout"].ToString();
-                    if (FladerOut == selecteddataseriesname_projection_AR_projections_sum)
+                    string seriesnameout = dataRow["Seriesnameout"].ToString();
+                    if (seriesnameout == selecteddataseriesname_projection_AR_projections_sum)
                     {
                         selecteddataseriesname_projection_mean = dataRow["Seriesnameoutmean"].ToString();
                         selecteddataseriesname_projection_lower90 = dataRow["Seriesnameoutlower"].ToString();

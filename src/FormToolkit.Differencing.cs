@@ -126,16 +126,15 @@ namespace Climate_toolkit
             double[] array_x = this.get_oneColArray_from_datatable(this.datamaster, this.selecteddataseriesname_detrend_differencing_input, 0);
             double[] array_y = this.get_oneColArray_from_datatable(this.datamaster, this.selecteddataseriesname_detrend_differencing_input, 1);
             double[] outputarray_x, outputarray_y;
-            CPreprocessDataFactory.CDetrendFactory.get_differencing(array_x, array_y, this.differencing_order, out outputarray_x, out outputarray_y);
+            CPreprocessDataFactory.CDetrendFactory.get_differencing(array_x, array_y, this.differencing_order, out outputarray_y, out outputarray_x);
 
             // The run is recorded in the Differencing table under the site ID. This is what makes
             // the output show up later in the differencing picker and the other pickers.
             this.save_row_differencing_table(this.selecteddataseriesname, this.selecteddataseriesname_detrend_differencing_input, this.selecteddataseriesname_detrend_differencing_residuals_output, this.differencing_order);
 
-            // The target table is created first, and then the two arrays are written into it. The
-            // argument order is y then x, as this helper takes them.
+            // The target table is created first, and then the two arrays are written into it.
             this.get_new_datatable_in_datamaster(this.selecteddataseriesname_detrend_differencing_residuals_output);
-            this.get_datatable_from_twoColArray(outputarray_y, outputarray_x, this.selecteddataseriesname_detrend_differencing_residuals_output);
+            this.get_datatable_from_twoColArray(outputarray_x, outputarray_y, this.selecteddataseriesname_detrend_differencing_residuals_output);
 
             // Every series picker is refilled so the new series can be chosen at once in each
             // analysis step.

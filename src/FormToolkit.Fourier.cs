@@ -432,7 +432,7 @@ namespace Climate_toolkit
 
                 //number of spectral estimates up to the nyquist frequency
                 int numspectral_est = x.Length / 2;
-                double[] chisqY = new double[numspectral_est];
+                double[] chisqsig90 = new double[numspectral_est];
                 double[] chisqsig95 = new double[numspectral_est];
                 double[] chisqsig99 = new double[numspectral_est];
 
@@ -457,13 +457,12 @@ namespace Climate_toolkit
                 }
 
 
-                // This holds the mean of y, not a sum. Subtracting it removes the zero-frequency
-                // component before windowing.
-                double datasum = CStatsFactory.get_mean(y);
+                // Subtracting the mean removes the zero-frequency component before windowing.
+                double datamean = CStatsFactory.get_mean(y);
 
                 for (int i = 0; i < x.Length; i++)
                 {
-                    datasublessmean[i] = y[i] - datasum;
+                    datasublessmean[i] = y[i] - datamean;
                 }
 
 
@@ -494,25 +493,25 @@ namespace Climate_toolkit
 
                 //generate the theoretical red noise spectrum based upon the variance and lag1 parameters
                 update_progress_textbox("Getting the theoretical red noise spectrum");
-                int tenc;
+                int chunk_length;
 
                 if (overlap)
                 {
-                    // tenc repeats the chunk-length formula shown in display_chunk_length, with
+                    // This repeats the chunk-length formula shown in display_chunk_length, with
                     // integer division. For 100 points and 3 overlapping realizations it is 50.
-                    tenc = 2 * odatasublessmean.Length / (num_spectral_realizations + 1);
+                    chunk_length = 2 * odatasublessmean.Length / (num_spectral_realizations + 1);
                 }
                 else
                 {
-                    tenc = odatasublessmean.Length / num_spectral_realizations;
+                    chunk_length = odatasublessmean.Length / num_spectral_realizations;
                 }
 
-                totallength = Fourier_samping_interval * (tenc - 1); // the periods are those of one realization
-                double[] spectrum_signeeded = new double[tenc];
+                totallength = Fourier_samping_interval * (chunk_length - 1); // the periods are those of one realization
+                double[] spectrum_signeeded = new double[chunk_length];
                 for (int i = 0; i < spectrum_signeeded.Length; i++)
                 {
-                    // Only the first tenc windowed samples feed the red-noise model, so the model
-                    // matches the length of one realization.
+                    // Only the first chunk_length windowed samples feed the red-noise model, so the
+                    // model matches the length of one realization.
                     spectrum_signeeded[i] = odatasublessmean[i];
                 }
 
@@ -561,16 +560,16 @@ namespace Climate_toolkit
                 //significance test
                 if (sig_test == "Chi-squared")
                 {
-                    // The 90% level is stored in chisqY. All three levels use the same smoothing
-                    // width and realization count as the spectrum.
-                    chisqY = CFourierAnalysisFactory.get_sig_spectrum_chisquared(x, redspectrum, spectral_smoothing_width, num_spectral_realizations, 90, Hamming);
+                    // All three levels use the same smoothing width and realization count as the
+                    // spectrum.
+                    chisqsig90 = CFourierAnalysisFactory.get_sig_spectrum_chisquared(x, redspectrum, spectral_smoothing_width, num_spectral_realizations, 90, Hamming);
                     chisqsig95 = CFourierAnalysisFactory.get_sig_spectrum_chisquared(x, redspectrum, spectral_smoothing_width, num_spectral_realizations, 95, Hamming);
                     chisqsig99 = CFourierAnalysisFactory.get_sig_spectrum_chisquared(x, redspectrum, spectral_smoothing_width, num_spectral_realizations, 99, Hamming);
                 }
 
                 else if (sig_test == "F test")
                 {
-                    chisqY = CFourierAnalysisFactory.get_sig_spectrum_Fstatistic(x, redspectrum, spectral_smoothing_width, num_spectral_realizations, 90, Hamming);
+                    chisqsig90 = CFourierAnalysisFactory.get_sig_spectrum_Fstatistic(x, redspectrum, spectral_smoothing_width, num_spectral_realizations, 90, Hamming);
                     chisqsig95 = CFourierAnalysisFactory.get_sig_spectrum_Fstatistic(x, redspectrum, spectral_smoothing_width, num_spectral_realizations, 95, Hamming);
                     chisqsig99 = CFourierAnalysisFactory.get_sig_spectrum_Fstatistic(x, redspectrum, spectral_smoothing_width, num_spectral_realizations, 99, Hamming);
 
@@ -596,7 +595,7 @@ namespace Climate_toolkit
                 //write the spectrum datatable for use with the plotting panel 
                 get_spectrum_datatable_from_fourColArray(k, T, f, spectrum, selecteddataseriesname_periodicanalysis_spectralanalysis_output);
                 get_spectrum_datatable_from_fourColArray(k, T, f, redspectrum, selecteddataseriesname_periodicanalysis_spectralanalysis_output_rednoise);
-                get_spectrum_datatable_from_fourColArray(k, T, f, chisqY, selecteddataseriesname_periodicanalysis_spectralanalysis_output_sig90);
+                get_spectrum_datatable_from_fourColArray(k, T, f, chisqsig90, selecteddataseriesname_periodicanalysis_spectralanalysis_output_sig90);
                 get_spectrum_datatable_from_fourColArray(k, T, f, chisqsig95, selecteddataseriesname_periodicanalysis_spectralanalysis_output_sig95);
                 get_spectrum_datatable_from_fourColArray(k, T, f, chisqsig99, selecteddataseriesname_periodicanalysis_spectralanalysis_output_sig99);
 
@@ -670,7 +669,7 @@ namespace Climate_toolkit
             {
                 // The period is the covered span divided by the harmonic number. With total_length
                 // 100, k = 1 gives 100 and k = 50 gives 2.
-                T[i] = ((double)total_length / k[i]);
+                T[i] = total_length / k[i];
             }
         }
 

@@ -55,8 +55,8 @@ namespace Climate_toolkit
 
             //generate some random ones too
             int projection_rand1num = CProjectionFactory.get_random_int(0, AR_num_projections - 1);
-            // Each index is drawn from 0 to AR_num_projections-1, which is the valid column range
-            // of datasumarr.
+            // Each index is drawn from 0 to AR_num_projections-2 (get_random_int leaves out its
+            // upper bound), inside the column range of datasumarr.
             int projection_rand2num = CProjectionFactory.get_random_int(0, AR_num_projections - 1);
             int projection_rand3num = CProjectionFactory.get_random_int(0, AR_num_projections - 1);
 
@@ -84,19 +84,19 @@ namespace Climate_toolkit
                 y_var_proj_sum[i] = CStatsFactory.get_variance(projection_sum_projections, y_mean_proj_sum[i]);
 
                 //calculate the standard normal values bounding the 90% interval
-                double alglibned5 = alglib.normaldistr.invnormaldistribution(0.05);
+                double confidence_5 = alglib.normaldistr.invnormaldistribution(0.05);
                 // These are the standard normal quantiles for 5% and 95%, about -1.645 and +1.645.
                 // Together they bound a central 90% band. They do not depend on i, so they come
                 // out the same on every pass.
-                double alglibned95 = alglib.normaldistr.invnormaldistribution(0.95);
+                double confidence_95 = alglib.normaldistr.invnormaldistribution(0.95);
 
                 y_min_proj_sum[i] = projection_sum_projections.Min();
                 y_max_proj_sum[i] = projection_sum_projections.Max();
                 // The band is built from the fitted mean and standard deviation, not from the
                 // ranked runs. It can therefore fall outside the min/max envelope when there are
                 // few runs, or when the runs are skewed.
-                y_lower_proj_sum[i] = CStatsFactory.CStandardizeFactory.get_inverse_z(alglibned5, y_mean_proj_sum[i], Math.Sqrt(y_var_proj_sum[i]));
-                y_upper_proj_sum[i] = CStatsFactory.CStandardizeFactory.get_inverse_z(alglibned95, y_mean_proj_sum[i], Math.Sqrt(y_var_proj_sum[i]));
+                y_lower_proj_sum[i] = CStatsFactory.CStandardizeFactory.get_inverse_z(confidence_5, y_mean_proj_sum[i], Math.Sqrt(y_var_proj_sum[i]));
+                y_upper_proj_sum[i] = CStatsFactory.CStandardizeFactory.get_inverse_z(confidence_95, y_mean_proj_sum[i], Math.Sqrt(y_var_proj_sum[i]));
 
                 // The same three run indices are used at every step, so each sample line follows
                 // one complete forecast path instead of mixing runs from step to step.

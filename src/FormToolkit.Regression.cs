@@ -111,7 +111,7 @@ namespace Climate_toolkit
                 // click.
                 CRegressionFactory.get_regression_line_onepredictor(values_predictor, intercept, slope, out xmin, out xmax, out y_xmin, out y_xmax);
 
-                // The test uses this effective size, not the raw length. The message above ties a
+                // The test uses this effective size, not the raw length. The message below ties a
                 // small value to high autocorrelation in the series.
                 int sample_size_effective = CRegressionFactory.get_correlation_coefficient_sample_size(values_predictor, values_predictand);
 
