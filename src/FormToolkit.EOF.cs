@@ -62,7 +62,7 @@ namespace Climate_toolkit
                 selectedscaledEOF = Convert.ToInt32(textBox_EOF_output_select_scaledEOF.Text);
                 // The output name is the PCs/EOFs base name plus "_" and the number. Example: base
                 // "eofrun" and 3 give "eofrun_3".
-                selecteddataseriesname_EOF_output_selected_scaled_EOF = selecteddataseriesname_EOF_output_scaled_EOFs + "_" + textBox_EOF_output_select_scaledEOF.Text.ToString();
+                selecteddataseriesname_EOF_output_selected_scaled_EOF = selecteddataseriesname_EOF_output_scaled_EOFs + "_" + textBox_EOF_output_select_scaledEOF.Text;
                 textBox_seriesname_output_EOF_selectedscaledEOF.Text = selecteddataseriesname_EOF_output_selected_scaled_EOF;
             }
             catch
@@ -81,7 +81,7 @@ namespace Climate_toolkit
             try
             {
                 selected_PC = Convert.ToInt32(textBox_EOF_output_select_PC.Text);
-                selecteddataseriesname_EOF_output_selected_PC = selecteddataseriesname_EOF_output_PCs + "_" + textBox_EOF_output_select_PC.Text.ToString();
+                selecteddataseriesname_EOF_output_selected_PC = selecteddataseriesname_EOF_output_PCs + "_" + textBox_EOF_output_select_PC.Text;
                 textBox_seriesname_output_EOF_selectedPC.Text = selecteddataseriesname_EOF_output_selected_PC;
             }
             catch
@@ -195,7 +195,7 @@ namespace Climate_toolkit
                     }
                 }
                 update_progress_textbox("Getting SEOF and SPC matrices");
-                double[,] Pcs = CEOFFactory.get_EOFS_by_projection(xTransp, p);
+                double[,] projectedEOFs = CEOFFactory.get_EOFS_by_projection(xTransp, p);
                 Frac_Var = CFourierAnalysisFactory.get_spectrum_scale_to_one(lamda);
 
                 double[] eofmatrix = new double[m];
@@ -291,7 +291,7 @@ namespace Climate_toolkit
                 get_EOF_spectrum_datatable(ic, eigenvalue_error_bars, selecteddataseriesname_EOF_output_spectrum_error, "Percent Variance");
 
                 //fill the EOFs datatable:
-                copy2DArrayIntoDataTable(Pcs, selecteddataseriesname_EOF_output_EOFs);
+                copy2DArrayIntoDataTable(projectedEOFs, selecteddataseriesname_EOF_output_EOFs);
                 //fill the PCs datatable:
                 copy2DArrayIntoDataTable(pcs, selecteddataseriesname_EOF_output_PCs);
                 //put the standardized eofs into a datatable:
@@ -587,16 +587,16 @@ namespace Climate_toolkit
             double[,] xmean = new double[nxs, nys];
             double[] onedatagrid = new double[ntimes];
 
-            for (int y = 0; y < nxs; y++)
+            for (int i = 0; i < nxs; i++)
             {
-                for (int x2 = 0; x2 < nys; x2++)
+                for (int j = 0; j < nys; j++)
                 {
                     for (int z = 0; z < ntimes; z++)
                     {
-                        onedatagrid[z] = x[y, x2, z];
+                        onedatagrid[z] = x[i, j, z];
                     }
 
-                    xmean[y, x2] = CStatsFactory.get_mean(onedatagrid);
+                    xmean[i, j] = CStatsFactory.get_mean(onedatagrid);
 
                 }
             }
@@ -611,13 +611,13 @@ namespace Climate_toolkit
             int nxs = x.GetLength(0);
             double[, ,] xanom = new double[nxs, nys, ntimes];
 
-            for (int y = 0; y < nxs; y++)
+            for (int i = 0; i < nxs; i++)
             {
-                for (int x2 = 0; x2 < nys; x2++)
+                for (int j = 0; j < nys; j++)
                 {
                     for (int z = 0; z < ntimes; z++)
                     {
-                        xanom[y, x2, z] = x[y, x2, z] - xmean[y, x2];
+                        xanom[i, j, z] = x[i, j, z] - xmean[i, j];
                     }
                 }
             }
@@ -652,15 +652,15 @@ namespace Climate_toolkit
 
             }
 
-            for (int y = 0; y < nxs; y++)
+            for (int i = 0; i < nxs; i++)
             {
-                for (int x2 = 0; x2 < nys; x2++)
+                for (int j = 0; j < nys; j++)
                 {
                     for (int z = 0; z < ntimes; z++)
                     {
                         // The argument is converted from degrees to radians before the cosine is
                         // taken. Example: 60 degrees gives sqrt(0.5), which is about 0.707.
-                        weighted_grids[y, x2, z] = x[y, x2, z] * Math.Sqrt(Math.Cos(actual_latitude[x2] * Math.PI / 180)); // in Matlab this i using the COSD function
+                        weighted_grids[i, j, z] = x[i, j, z] * Math.Sqrt(Math.Cos(actual_latitude[j] * Math.PI / 180)); // in Matlab this i using the COSD function
                     }
                 }
             }
@@ -731,10 +731,9 @@ namespace Climate_toolkit
         }
         public static double[,] get_EOF_map(double[] x, int xdim, int ydim)
         {
-            int n = x.GetLength(0);
             int loop;
 
-            double[,] output_3D = new double[xdim, ydim];
+            double[,] output_2D = new double[xdim, ydim];
 
             loop = 0;
             for (int j = 0; j < xdim; j++)
@@ -743,12 +742,12 @@ namespace Climate_toolkit
                 {
                     // Input length must be at least xdim*ydim; it is read in order with the second
                     // index changing fastest.
-                    output_3D[j,i] = x[loop];
+                    output_2D[j,i] = x[loop];
                     loop++;
                 }
             }
 
-            return output_3D;
+            return output_2D;
         }
 
         #endregion

@@ -430,19 +430,17 @@ namespace Climate_toolkit
 
                 // Only the row whose ID equals the selected site is acted on. If no row matches,
                 // nothing is written and only the refresh below runs.
-                foreach (DataRow rr1 in this.datamaster.Tables["sites"].Rows)
+                foreach (DataRow siterow in this.datamaster.Tables["sites"].Rows)
                 {
-                    rr1["ID"].ToString();
-                    if (rr1["ID"].ToString() == this.selecteddataseriesname)
+                    if (siterow["ID"].ToString() == this.selecteddataseriesname)
                     {
-                        rr1["DataForm"].ToString();
-                        if (rr1["DataForm"].ToString() == "matrix")
+                        if (siterow["DataForm"].ToString() == "matrix")
                         {
                             // Dim1 gives the rows, Dim2 the columns and Dim3 the observations per
                             // year. The flat column 0 is reshaped into rows x cols x obsperyr.
-                            rows = Convert.ToInt32(rr1["Dim1"]);
-                            cols = Convert.ToInt32(rr1["Dim2"]);
-                            obsperyr = Convert.ToInt32(rr1["Dim3"]);
+                            rows = Convert.ToInt32(siterow["Dim1"]);
+                            cols = Convert.ToInt32(siterow["Dim2"]);
+                            obsperyr = Convert.ToInt32(siterow["Dim3"]);
 
                             double[] ThreeDseries = get_oneColArray_from_datatable(this.datamaster, this.selecteddataseriesname_preprocess_standardize_input, 0);
                             threedarray = get_3loop_array_data(ThreeDseries, rows, cols, obsperyr);
@@ -506,7 +504,7 @@ namespace Climate_toolkit
                                 this.selecteddataseriesname_preprocess_standardize_output);
 
                         }
-                        if (rr1["DataForm"].ToString() == "vector")
+                        if (siterow["DataForm"].ToString() == "vector")
                         {
                             // For vector data, column 0 (the dates) is copied through unchanged,
                             // and only column 1 is standardized.
@@ -809,61 +807,61 @@ namespace Climate_toolkit
         {
             this.comboBox_stationarity_detrend_dataseriesname.Items.Clear();
             // This reads table "Sites", while the standardize step reads "sites".
-            foreach (DataRow rr1 in this.datamaster.Tables["Sites"].Rows)
+            foreach (DataRow myrow in this.datamaster.Tables["Sites"].Rows)
             {
-                if (rr1["ID"].ToString() == this.selecteddataseriesname)
+                if (myrow["ID"].ToString() == this.selecteddataseriesname)
                 {
-                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(rr1["ID"].ToString());
+                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(myrow["ID"].ToString());
                 }
             }
-            foreach (DataRow rr2 in this.datamaster.Tables["Interpolation"].Rows)
+            foreach (DataRow myrow in this.datamaster.Tables["Interpolation"].Rows)
             {
-                if (rr2["ID"].ToString() == this.selecteddataseriesname)
+                if (myrow["ID"].ToString() == this.selecteddataseriesname)
                 {
-                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(rr2["Seriesnameout"].ToString());
+                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(myrow["Seriesnameout"].ToString());
                 } // end if
             } // end foreach
-            foreach (DataRow rr3 in this.datamaster.Tables["Standardize"].Rows)
+            foreach (DataRow myrow in this.datamaster.Tables["Standardize"].Rows)
             {
-                if (rr3["ID"].ToString() == this.selecteddataseriesname)
+                if (myrow["ID"].ToString() == this.selecteddataseriesname)
                 {
-                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(rr3["Seriesnameout"].ToString());
+                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(myrow["Seriesnameout"].ToString());
                 } // end if
             } // end for
-            foreach (DataRow rr4 in this.datamaster.Tables["CumulativeDeparture"].Rows)
+            foreach (DataRow myrow in this.datamaster.Tables["CumulativeDeparture"].Rows)
             {
-                if (rr4["ID"].ToString() == this.selecteddataseriesname)
+                if (myrow["ID"].ToString() == this.selecteddataseriesname)
                 {
-                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(rr4["Seriesnameout"].ToString());
+                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(myrow["Seriesnameout"].ToString());
                 } // end if
             } // end foreach
-            foreach (DataRow rr6 in this.datamaster.Tables["Differencing"].Rows)
+            foreach (DataRow myrow in this.datamaster.Tables["Differencing"].Rows)
             {
-                if (rr6["ID"].ToString() == this.selecteddataseriesname)
+                if (myrow["ID"].ToString() == this.selecteddataseriesname)
                 {
-                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(rr6["Seriesnameout"].ToString());
+                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(myrow["Seriesnameout"].ToString());
                 } // end if
             } // end foreach
-            foreach (DataRow rr7 in this.datamaster.Tables["CurveFitting"].Rows)
+            foreach (DataRow myrow in this.datamaster.Tables["CurveFitting"].Rows)
             {
-                if (rr7["ID"].ToString() == this.selecteddataseriesname)
+                if (myrow["ID"].ToString() == this.selecteddataseriesname)
                 {
-                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(rr7["Residualsnameout"].ToString());
-                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(rr7["Curvenameout"].ToString());
+                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(myrow["Residualsnameout"].ToString());
+                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(myrow["Curvenameout"].ToString());
                 } // end if
             } // end foreach
-            foreach (DataRow rr8 in this.datamaster.Tables["SSA_vectors"].Rows)
+            foreach (DataRow myrow in this.datamaster.Tables["SSA_vectors"].Rows)
             {
-                if (rr8["ID"].ToString() == this.selecteddataseriesname)
+                if (myrow["ID"].ToString() == this.selecteddataseriesname)
                 {
-                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(rr8["RCnameoutVector"].ToString());
+                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(myrow["RCnameoutVector"].ToString());
                 } // end if
             } // end foreach
-            foreach (DataRow rr9 in this.datamaster.Tables["EOF_SPC_vectors"].Rows)
+            foreach (DataRow myrow in this.datamaster.Tables["EOF_SPC_vectors"].Rows)
             {
-                if (rr9["ID"].ToString() == this.selecteddataseriesname)
+                if (myrow["ID"].ToString() == this.selecteddataseriesname)
                 {
-                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(rr9["SPCnameoutVector"].ToString());
+                    this.comboBox_stationarity_detrend_dataseriesname.Items.Add(myrow["SPCnameoutVector"].ToString());
                 } // end if
             } // end foreach
         }

@@ -195,7 +195,7 @@ namespace Climate_toolkit
             get_datatable_from_twoColArray(totalxarr, totalyarrrand3, selecteddataseriesname_projection_AR_projections_sum_rand3);
             // The summary table has x, mean, lower, upper and the three random paths. Min and max
             // are stored only in their own tables.
-            get_spectrum_datatable_from_sevenColArray(totalxarr, totalyarrmean, totalyarrlower, totalyarrupper, totalyarrrand1, totalyarrrand2, totalyarrrand3, selecteddataseriesname_projection_AR_projections_summary);
+            get_projection_datatable_from_sevenColArray(totalxarr, totalyarrmean, totalyarrlower, totalyarrupper, totalyarrrand1, totalyarrrand2, totalyarrrand3, selecteddataseriesname_projection_AR_projections_summary);
 
 
 

@@ -325,12 +325,12 @@ namespace Climate_toolkit
             double[,] trajMat = new double[maxLag, (n - maxLag + 1)];
             double[,] trajMatTrans = new double[(n - maxLag + 1), maxLag];
             double[,] covarianceMatrix = new double[maxLag, maxLag];
-            double organdstdev, mean;
+            double orgstdev, mean;
             double[] eigenvalues = new double[maxLag];
             double[] eigenvalues_scaled = new double[maxLag];
             double[,] eigenvectors = new double[maxLag, maxLag];
             double[,] TPCs = new double[(n - maxLag + 1), maxLag];
-            double[,] eigenvectors_trans = new double[maxLag, maxLag];
+            double[,] TEOFs = new double[maxLag, maxLag];
             double[] eigenvalues_error = new double[maxLag];
             double[] eigenvalues_scaled_error = new double[maxLag];
 
@@ -368,14 +368,13 @@ namespace Climate_toolkit
                              }
                          }
                          update_progress_textbox("Getting TEOF and TPC matrices");
-                         // eigenvectors_trans is an element-by-element copy, not a transpose,
-                         // despite its name; it is what gets saved as the TEOF table and passed to
-                         // the reconstruction.
+                         // TEOFs is an element-by-element copy of the eigenvectors; it is what gets
+                         // saved as the TEOF table and passed to the reconstruction.
                          for (int i = 0; i < maxLag; i++)
                          {
                              for (int j = 0; j < maxLag; j++)
                              {
-                                 eigenvectors_trans[i, j] = eigenvectors[i, j];
+                                 TEOFs[i, j] = eigenvectors[i, j];
                              }
                          }
 
@@ -386,7 +385,7 @@ namespace Climate_toolkit
                          alglib.ablas.rmatrixgemm(n - maxLag + 1, maxLag, maxLag, 1.0, trajMatTrans, 0, 0, 0, eigenvectors, 0, 0, 0, 0.0, ref TPCs, 0, 0);
 
                          update_progress_textbox("Getting RC matrix");
-                         double[,] RCs = CSSAFactory.get_reconstructed_components(eigenvectors_trans, TPCs);
+                         double[,] RCs = CSSAFactory.get_reconstructed_components(TEOFs, TPCs);
                                                  
                     // Eigenvalues are rescaled here, before the error bars are computed, because
                     // each error-bar method is applied twice: once to the raw values and once to
@@ -444,9 +443,9 @@ namespace Climate_toolkit
                     if (comboBox_SSA_errorbars.SelectedItem.ToString() == "Unal and Ghil")
                     {
                         mean = CStatsFactory.get_mean(orgdata);
-                        organdstdev = CStatsFactory.get_stdev(orgdata, mean);
-                        get_error_bars_Unal_Ghil(maxLag, eigenvalues, covarianceMatrix, organdstdev, n, out eigenvalues_error);
-                        get_error_bars_Unal_Ghil(maxLag, eigenvalues_scaled, covarianceMatrix, organdstdev, n, out eigenvalues_scaled_error);
+                        orgstdev = CStatsFactory.get_stdev(orgdata, mean);
+                        get_error_bars_Unal_Ghil(maxLag, eigenvalues, covarianceMatrix, orgstdev, n, out eigenvalues_error);
+                        get_error_bars_Unal_Ghil(maxLag, eigenvalues_scaled, covarianceMatrix, orgstdev, n, out eigenvalues_scaled_error);
                     }
 
                     // The four spectrum tables share the same rank, period and frequency columns
@@ -457,7 +456,7 @@ namespace Climate_toolkit
                     get_spectrum_datatable_from_fourColArray(rankarray, periods, rcfreqs, eigenvalues, selecteddataseriesname_periodicanalysis_SSA_output_spectrum);
                     get_spectrum_datatable_from_fourColArray(rankarray, periods, rcfreqs, eigenvalues_error, selecteddataseriesname_periodicanalysis_SSA_output_spectrum_error);
                     copy2DArrayIntoDataTable(TPCs, selecteddataseriesname_periodicanalysis_SSA_output_TPCs);
-                    copy2DArrayIntoDataTable(eigenvectors_trans, selecteddataseriesname_periodicanalysis_SSA_output_TEOFs);
+                    copy2DArrayIntoDataTable(TEOFs, selecteddataseriesname_periodicanalysis_SSA_output_TEOFs);
                     copy2DArrayIntoDataTable(RCs, selecteddataseriesname_periodicanalysis_SSA_output_RCs);
 
                     // Unlike the save-RC path, this refresh does not repopulate the EOF combobox.
@@ -584,9 +583,9 @@ namespace Climate_toolkit
         {
             // Rows are time steps and columns are components. The result has one entry per column,
             // which must line up with the eigenvalue ranks in the spectrum table.
-            int n = (int)rcs.GetLength(0);
+            int n = rcs.GetLength(0);
             double ndouble = Convert.ToDouble(n);
-            int cols = (int)rcs.GetLength(1);
+            int cols = rcs.GetLength(1);
             double[] freqfromdft = new double[n/2];
             double[] new_input = new double[n];
             double[] outputfreqs = new double[cols];
@@ -627,7 +626,6 @@ namespace Climate_toolkit
         /// </summary>
         private static void get_error_bars_Vautard_Ghil(int m, double[] eig, int ndat, out double[] err)
         {
-            double mdouble = Convert.ToDouble(m);
             double ndouble = Convert.ToDouble(ndat);
             err = new double[eig.Length];
             for (int j = 0; j < m; j++)
@@ -823,8 +821,8 @@ namespace Climate_toolkit
             selecteddataseriesname_EOF_output_scaled_EOFs = selecteddataseriesname_EOF_output + "_scaled_EOFs";
             // Selected PC and scaled EOF names append the raw textbox text, so an empty box yields
             // a trailing underscore.
-            selecteddataseriesname_EOF_output_selected_PC = selecteddataseriesname_EOF_output_PCs + "_" + textBox_EOF_output_select_PC.Text.ToString();
-            selecteddataseriesname_EOF_output_selected_scaled_EOF = selecteddataseriesname_EOF_output_scaled_EOFs + "_" + textBox_EOF_output_select_scaledEOF.Text.ToString();
+            selecteddataseriesname_EOF_output_selected_PC = selecteddataseriesname_EOF_output_PCs + "_" + textBox_EOF_output_select_PC.Text;
+            selecteddataseriesname_EOF_output_selected_scaled_EOF = selecteddataseriesname_EOF_output_scaled_EOFs + "_" + textBox_EOF_output_select_scaledEOF.Text;
 
             textBox_seriesname_EOF_spectrum_output.Text = selecteddataseriesname_EOF_output_spectrum;
             textBox_seriesname_EOF_EOFs_output.Text = selecteddataseriesname_EOF_output_EOFs;

@@ -473,7 +473,7 @@ namespace Climate_toolkit
             foreach (DataRow myRow in ds.Tables[tablename].Rows)
             {
                 stringrow = myRow[colnum].ToString();
-                datacol.Add(stringrow.ToString());
+                datacol.Add(stringrow);
             }
             return datacol;
 
@@ -755,7 +755,7 @@ namespace Climate_toolkit
         /// Seven numeric columns: date, mean, the "05" and "95" columns, and three random series.
         /// The row count comes from arraycol0.
         /// </summary>
-        private void get_spectrum_datatable_from_sevenColArray(double[] arraycol0, double[] arraycol1, double[] arraycol2, double[] arraycol3, double[] arraycol4, double[] arraycol5, double[] arraycol6, string tablename)
+        private void get_projection_datatable_from_sevenColArray(double[] arraycol0, double[] arraycol1, double[] arraycol2, double[] arraycol3, double[] arraycol4, double[] arraycol5, double[] arraycol6, string tablename)
         {
 
             int dim1 = arraycol0.GetLength(0);
@@ -1066,7 +1066,7 @@ namespace Climate_toolkit
         private void mnuOpen_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.InitialDirectory = Application.ExecutablePath.ToString();
+            openFileDialog.InitialDirectory = Application.ExecutablePath;
             openFileDialog.DefaultExt = "xml";
             openFileDialog.Filter = "HydroClimAT Save File (*.xml)| *.xml";
             openFileDialog.Title = "Open HydroClimAT File";
@@ -1114,7 +1114,7 @@ namespace Climate_toolkit
 
 
                 // The refresh calls run only after ReadXml, since they work from the newly loaded
-                // tables. Their order is kept as written.
+                // tables.
                 get_first_in_sites_table();
                 setcombobox_dataseriesname(selecteddataseriesname);
                 get_dataseries_datatables();

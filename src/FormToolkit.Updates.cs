@@ -401,10 +401,10 @@ namespace Climate_toolkit
 
 
 
-            DataTable dt_proj_sum_sum = datamaster.Tables["ProjectionSum"];
+            DataTable dt_proj_sum = datamaster.Tables["ProjectionSum"];
             String selectedproj_sum_ID;
 
-            foreach (DataRow row_proj_sum in dt_proj_sum_sum.Rows)
+            foreach (DataRow row_proj_sum in dt_proj_sum.Rows)
             {
                 selectedproj_sum_ID = row_proj_sum["ID"].ToString();
 
@@ -913,7 +913,7 @@ namespace Climate_toolkit
             for (int j=0; j<rows; j++)
                 { 
                 merged_string_arrays[j] = column1_array[j] + ", " + column2_array[j];
-                rOut.Write(merged_string_arrays[j].ToString());
+                rOut.Write(merged_string_arrays[j]);
                     rOut.Write(System.Environment.NewLine);
                 } 
             rOut.Close();

@@ -224,9 +224,9 @@ namespace Climate_toolkit
         {
             Combobox_selecteddataseries.Items.Clear();
 
-            foreach (DataRow row6 in datamaster.Tables["sites"].Rows)
+            foreach (DataRow row in datamaster.Tables["sites"].Rows)
             {
-                Combobox_selecteddataseries.Items.Add((row6["SiteID"].ToString()));
+                Combobox_selecteddataseries.Items.Add((row["SiteID"].ToString()));
             } // end foreach
 
         } //end of sub-routine	 	
@@ -623,7 +623,7 @@ namespace Climate_toolkit
                 // 1900, not a year, but differences between two results still equal the difference
                 // in days. For example, 1 Jan 1900 gives 2 + 1900 = 1902. A throw shows a message
                 // and returns 0.
-                doub = 1900 + System.Convert.ToDouble(dt.ToOADate());
+                doub = 1900 + dt.ToOADate();
 
             }
             catch (Exception e)
@@ -908,7 +908,7 @@ namespace Climate_toolkit
         {
             int primarykey = 0;
             int primarykey1 = 0;
-            string temp = "";
+            string parstablename = "";
                         
             //Save parameters to DataTable "preprocess"		
             foreach (DataRow dr in datamaster.Tables["preprocess"].Rows)
@@ -919,7 +919,7 @@ namespace Climate_toolkit
 
             // The parameters table name is derived from the output name, for example "abc" gives
             // "abcintp_pars".
-            temp = outputtablename + "intp_pars";
+            parstablename = outputtablename + "intp_pars";
 
             // Add a new DataRow to the Preprocess table, populate it then add it to the table with
             // the Add function
@@ -931,7 +931,7 @@ namespace Climate_toolkit
             dr1["ID"] = site;
             dr1["DataTablename"] = outputtablename;
             dr1["Operation"] = operation;
-            dr1["ParsTablename"] = temp;
+            dr1["ParsTablename"] = parstablename;
 
             // 
             // Add a new row to the Preprocess table with the new values

@@ -42,8 +42,8 @@ namespace Climate_toolkit
                 // name, so it must be added first, and a table named "ErrorBar" would clash with
                 // the error bar series.
                 series = chart_eigen_spectrum.Series.Add(selecteddataseries);
-                String xname = System.Convert.ToString(datamaster.Tables[selecteddataseries].Columns[colx].ColumnName);
-                String yname = System.Convert.ToString(datamaster.Tables[selecteddataseries].Columns[coly].ColumnName);
+                String xname = datamaster.Tables[selecteddataseries].Columns[colx].ColumnName;
+                String yname = datamaster.Tables[selecteddataseries].Columns[coly].ColumnName;
                 x = formtoolkit.get_oneColArray_from_datatable(datamaster, selecteddataseries, colx);
                 y = formtoolkit.get_oneColArray_from_datatable(datamaster, selecteddataseries, coly);
                 // The error values come from column coly of the error table and are indexed by x's
@@ -78,8 +78,8 @@ namespace Climate_toolkit
                 chart_eigen_spectrum.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
                 chart_eigen_spectrum.ChartAreas[0].AxisX.ScrollBar.IsPositionedInside = true;
                 chart_eigen_spectrum.ChartAreas[0].BackColor = System.Drawing.Color.Transparent;
-                chart_eigen_spectrum.ChartAreas[0].AxisX.Title = System.Convert.ToString(xname);
-                chart_eigen_spectrum.ChartAreas[0].AxisY.Title = System.Convert.ToString(yname);
+                chart_eigen_spectrum.ChartAreas[0].AxisX.Title = xname;
+                chart_eigen_spectrum.ChartAreas[0].AxisY.Title = yname;
                 chart_eigen_spectrum.ChartAreas[0].AxisX.RoundAxisValues();
                 chart_eigen_spectrum.ChartAreas[0].AxisX.Minimum = xmin;
                 chart_eigen_spectrum.ChartAreas[0].AxisX.Maximum = xmax;

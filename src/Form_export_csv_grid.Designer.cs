@@ -211,7 +211,6 @@ namespace Climate_toolkit
                 if (t.TableName != "sites" & t.TableName != "preprocess" & t.TableName != "stationarity" & t.TableName != "Fourier" & t.TableName != "SSA" & t.TableName != "EOF" & t.TableName != "Regression" & t.TableName!="AR" & t.TableName != "ProjectionSum" & t.TableName != "Projection" && t.TableName.Length >= dataseriesname.Length && t.TableName.Substring(0, dataseriesname.Length) == dataseriesname)
                 {
                     comboBox_export_csv_grid_select_series.Items.Add(t.TableName);
-                    comboBox_export_csv_grid_select_series.Items.IndexOf(t.TableName);
 
                 }
             }
@@ -250,7 +249,7 @@ namespace Climate_toolkit
 
         private void comboBox_export_csv_grid_select_series_SelectedIndexChanged(object sender, EventArgs e)
         {
-            selectedseries = comboBox_export_csv_grid_select_series.Text.ToString();
+            selectedseries = comboBox_export_csv_grid_select_series.Text;
         }
 
         private void button_export_csv_grid_close_Click(object sender, EventArgs e)

@@ -68,7 +68,6 @@ namespace Climate_toolkit
                         if (tablename.TableName.Substring(0, dataseriesname.Length) == dataseriesname)
                         {
                             comboBox_export_csv_vector_selectseries.Items.Add(tablename.TableName);
-                            int comboBox_number = comboBox_export_csv_vector_selectseries.Items.IndexOf(tablename.TableName);//determine the number the data has been assigned
                         }
                     }
                 }
@@ -113,7 +112,7 @@ namespace Climate_toolkit
         private void comboBox_export_csv_vector_selectseries_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Set when a list item is picked; until then it is the series the window opened with.
-            selectedseries = comboBox_export_csv_vector_selectseries.Text.ToString();
+            selectedseries = comboBox_export_csv_vector_selectseries.Text;
         }
 
         private void button_export_csv_vector_close_Click(object sender, EventArgs e)

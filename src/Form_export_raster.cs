@@ -95,7 +95,6 @@ namespace Climate_toolkit
                         if (dt.TableName.Substring(0, dataseriesname.Length) == dataseriesname)
                         {
                             comboBox_export_raster_select_series.Items.Add(dt.TableName);
-                            comboBox_export_raster_select_series.Items.IndexOf(dt.TableName);
 
                         }
                     }
@@ -177,7 +176,7 @@ namespace Climate_toolkit
         private void comboBox_export_raster_select_series_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The export reads the series chosen here, or the one the window opened with.
-            selectedseries = comboBox_export_raster_select_series.Text.ToString();
+            selectedseries = comboBox_export_raster_select_series.Text;
         }
 
         private void textBox_export_raster_xllcorner_Validating(object sender, CancelEventArgs e)

@@ -998,7 +998,7 @@ namespace Climate_toolkit
         /// Only spaces are encoded, so "SAN PEDRO" becomes "SAN%20PEDRO". Other characters go into
         /// the URL as typed.
         /// </summary>
-        static string ConvertWhitespaceToSpacesRegex(string value)
+        static string EncodeSpacesForUrl(string value)
         {
             // Replace spaces with their URL encoding.
             value = Regex.Replace(value, " ", "%20");
@@ -1007,7 +1007,7 @@ namespace Climate_toolkit
 
         private void textBox_sitename_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            sitename = ConvertWhitespaceToSpacesRegex(textBox_sitename.Text);
+            sitename = EncodeSpacesForUrl(textBox_sitename.Text);
         }
 
         /// <summary>

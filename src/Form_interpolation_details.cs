@@ -79,7 +79,7 @@ namespace Climate_toolkit
         }
         private void textBox_define_points_start_date_TextChanged(object sender, EventArgs e)
         {
-            string definestartdate = textBox_define_points_start_date.Text.ToString();
+            string definestartdate = textBox_define_points_start_date.Text;
             // Text that fails to parse, including an empty box, keeps the last good value, so the
             // field can differ from what the box shows. Parsing uses the current culture.
             try
@@ -91,7 +91,7 @@ namespace Climate_toolkit
         }
         private void textBox_define_points_end_date_TextChanged(object sender, EventArgs e)
         {
-            string defineenddate = textBox_define_points_end_date.Text.ToString();
+            string defineenddate = textBox_define_points_end_date.Text;
             try
             {
                 interp_enddate = Convert.ToDouble(defineenddate);
@@ -100,7 +100,7 @@ namespace Climate_toolkit
         }
         private void textBox_define_points_number_points_TextChanged(object sender, EventArgs e)
         {
-            string definenumberpoints = textBox_define_points_number_points.Text.ToString();
+            string definenumberpoints = textBox_define_points_number_points.Text;
             // A non-integer such as 2.5 fails here and leaves the previous count.
             try
             {

@@ -80,7 +80,7 @@ public partial class Form_openExcel :Form
     private void buttonOpen_Click(object sender, EventArgs e)
     {
         OpenFileDialog fd = new OpenFileDialog();
-        fd.InitialDirectory = Application.ExecutablePath.ToString();
+        fd.InitialDirectory = Application.ExecutablePath;
         fd.Filter = "XLS files (*.xls)|*.xls|  XLSX files (*.xlsx)|*.xlsx|   All files (*.*)|*.*";
         if (fd.ShowDialog(this) == DialogResult.OK)
         {
@@ -132,7 +132,7 @@ public partial class Form_openExcel :Form
         excelfilename = textBox_dataseriesname.Text;
         FileInfo fileInfo = new FileInfo(excelfilename);
         dirExcel = fileInfo.DirectoryName.ToString();
-        FileNevExcel = fileInfo.Name.ToString();
+        FileNevExcel = fileInfo.Name;
         // Strips directory and extension and turns spaces into underscores, e.g. "C:\data\rain
         // fall.xls" becomes "rain_fall".
         textBox_dataseriesname.Text = fileInfo.Name.Substring(0, fileInfo.Name.Length - fileInfo.Extension.Length).Replace(" ", "_");                
@@ -164,7 +164,6 @@ public partial class Form_openExcel :Form
             {
                 con.Open();
 
-                string sss = GetConnectionString();
                 // Stripping "]" keeps the sheet name from closing the bracketed identifier early;
                 // with no sheet selected the name is empty and the query fails into the catch
                 // below.
@@ -187,11 +186,11 @@ public partial class Form_openExcel :Form
                 {
                     if (numberOfRows == -1)
                     {
-                        strSQL = "select * from [" + sheetName + "]"; ;
+                        strSQL = "select * from [" + sheetName + "]";
                     }
                     else
                     {
-                        strSQL = "select top " + numberOfRows + " * from [" + sheetName + "]"; ;
+                        strSQL = "select top " + numberOfRows + " * from [" + sheetName + "]";
                     }                
                 }
                 using (OleDbDataAdapter obj = new OleDbDataAdapter(strSQL, con))
@@ -203,8 +202,8 @@ public partial class Form_openExcel :Form
                 // reported by the catch.
                 if(!checkBoxHeader.Checked)
                 {
-                    data.Columns[0].ColumnName = Convert.ToString(col0name);
-                    data.Columns[1].ColumnName = Convert.ToString(col1name);
+                    data.Columns[0].ColumnName = col0name;
+                    data.Columns[1].ColumnName = col1name;
                 }             
                 // Mono's grid makes its columns only when a table is bound, so bind the filled one again.
                 dataGridView_openexcel.DataSource = null;
@@ -344,7 +343,7 @@ public partial class Form_openExcel :Form
         try
         {
             // These names apply only when the header checkbox is off.
-            col0name = Convert.ToString(textBox_col0name.Text);
+            col0name = textBox_col0name.Text;
         }
         catch
         {
@@ -356,7 +355,7 @@ public partial class Form_openExcel :Form
     {
         try
         {
-            col1name = Convert.ToString(textBox_col1name.Text);
+            col1name = textBox_col1name.Text;
         }
         catch
         {

@@ -212,7 +212,7 @@ namespace Climate_toolkit
             this.chart_ACF_PACF_plot.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
             this.chart_ACF_PACF_plot.ChartAreas[0].AxisX.ScrollBar.IsPositionedInside = true;
             this.chart_ACF_PACF_plot.ChartAreas[0].BackColor = System.Drawing.Color.Transparent;
-            this.chart_ACF_PACF_plot.ChartAreas[0].AxisX.Title = Convert.ToString("Lag");
+            this.chart_ACF_PACF_plot.ChartAreas[0].AxisX.Title = "Lag";
             this.chart_ACF_PACF_plot.ChartAreas[0].AxisX.MajorGrid.Enabled = false;
             this.chart_ACF_PACF_plot.ChartAreas[0].AxisY.MajorGrid.Enabled = true;
             this.chart_ACF_PACF_plot.ChartAreas[0].AxisY.MajorGrid.Interval = 1;
@@ -259,7 +259,7 @@ namespace Climate_toolkit
 
             for (int i = 0; i < x.Length; i++)
             {
-                upper_95_conf_bound[i] = (-1.0 / n) + 2.0 * Math.Sqrt((double)(1.0 / n));
+                upper_95_conf_bound[i] = (-1.0 / n) + 2.0 * Math.Sqrt(1.0 / n);
             }
 
             return upper_95_conf_bound;
@@ -274,7 +274,7 @@ namespace Climate_toolkit
 
             for (int i = 0; i < x.Length; i++)
             {
-                lower_95_conf_bound[i] = (-1.0 / n) - 2.0 * Math.Sqrt((double)(1.0 / n));
+                lower_95_conf_bound[i] = (-1.0 / n) - 2.0 * Math.Sqrt(1.0 / n);
             }
 
             return lower_95_conf_bound;

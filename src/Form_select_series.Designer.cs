@@ -141,7 +141,7 @@ namespace Climate_toolkit
         //
         private void comboBox_selectseries_SelectedIndexChanged(object sender, EventArgs e)
         {
-            selectedseries = comboBox_selectseries.Text.ToString();
+            selectedseries = comboBox_selectseries.Text;
         }
 
         public string seriestoadd

@@ -180,8 +180,6 @@ namespace Climate_toolkit
                    // end in the same order as x_frequency and x_period after the sort above.
                    error_frequency[i] = error_wavenumber[xorder[i]];
                    error_period[i] = error_wavenumber[xorder[i]];
-                   error_frequency[i] = error_wavenumber[xorder[i]];
-                   error_period[i] = error_wavenumber[xorder[i]];
                    // AddXY takes one X and three Y values: centre, lower and upper. This only fits
                    // because YValuesPerPoint was set to 3 above, before any point was added.
                    errorBarSeries_wavenumber.Points.AddXY(x_wavenumber[i], y_wavenumber[i], error_lower_wavenumber[i], error_upper_wavenumber[i]);
@@ -1011,7 +1009,7 @@ namespace Climate_toolkit
                 if (xaxisLinearToolStripMenuItem.Checked == true)
                 {
                     chart_spectrum_plot.ChartAreas[0].AxisX.IsStartedFromZero = true;
-                    chart_spectrum_plot.ChartAreas[0].AxisX.Minimum = 0; ;
+                    chart_spectrum_plot.ChartAreas[0].AxisX.Minimum = 0;
                     chart_spectrum_plot.ChartAreas[0].AxisX.Maximum = 0.5;
                     chart_spectrum_plot.ChartAreas[0].AxisX.Crossing = 0;
                 }
@@ -1049,7 +1047,7 @@ namespace Climate_toolkit
                 {
                     chart_spectrum_plot.ChartAreas[0].AxisX.Crossing = x_period.Max();
                     chart_spectrum_plot.ChartAreas[0].AxisX.IsStartedFromZero = true;
-                    chart_spectrum_plot.ChartAreas[0].AxisX.Minimum = 0; ;
+                    chart_spectrum_plot.ChartAreas[0].AxisX.Minimum = 0;
                     chart_spectrum_plot.ChartAreas[0].AxisX.Maximum = x_period.Max();
 
                 }
@@ -1059,14 +1057,14 @@ namespace Climate_toolkit
                     chart_spectrum_plot.ChartAreas[0].AxisX.IsStartedFromZero = true;
                     // On a log scale the axis starts at the shortest period, which must be greater
                     // than 0.
-                    chart_spectrum_plot.ChartAreas[0].AxisX.Minimum = x_period.Min(); ;
+                    chart_spectrum_plot.ChartAreas[0].AxisX.Minimum = x_period.Min();
                     chart_spectrum_plot.ChartAreas[0].AxisX.Maximum = x_period.Max();
                 }
                 if (xaxisBaseEToolStripMenuItem.Checked == true)
                 {
                     chart_spectrum_plot.ChartAreas[0].AxisX.Crossing = x_period.Max();
                     chart_spectrum_plot.ChartAreas[0].AxisX.IsStartedFromZero = true;
-                    chart_spectrum_plot.ChartAreas[0].AxisX.Minimum = x_period.Min(); ;
+                    chart_spectrum_plot.ChartAreas[0].AxisX.Minimum = x_period.Min();
                     chart_spectrum_plot.ChartAreas[0].AxisX.Maximum = x_period.Max();
                 }
             }
