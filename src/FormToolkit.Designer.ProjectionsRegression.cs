@@ -578,9 +578,7 @@ namespace Climate_toolkit
             comboBox_identifymodel_dataseriesname.TabIndex = 0;
             comboBox_identifymodel_dataseriesname.SelectedIndexChanged += new System.EventHandler(this.comboBox_identifymodel_dataseriesname_SelectedIndexChanged);
             // 
-            // End projections
-            // 
-            // regression tab
+            // tabPage_correlation
             // 
             tabPage_correlation.Controls.Add(groupBox_regression_linearregression);
             tabPage_correlation.Controls.Add(groupBox_correlation_lags);

@@ -810,8 +810,7 @@ namespace Climate_toolkit
             // 
             // label_dataseriesname
             // 
-            label_dataseriesname.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)
-            | System.Windows.Forms.AnchorStyles.None)));
+            label_dataseriesname.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             label_dataseriesname.AutoSize = true;
             label_dataseriesname.Location = new System.Drawing.Point(449, 6);
             label_dataseriesname.Name = "label_dataseriesname";
